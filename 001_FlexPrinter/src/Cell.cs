@@ -153,7 +153,7 @@ namespace FlexPrinter
                 if (cellType == CellType.NormalCell)
                     return text;
                 else if (cellType == CellType.PageNoCell)
-                    return text + "第" + FlexGrid.Section.Doc.GetCurPageNo().ToString() + "页";
+                    return text + "第" + FlexGrid.Section.Doc.CurrentPageIndex().ToString() + "页";
                 else
                     return text;
             }

@@ -21,6 +21,8 @@ namespace FlexPrinter
         {
             // The title is fixed at construction, as the property has no setter.
             this.title = title;
+            this.Text = title;
+            this.CellType = CellType.PageNoCell;
         }
         #endregion
 

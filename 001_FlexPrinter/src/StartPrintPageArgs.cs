@@ -4,6 +4,11 @@ using System.Drawing;
 namespace FlexPrinter
 {
     /// <summary>
+    /// ページの印刷が開始される際に発生するイベントハンドラ
+    /// </summary>
+    public delegate void StartPrintPageDelegate(object sender, StartPrintPageArgs e);
+
+    /// <summary>
     /// ページ印刷時のページ番号取得用イベント引数
     /// </summary>
     /// <remarks>ver5.0</remarks>

@@ -6,27 +6,6 @@ namespace eTax3.Controls
 {
 
     /// <summary>
-    /// Handles events fired by <see cref="PrintControlerWithOutDialog">PrintControlerWithOutDialog</see>.
-    /// </summary>
-    public delegate void OnStartPrintEventHandler(object sender, PrintDocument document, PrintEventArgs e);
-
-    /// <summary>
-    /// Handles the StartPage event fired by <see cref="PrintControlerWithOutDialog">PrintControlerWithOutDialog</see>.
-    /// </summary>
-    public delegate void OnStartPageEventHandler(object sender, int page, PrintPageEventArgs e);
-
-    /// <summary>
-    /// Handles the EndPage event fired by <see cref="PrintControlerWithOutDialog">PrintControlerWithOutDialog</see>.
-    /// </summary>
-    public delegate void OnEndPageEventHandler(object sender, PrintPageEventArgs e);
-
-    /// <summary>
-    /// Handles the EndPrint event fired by <see cref="PrintControlerWithOutDialog">PrintControlerWithOutDialog</see>.
-    /// </summary>
-    public delegate void OnEndPrintEventHandler(object sender, PrintEventArgs e, int document);
-
-
-    /// <summary>
     /// Implements a PrintController that forwards each print stage to an underlying PrintController and raises events for it.
     /// </summary>
     public class PrintControlerWithOutDialog : PrintController

@@ -1,0 +1,9 @@
+namespace FlexPrinter
+{
+	/// <summary>
+	/// プレビュー表示フォーム
+	/// </summary>
+	public interface IPreviewForm
+	{
+	}
+}
