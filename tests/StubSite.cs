@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Threading;
+
+namespace Tests
+{
+    /// <summary>
+    /// Serves a folder of the repository's stubs/ over HTTP on 127.0.0.1, as the README's
+    /// python3 -m http.server commands do, for the tests that need a stand-in server.
+    /// </summary>
+    public sealed class StubSite : IDisposable
+    {
+        private readonly HttpListener listener = new HttpListener();
+        private readonly string root;
+
+        public StubSite(string stubFolder, int port)
+        {
+            root = Path.Combine(RepoRoot, "stubs", stubFolder);
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        public static string RepoRoot
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(dir, "stubs"))) dir = Path.GetDirectoryName(dir);
+                return dir;
+            }
+        }
+
+        private void Serve()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = listener.GetContext(); }
+                catch (Exception) { return; }
+                string path = Path.Combine(root, Uri.UnescapeDataString(context.Request.Url.AbsolutePath).TrimStart('/'));
+                if (Directory.Exists(path)) path = Path.Combine(path, "index.html");
+                if (File.Exists(path))
+                {
+                    byte[] data = File.ReadAllBytes(path);
+                    context.Response.ContentType = path.EndsWith(".html") || path.EndsWith(".jsp") ? "text/html; charset=utf-8" : "application/octet-stream";
+                    context.Response.ContentLength64 = data.Length;
+                    context.Response.OutputStream.Write(data, 0, data.Length);
+                }
+                else context.Response.StatusCode = 404;
+                context.Response.Close();
+            }
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+    }
+}
