@@ -7,7 +7,6 @@ using NHDigital.Spreadsheet;
 using FlexPrinter;
 
 using eTax3.Windows;
-using eTax3.Windows.Utility;
 
 namespace eTax3.Facade
 {

@@ -121,6 +121,28 @@ namespace eTax3.Windows.Schema {
 
         [global::System.Diagnostics.DebuggerStepThroughAttribute()]
         public partial class 申报情况表DataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
+            public 申报情况表DataTable() {
+                this.TableName = "申报情况表";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            internal 申报情况表DataTable(global::System.Data.DataTable table) {
+                this.TableName = table.TableName;
+                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                    this.CaseSensitive = table.CaseSensitive;
+                }
+                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                    this.Locale = table.Locale;
+                }
+                if ((table.Namespace != table.DataSet.Namespace)) {
+                    this.Namespace = table.Namespace;
+                }
+                this.Prefix = table.Prefix;
+                this.MinimumCapacity = table.MinimumCapacity;
+            }
+
             private global::System.Data.DataColumn column报表ID;
             private global::System.Data.DataColumn column版本;
             private global::System.Data.DataColumn column税款所属日期;
