@@ -221,10 +221,10 @@ namespace eTax3.Facade
                     // sums from row 10.
                     for (int i = __position; i <= iEndRow; i++)
                     {
-                        // Per-page sum of column "抵免名称" over rows __position..iEndRow; an empty
+                        // Per-page sum of column "应扣补退税额" over rows __position..iEndRow; an empty
                         // cell counts as 0, but any non-numeric text makes decimal.Parse throw
                         // during printing.
-                        decimal price = ds.个人所得税表.Rows[i]["抵免名称"].ToString() == "" ? 0 : decimal.Parse(ds.个人所得税表.Rows[i]["抵免名称"].ToString());
+                        decimal price = ds.个人所得税表.Rows[i]["应扣补退税额"].ToString() == "" ? 0 : decimal.Parse(ds.个人所得税表.Rows[i]["应扣补退税额"].ToString());
                         sum += price;
                     }
                     args.Cell.Text = "合计：" + sum.ToString("F2");
@@ -377,8 +377,8 @@ namespace eTax3.Facade
         {
             // Compute returns DBNull when no row has a value, which ToString turns into "", and
             // that case is shown as 0.
-            object objSum = ds.Tables[0].Compute("Sum(期末余额)", null);
-            // The cast to decimal requires the 期末余额 column to be typed decimal; any other numeric
+            object objSum = ds.Tables[0].Compute("Sum(应扣补退税额)", null);
+            // The cast to decimal requires the 应扣补退税额 column to be typed decimal; any other numeric
             // type throws here.
             decimal decSum = (objSum.ToString() == "" ? 0 : (decimal)objSum);
             FlexGrid g = new FlexGrid(7, 7);
@@ -485,8 +485,8 @@ namespace eTax3.Facade
             g.SetColumnFormat(6, "N2");
             g.SetColumnFormat(7, "N2");
             g.SetColumnFormat(9, "N2");
-            g.SetColumnFormat(10, "N2");
-            g.SetColumnFormat(11, "N2");
+            g.SetColumnFormat(10, "yyyy-MM-dd");
+            g.SetColumnFormat(11, "yyyy-MM-dd");
             g.SetColumnFormat(12, "N2");
             g.SetColumnFormat(13, "N2");
             g.SetColumnFormat(14, "N2");

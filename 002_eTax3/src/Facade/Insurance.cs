@@ -183,7 +183,7 @@ namespace eTax3.Facade
             Cell myCell = new Cell(myGrid, "单位五险信息修改申报表", new Font("宋体", 9, FontStyle.Bold), 1, 3, HAlignFlag.CENTER);
 
             Cell myCell5 = new Cell(myGrid, nsrmc + "    税务代码:" + nsrbm + "    申报号:" + dwsbh, new Font("宋体", 6, FontStyle.Bold), 1, 1, HAlignFlag.LEFT);
-            DateTime datatime = DateTime.Parse(qh.Substring(0, 7) + "01");
+            DateTime datatime = DateTime.Parse(qh.Substring(0, 7) + "-01");
             Cell myCell1 = new Cell(myGrid, "所属期间自" + datatime.ToString("yyyyMMdd") + "至" + datatime.AddMonths(1).AddDays(-1).ToString("yyyyMMdd"), new Font("宋体", 6, FontStyle.Bold), 1, 1, HAlignFlag.CENTER);
             Cell myCell3 = new Cell(myGrid, "填报日期:" + qh, new Font("宋体", 6, FontStyle.Bold), 1, 1, HAlignFlag.RIGHT);
 

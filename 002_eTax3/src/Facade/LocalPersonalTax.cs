@@ -60,10 +60,10 @@ namespace eTax3.Facade
             titleStyle.FillPattern.SetSolid(backColor1);
             titleStyle.WrapText = true;
             
-            // When any of the four per-person totals has a value in any row, the sheet gets two
-            // extra columns (28 and 29) for 财产租赁所得 and 其他所得. Otherwise it has 28 columns, which
-            // match the printed layout.
-            bool flag = dataSet.Tables[0].Select("综合所得个人合计金额 is not null or  财产转让所得个人合计金额 is not null or 利息、股息、红利所得个人合计金额 is not null or 偶然所得个人合计金额 is not null ").Length > 0;
+            // When table column 29 or 30 (全年工作月份数, 入职日期) has a value in any row, the sheet gets
+            // two extra columns (28 and 29) for them, titled 财产租赁所得 and 其他所得. Otherwise it has 28
+            // columns, which match the printed layout.
+            bool flag = dataSet.Tables[0].Select("全年工作月份数 is not null or 入职日期 is not null").Length > 0;
             // titleCount must agree with arrayCount and columnWidth below. All three are sized by
             // the same flag: 30 entries when it is set, 28 when it is not.
             int titleCount = flag ? 30 : 28;
@@ -268,7 +268,6 @@ namespace eTax3.Facade
             HeaderSection ht = new HeaderSection();
 
             ht.Add(GetHeaderTitle(QH));
-            MessageBox.Show("请确保打印机状态均为“就绪”(问号标识)方可点击确定开始打印.");
 
             ht.Add(GetFlexGrid(nsrbm, nsrmc, NSRSBH, XUGW, SWJGZZMC, SWDJZH, SKSSQQ, SKSSQZ));
             ht.Add(GetFlexGrid());
@@ -329,11 +328,6 @@ namespace eTax3.Facade
             FlexGrid1.SetCell(2, 2, c2r2);
 
             FlexGrid1.DefaultFont = new Font("黑体", 6F);
-			if(FlexGrid1.Columns == null)
-			{
-			  MessageBox.Show("APPtax.FlexGrid1.Columns is null");
-			}
-            MessageBox.Show(FlexGrid1.Columns.Count.ToString());
             // The three percentages add up to 100. One is needed per column of the 3-column grid.
             FlexGrid1.Columns.SetPercent(new decimal[] { 28, 44, 28 });
 
@@ -477,7 +471,7 @@ namespace eTax3.Facade
         {
             // Sum returns DBNull when there are no rows or all values are null. Its ToString() is
             // "", and that case is mapped to 0 on the next line.
-            object sum = dataSet.Tables[0].Compute("Sum(个人合计)", null);
+            object sum = dataSet.Tables[0].Compute("Sum(应扣补退税额)", null);
 
             decimal sumed = sum.ToString() == "" ? 0 : (decimal)sum;
             FlexPrinter.FlexGrid FlexGrid1 = new FlexGrid(7, 7);
@@ -576,26 +570,26 @@ namespace eTax3.Facade
             FlexGrid1.SetColumnFormat(5, "yyyy年MM月dd日");
             FlexGrid1.SetColumnFormat(6, "yyyy年MM月dd日");
 
-            FlexGrid1.SetColumnFormat(8, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(9, "yyyy年MM月dd日");//////添加日期格式控制
-            FlexGrid1.SetColumnFormat(10, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(11, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(12, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(13, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(14, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(15, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(16, "yyyy年MM月dd日");
+            FlexGrid1.SetColumnFormat(8, "N2");
+            FlexGrid1.SetColumnFormat(9, "N2");
+            FlexGrid1.SetColumnFormat(10, "N2");
+            FlexGrid1.SetColumnFormat(11, "N2");
+            FlexGrid1.SetColumnFormat(12, "N2");
+            FlexGrid1.SetColumnFormat(13, "N2");
+            FlexGrid1.SetColumnFormat(14, "N2");
+            FlexGrid1.SetColumnFormat(15, "N2");
+            FlexGrid1.SetColumnFormat(16, "N2");
 
-            FlexGrid1.SetColumnFormat(18, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(19, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(20, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(21, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(22, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(23, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(24, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(25, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(26, "yyyy年MM月dd日");
-            FlexGrid1.SetColumnFormat(27, "yyyy年MM月dd日");
+            FlexGrid1.SetColumnFormat(18, "N2");
+            FlexGrid1.SetColumnFormat(19, "N2");
+            FlexGrid1.SetColumnFormat(20, "N2");
+            FlexGrid1.SetColumnFormat(21, "N2");
+            FlexGrid1.SetColumnFormat(22, "N2");
+            FlexGrid1.SetColumnFormat(23, "N2");
+            FlexGrid1.SetColumnFormat(24, "N2");
+            FlexGrid1.SetColumnFormat(25, "N2");
+            FlexGrid1.SetColumnFormat(26, "N2");
+            FlexGrid1.SetColumnFormat(27, "N2");
             Color backColor1 = Color.White;
             FlexGrid1.SetColumnBackColor(21, backColor1);
             FlexGrid1.SetColumnBackColor(22, backColor1);
@@ -613,7 +607,7 @@ namespace eTax3.Facade
         #endregion
 
         /// <summary>
-        /// Sums 个人合计 over the rows printed on the current page. currPage holds the first table row
+        /// Sums 应扣补退税额 over the rows printed on the current page. currPage holds the first table row
         /// of the page being drawn, and EndRowIndex gives the last row. The sum assumes the body
         /// grid shows rows in table order, one per table row.
         /// </summary>
@@ -633,7 +627,7 @@ namespace eTax3.Facade
 
                     // Empty values count as 0. Other values must parse as decimal, or this throws
                     // while the page renders.
-                    decimal fun_1 = (localPersonalTaxDataSet.个人所得税表.Rows[i]["个人合计"].ToString() == "") ? 0 : decimal.Parse(localPersonalTaxDataSet.个人所得税表.Rows[i]["个人合计"].ToString());
+                    decimal fun_1 = (localPersonalTaxDataSet.个人所得税表.Rows[i]["应扣补退税额"].ToString() == "") ? 0 : decimal.Parse(localPersonalTaxDataSet.个人所得税表.Rows[i]["应扣补退税额"].ToString());
                     fun_2 += fun_1;
                 }
                 e.Cell.Text = "本次申报金额：" + fun_2.ToString("n");

@@ -381,9 +381,9 @@ namespace eTax3.Facade
             FlexGrid dateTimeGrid = new FlexGrid(2, 4);
             Cell dyzCell = new Cell(dateTimeGrid, /*打印者：*/EFilePortal.findCommonMeaningByFlag("flag_Prefix_打印者"), new System.Drawing.Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 9f), 1, 1, HAlignFlag.Left);
             Cell nowDtCell = new Cell(dateTimeGrid, /*打印时间：*/EFilePortal.findCommonMeaningByFlag("flag_Prefix_打印时间") + System.DateTime.Now.ToLongDateString(), new System.Drawing.Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 9f), 1, 1, HAlignFlag.Center);
-            // The text is replaced at render time by the page number because of the CellType set
-            // below.
-            Cell pageCell = new Cell(dateTimeGrid, /*第1页共1页*/EFilePortal.findCommonMeaningByFlag("flag_FirstPage"), new System.Drawing.Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 9f), 1, 1, HAlignFlag.Right);
+            // The text is empty: the page number is added at render time because of the CellType
+            // set below.
+            Cell pageCell = new Cell(dateTimeGrid, "", new System.Drawing.Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 9f), 1, 1, HAlignFlag.Right);
             Cell srCell = new Cell(dateTimeGrid, /*填表人：*/EFilePortal.findCommonMeaningByFlag("flag_Prefix_填表人") + shrxm, new System.Drawing.Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 9f), 1, 1, HAlignFlag.Left);
             Cell jgCell = new Cell(dateTimeGrid, /*此表一式两份 当地税务机关、纳税人各一份*/EFilePortal.findCommonMeaningByFlag("flag_Message_此表一式两份"), new System.Drawing.Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 9f), 1, 1, HAlignFlag.Center);
             Cell otherCell = new Cell(dateTimeGrid, /*综合所得个人所得税全员全额扣缴申报表（明细）*/EFilePortal.findCommonMeaningByFlag("flag_Message_综合所得个人所得税全员全额扣缴申报表（明细）"), new System.Drawing.Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 9f), 1, 1, HAlignFlag.Right);
