@@ -108,6 +108,14 @@ namespace eTax3.Controls
             base.OnStartPage(document, e);
             if (StartPageEvent != null)
                 StartPageEvent(document, this.pageNumber, e);
+            // Mono's preview sizes the page image from PaperSize alone and ignores Landscape, so it
+            // is handed the paper turned.
+            if (e.PageSettings.Landscape && underlyingController is PreviewPrintController && Type.GetType("Mono.Runtime") != null)
+            {
+                PageSettings turned = (PageSettings)e.PageSettings.Clone();
+                turned.PaperSize = new PaperSize(turned.PaperSize.PaperName, turned.PaperSize.Height, turned.PaperSize.Width);
+                return underlyingController.OnStartPage(document, new PrintPageEventArgs(e.Graphics, e.MarginBounds, e.PageBounds, turned));
+            }
             // Drawing goes to the Graphics supplied by the underlying controller; this class has
             // no surface of its own.
             return underlyingController.OnStartPage(document, e);

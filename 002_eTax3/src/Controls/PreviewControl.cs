@@ -555,9 +555,14 @@ namespace eTax3.Controls {
 
       // Contents shift by old minus new, so moving from 0 to 40 scrolls the image up by 40. Bar 0
       // is horizontal and 1 is vertical.
+      try {
       Win32.ScrollWindow(new HandleRef(this, Handle), oldPosition.X - position.X, oldPosition.Y - position.Y, ref area, ref area);
       Win32.SetScrollPos(new HandleRef(this, Handle), 0, position.X, true);
       Win32.SetScrollPos(new HandleRef(this, Handle), 1, position.Y, true);
+      } catch (TypeLoadException) {
+        // No user32 (Mono: DllNotFound or EntryPointNotFound): repaint at the new position instead.
+        Invalidate();
+      }
     }
 
 
@@ -576,6 +581,7 @@ namespace eTax3.Controls {
       si.nMin = 0;
       si.nMax = Math.Max(Height, totalSize.Height) - 1;
       si.nPage = Height;
+      try {
       Win32.SetScrollInfo(new HandleRef(this, Handle), 1, si, true);
 
       si.fMask = (uint)(Win32.ScrollInfoMask.SIF_RANGE | Win32.ScrollInfoMask.SIF_PAGE);
@@ -583,6 +589,9 @@ namespace eTax3.Controls {
       si.nMax = Math.Max(Width, totalSize.Width) - 1;
       si.nPage = Width;
       Win32.SetScrollInfo(new HandleRef(this, Handle), 0, si, true);
+      } catch (TypeLoadException) {
+        // No native scroll bars without user32; the keys still scroll through scrollPosition.
+      }
     }
 
 
