@@ -367,8 +367,10 @@ namespace eTax3.Controls {
           for (int index = 0; index < objectlist[objindex].PageInfo.Length; index++) {
             string fileName = objectlist[objindex].Document.DocumentName + "_" + (startpage + 1).ToString();
             if (info[startpage] != null) {
-              Metafile metrafile = (Metafile)info[startpage].Image;
-              string path = folder + "\\" + fileName + ".png";
+              // Mono gives the pages as Bitmaps, which are scaled instead of played.
+              Metafile metrafile = info[startpage].Image as Metafile;
+              // GDI+ writes the file itself, past MONO_IOMAP, so the path is joined for the platform.
+              string path = System.IO.Path.Combine(folder, fileName + ".png");
               if (isExtra) {
                 info[startpage].Image.Save(path) ;
               }
@@ -393,7 +395,10 @@ namespace eTax3.Controls {
 
                 if (dialog2!=null && !dialog2.isCancelled) {
                   dialog2.SetStatusText((string)fileName);
+                  if (metrafile != null)
                   exprot2Image(metrafile, myImageCodecInfo, width, height, path);
+                  else using (Bitmap page = new Bitmap(info[startpage].Image, width, height))
+                    saveBitmap(page, myImageCodecInfo, path);
                   dialog2.RefreshStatusLabel();
                 }
               }

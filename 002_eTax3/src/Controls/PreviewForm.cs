@@ -435,7 +435,7 @@ namespace eTax3.Controls
 			// Percent100Width
 			// 
 			this.Percent100Width.Index = 2;
-			this.Percent100Width.Text = "100%寬";
+			this.Percent100Width.Text = "按照版面寬";
 			this.Percent100Width.Click += new System.EventHandler(this.SelectZoomMenu_Click);
 			// 
 			// Percent10

@@ -1,0 +1,228 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using eTax3.Controls;
+using FlexPrinter;
+using Xunit;
+
+namespace Tests.Controls
+{
+    /// <summary>
+    /// The print preview window on a two-page landscape FlexDoc, driven through its toolbar,
+    /// tree, keys and mouse as a user drives it (under xvfb).
+    /// </summary>
+    public sealed class PreviewFormTests : IDisposable
+    {
+        private readonly PreviewForm form;
+        private readonly PreviewControl control;
+
+        public PreviewFormTests()
+        {
+            FlexDoc doc = new FlexDoc(true, "x");
+            BodySection body = new BodySection();
+            FlexGrid grid = new FlexGrid(60, 2);
+            for (int i = 0; i < 60; i++) grid.SetCell(i, 0, new Cell(grid, "row " + i, 1, 1, HAlignFlag.Left));
+            body.Add(grid);
+            doc.Body = body;
+
+            form = new PreviewForm(doc);
+            form.WindowState = FormWindowState.Normal;
+            form.ClientSize = new Size(900, 500);
+            form.Show();
+            control = (PreviewControl)Field(form, "m_PreviewControl");
+            Pump();
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+        }
+
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private void Pump()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                control.Refresh();
+                Application.DoEvents();
+            }
+        }
+
+        private void Press(string text)
+        {
+            ToolBar bar = (ToolBar)Field(form, "toolBar1");
+            foreach (ToolBarButton b in bar.Buttons)
+                if (b.Text == text)
+                    Call(bar, "OnButtonClick", new ToolBarButtonClickEventArgs(b));
+            Pump();
+        }
+
+        private void Key(Keys key)
+        {
+            Message m = Message.Create(control.Handle, 0x0100, (IntPtr)(int)key, IntPtr.Zero);
+            Call(control, "WndProc", m);
+            Pump();
+        }
+
+        private Rectangle[] Pages
+        {
+            get { return (Rectangle[])Field(control, "pagePositions"); }
+        }
+
+        [Fact]
+        public void ShowsBothLandscapePagesWholeAndTheTreeSelectsThem()
+        {
+            Assert.Equal(2, control.PageCount);
+            Press("顯示多頁2頁");
+            Rectangle[] pages = Pages;
+            Assert.Equal(2, pages.Length);
+            foreach (Rectangle page in pages)
+            {
+                Assert.True(page.Width > page.Height, "landscape page drawn portrait: " + page);
+                Assert.True(control.ClientRectangle.Contains(page), page + " not inside " + control.ClientRectangle);
+            }
+            Assert.True(pages[0].Right < pages[1].Left);
+
+            Press("顯示單頁");
+            TreeView tree = (TreeView)Field(form, "treeView");
+            Assert.Single(tree.Nodes);
+            Assert.Equal(2, tree.Nodes[0].Nodes.Count);
+            tree.SelectedNode = tree.Nodes[0].Nodes[1];
+            Assert.Equal(1, control.StartPage);
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            Assert.Equal(0, control.StartPage);
+        }
+
+        [Fact]
+        public void ToolbarLaysOutPagesPagesAndZooms()
+        {
+            Press("顯示多頁2X2");
+            Assert.Equal(2, control.Rows);
+            Assert.Equal(2, control.Columns);
+            Press("顯示單頁");
+            Assert.Equal(1, control.Rows);
+            Assert.Equal(1, control.Columns);
+
+            Press("末頁");
+            Assert.Equal(1, control.StartPage);
+            Press("之前");
+            Assert.Equal(0, control.StartPage);
+            Press("後面");
+            Assert.Equal(1, control.StartPage);
+            Press("首頁");
+            Assert.Equal(0, control.StartPage);
+
+            int width = Pages[0].Width;
+            double fit = control.Zoom;
+            Press("上一頁");
+            Assert.Equal(fit + 0.1, control.Zoom, 6);
+            Assert.False(control.AutoZoom);
+            Assert.True(Pages[0].Width > width);
+            Press("下一頁");
+            Assert.Equal(fit, control.Zoom, 6);
+
+            ((MenuItem)Field(form, "Percent150")).PerformClick();
+            Pump();
+            Assert.Equal(1.5, control.Zoom, 6);
+            ((MenuItem)Field(form, "Percent100Width")).PerformClick();
+            Pump();
+            Assert.True(control.AutoZoom);
+            Assert.Equal(fit, control.Zoom, 6);
+        }
+
+        [Fact]
+        public void GridPickerSetsRowsAndColumns()
+        {
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    TableSelecter ts = open as TableSelecter;
+                    if (ts == null || !ts.Visible) continue;
+                    timer.Stop();
+                    Call(ts, "OnMouseEnter", EventArgs.Empty);
+                    Call(ts, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 45, 25, 0));
+                    Call(ts, "OnClick", EventArgs.Empty);
+                    return;
+                }
+            };
+            timer.Start();
+            Press("操作");
+            timer.Dispose();
+            Assert.Equal(2, control.Rows);
+            Assert.Equal(3, control.Columns);
+        }
+
+        [Fact]
+        public void KeysClicksAndScrolling()
+        {
+            Key(Keys.PageDown);
+            Assert.Equal(1, control.StartPage);
+            Key(Keys.PageUp);
+            Assert.Equal(0, control.StartPage);
+
+            // A click selects the second page of two; a double click shows it alone.
+            Press("顯示多頁2頁");
+            int changed = 0;
+            control.SelectedPageChanged += delegate { changed++; };
+            Rectangle second = Pages[1];
+            Call(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, second.X + 5, second.Y + 5, 0));
+            Call(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, second.X + 5, second.Y + 5, 0));
+            Assert.Equal(1, changed);
+            Call(control, "OnDoubleClick", EventArgs.Empty);
+            Pump();
+            Assert.Equal(1, control.StartPage);
+            Assert.Equal(1, control.Columns);
+
+            // Zoomed past the window, the page scrolls with the keys.
+            control.Zoom = 2;
+            Pump();
+            Rectangle before = Pages[0];
+            Key(Keys.Down);
+            Key(Keys.Right);
+            Rectangle after = Pages[0];
+            Assert.Equal(before.Y - 5, after.Y);
+            Assert.Equal(before.X - 5, after.X);
+        }
+
+        [Fact]
+        public void ExportWritesOneImageFileAPage()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "preview-export-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                control.ExportToImage(folder, true);
+                string[] files = Directory.GetFiles(folder, "*.png");
+                Assert.Equal(2, files.Length);
+                Array.ForEach(files, File.Delete);
+
+                control.ExportToImage(folder, false);
+                files = Directory.GetFiles(folder, "*.png");
+                Assert.Equal(2, files.Length);
+                using (Image page = Image.FromFile(files[0]))
+                    Assert.True(page.Width > page.Height);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+
+            Press("關閉");
+            Assert.False(form.Visible);
+        }
+    }
+}
