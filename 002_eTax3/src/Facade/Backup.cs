@@ -131,10 +131,10 @@ namespace eTax3.Facade
 
         private static bool IsInsideFolder(string folder, string target)
         {
-            string basePath = Path.GetFullPath(folder + @"\");
+            string basePath = Path.GetFullPath(folder.Replace('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar);
             if (!basePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 basePath += Path.DirectorySeparatorChar;
-            string fullTarget = Path.GetFullPath(target);
+            string fullTarget = Path.GetFullPath(target.Replace('\\', Path.DirectorySeparatorChar));
             return fullTarget.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
         }
 
@@ -160,7 +160,7 @@ namespace eTax3.Facade
         public void ZipFile(string startPath, string zipFileName)
         {
             
-            Folder = startPath;
+            Folder = startPath.Replace('\\', Path.DirectorySeparatorChar);
             s = new ZipOutputStream(File.Create(zipFileName));
             ZipDirectory(Folder);
             s.Flush();
@@ -283,18 +283,13 @@ namespace eTax3.Facade
         public static void SettingAutoBackup(string startPath,RegiestInfo info)
         {
             string integrationApplicationPath = Application.StartupPath + @"\eTax3.Integration.exe";
-            RegistryKey localKey = Registry.CurrentUser.OpenSubKey("SOFTWARE");
-            localKey = localKey.OpenSubKey("Microsoft");
-            localKey = localKey.OpenSubKey("Windows");
-            localKey = localKey.OpenSubKey("CurrentVersion");
-            localKey = localKey.OpenSubKey("Run",true);
+            RegistryKey localKey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
             if (startPath==null||info.moduleType==(int)ModuleType.不备份)
                 localKey.DeleteValue("eTaxAutoBackup", false);
             else
                 localKey.SetValue("eTaxAutoBackup", integrationApplicationPath);
 
-            localKey = Registry.CurrentUser.OpenSubKey("SOFTWARE", true);
-            localKey = localKey.CreateSubKey(@"eTax3\AutoBackupInfo");
+            localKey = Registry.CurrentUser.CreateSubKey(@"eTax3\AutoBackupInfo");
             localKey.SetValue("moduleType", info.moduleType);
             localKey.SetValue("time", info.date);
             localKey.SetValue("weeksIndex", info.weeksIndex);
