@@ -75,6 +75,7 @@ namespace eTax3.Facade
                 ds.Tables[0].Rows.Add("ServerAddress", DEFAULT_SERVER);
                 // Web版本 is 2, so a fresh file holds "2" here.
                 ds.Tables[0].Rows.Add("LastView", ((int)ViewType.Web版本).ToString());
+                Directory.CreateDirectory(Path.GetDirectoryName(settingFileAddr));
                 eTaxFileManager.Write(settingFileAddr, ds.GetXml());
             }
         }
