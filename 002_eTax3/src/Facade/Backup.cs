@@ -131,10 +131,10 @@ namespace eTax3.Facade
 
         private static bool IsInsideFolder(string folder, string target)
         {
-            string basePath = Path.GetFullPath(folder.Replace('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar);
+            string basePath = Path.GetFullPath(folder + @"\");
             if (!basePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 basePath += Path.DirectorySeparatorChar;
-            string fullTarget = Path.GetFullPath(target.Replace('\\', Path.DirectorySeparatorChar));
+            string fullTarget = Path.GetFullPath(target);
             return fullTarget.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
         }
 
