@@ -55,9 +55,8 @@ namespace FlexPrinter
             printDoc.DefaultPageSettings.Margins.Right = 39;
             printDoc.DefaultPageSettings.Margins.Top = 39;
             printDoc.DefaultPageSettings.Margins.Bottom = 39;
-            // The layout margins are taken from PrinterSingleton, not rebuilt from the values just
-            // set.
-            margins = PrinterSingleton.PrinterMargins;
+            // The layout margins are rebuilt from the orientation and margins just set.
+            margins = PrinterSingleton.PrinterMargins = new PrinterMargins(printDoc);
         }
 
         #endregion
