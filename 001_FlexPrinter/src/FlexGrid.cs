@@ -360,13 +360,11 @@ namespace FlexPrinter
                     //画边框
                     g.DrawRectangle(pen, cellArea);
                 }
-                if (((int)BordersEdgeFlag.BottomEdge & (int)borderFlag) == (int)BordersEdgeFlag.BottomEdge)
+                if (((int)BordersEdgeFlag.TopEdge & (int)borderFlag) == (int)BordersEdgeFlag.TopEdge)
                 {
-                    // Under the BottomEdge flag this draws the line along the top of cellArea, and
-                    // the TopEdge branch below draws the bottom line.
                     g.DrawLine(pen, cellArea.Location, new Point(cellArea.Location.X + cellArea.Width, cellArea.Location.Y));
                 }
-                if (((int)BordersEdgeFlag.TopEdge & (int)borderFlag) == (int)BordersEdgeFlag.TopEdge)
+                if (((int)BordersEdgeFlag.BottomEdge & (int)borderFlag) == (int)BordersEdgeFlag.BottomEdge)
                 {
                     g.DrawLine(pen, new Point(cellArea.Location.X, cellArea.Location.Y + cellArea.Height), new Point(cellArea.Location.X + cellArea.Width, cellArea.Location.Y + cellArea.Height));
                 }
