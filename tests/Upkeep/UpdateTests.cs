@@ -4,7 +4,6 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Windows.Forms;
 using eTax3.Facade;
 using Xunit;
 
@@ -18,21 +17,38 @@ namespace Tests.Upkeep
         [Fact]
         public void OnlyTheChangedComponentIsDownloadedWithProgress()
         {
+            Dictionary<string, byte[]> downloaded = RunInProgramFolder(nameof(UpdateUntilTheUpdaterStarts));
+            string server = Path.Combine(StubSite.RepoRoot, "stubs", "update-server", "sysfile", "template", "report.xml");
+            Assert.Equal(new[] { Path.Combine("Template", "report.xml") }, downloaded.Keys);
+            Assert.Equal(File.ReadAllBytes(server), downloaded[Path.Combine("Template", "report.xml")]);
+        }
+
+        [Fact]
+        public void AComponentMissingOnTheServerEndsTheUpdateWithAnError()
+        {
+            Assert.Empty(RunInProgramFolder(nameof(UpdateWithAComponentMissingOnTheServer)));
+        }
+
+        /// <summary>
+        /// Runs the update in a program folder holding readme.txt as on the server and an older
+        /// Template/report.xml; returns the downloaded files by their path under the download folder.
+        /// </summary>
+        private static Dictionary<string, byte[]> RunInProgramFolder(string method)
+        {
             string program = Path.Combine(Path.GetTempPath(), "upkeep-" + Guid.NewGuid().ToString("N"));
-            string server = Path.Combine(StubSite.RepoRoot, "stubs", "update-server", "sysfile");
             try
             {
-                // readme.txt as on the server, Template/report.xml an older one
                 Directory.CreateDirectory(Path.Combine(program, "Template"));
-                File.Copy(Path.Combine(server, "readme.txt"), Path.Combine(program, "readme.txt"));
+                File.Copy(Path.Combine(StubSite.RepoRoot, "stubs", "update-server", "sysfile", "readme.txt"), Path.Combine(program, "readme.txt"));
                 File.WriteAllText(Path.Combine(program, "Template", "report.xml"), "<report version=\"2.00.01\" />");
                 using (new StubSite("update-server", Port))
-                    ChildProcess.Run(program, typeof(UpdateTests), nameof(UpdateUntilTheUpdaterStarts));
+                    ChildProcess.Run(program, typeof(UpdateTests), method);
 
-                string[] downloaded = Directory.GetFiles(Path.Combine(program, "USBKDriver", "Update"), "*", SearchOption.AllDirectories);
-                Assert.Single(downloaded);
-                Assert.Equal(Path.Combine("Template", "report.xml"), downloaded[0].Substring(downloaded[0].Length - 19));
-                Assert.Equal(File.ReadAllBytes(Path.Combine(server, "template", "report.xml")), File.ReadAllBytes(downloaded[0]));
+                Dictionary<string, byte[]> downloaded = new Dictionary<string, byte[]>();
+                foreach (string guidFolder in Directory.GetDirectories(Path.Combine(program, "USBKDriver", "Update")))
+                    foreach (string file in Directory.GetFiles(guidFolder, "*", SearchOption.AllDirectories))
+                        downloaded.Add(file.Substring(guidFolder.Length + 1), File.ReadAllBytes(file));
+                return downloaded;
             }
             finally
             {
@@ -41,25 +57,12 @@ namespace Tests.Upkeep
         }
 
         /// <summary>
-        /// Runs in the program folder as UpdateForm drives it, and stops the update where it would
-        /// show its last message box and hand over to the updater.
+        /// In the program folder, as UpdateForm drives it; stops where the update would show its last
+        /// message box and hand over to the updater.
         /// </summary>
         public static void UpdateUntilTheUpdaterStarts()
         {
-            string list = new WebClient { Encoding = Encoding.UTF8 }.DownloadString(Url + "/components.xml");
-            UpdateSystemThread update = new UpdateSystemThread(list, Url, "2.00.02");
-            List<string> events = new List<string>();
-            ManualResetEvent stopped = new ManualResetEvent(false);
-            update.DownLoadProgressChanged += delegate(object sender, DownLoadProgressChangedArgs e)
-            {
-                events.Add(e.StateType + " " + e.CurrentValue + "/" + e.CurrentMax + " " + e.TotalValue + "/" + e.TotalMax);
-                if (e.StateType == DownLoadProgressStateType.全部完成) throw new OperationCanceledException("stop before the updater");
-                if (e.StateType == DownLoadProgressStateType.错误) stopped.Set();
-            };
-            Assert.True(update.CheckIsUpdate());
-            update.Start();
-            Assert.True(stopped.WaitOne(30000));
-
+            List<string> events = Update(ComponentList());
             // 272 bytes: stubs/update-server/sysfile/template/report.xml, the one component that differs
             Assert.Equal("分析版本中 0/0 0/0", events[0]);
             Assert.Equal("正在下载中 0/0 0/272", events[1]);
@@ -67,7 +70,37 @@ namespace Tests.Upkeep
                 "正在下载中 272/272 272/272",
                 "完成组件下载 272/272 272/272",
                 "全部完成 272/272 272/272",
-                "错误 272/272 272/272" }, events.GetRange(events.Count - 4, 4));
+                "错误 272/272 272/272 发生错误：stop before the updater" }, events.GetRange(events.Count - 4, 4));
+        }
+
+        public static void UpdateWithAComponentMissingOnTheServer()
+        {
+            List<string> events = Update(ComponentList().Replace("sysfile/template/report.xml", "sysfile/template/missing.xml"));
+            Assert.StartsWith("错误", events[events.Count - 1]);
+            Assert.Contains("404", events[events.Count - 1]);
+        }
+
+        private static string ComponentList()
+        {
+            return new WebClient { Encoding = Encoding.UTF8 }.DownloadString(Url + "/components.xml");
+        }
+
+        private static List<string> Update(string componentList)
+        {
+            UpdateSystemThread update = new UpdateSystemThread(componentList, Url, "2.00.02");
+            List<string> events = new List<string>();
+            ManualResetEvent ended = new ManualResetEvent(false);
+            update.DownLoadProgressChanged += delegate(object sender, DownLoadProgressChangedArgs e)
+            {
+                events.Add(e.StateType + " " + e.CurrentValue + "/" + e.CurrentMax + " " + e.TotalValue + "/" + e.TotalMax
+                    + (e.StateType == DownLoadProgressStateType.错误 ? " " + e.Message : ""));
+                if (e.StateType == DownLoadProgressStateType.全部完成) throw new OperationCanceledException("stop before the updater");
+                if (e.StateType == DownLoadProgressStateType.错误) ended.Set();
+            };
+            Assert.True(update.CheckIsUpdate());
+            update.Start();
+            Assert.True(ended.WaitOne(30000));
+            return events;
         }
     }
 }

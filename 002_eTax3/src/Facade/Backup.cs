@@ -326,6 +326,8 @@ namespace eTax3.Facade
               webRequest.BeginGetResponse(new AsyncCallback(ResponseReceived), info);
 
             allDone.WaitOne();
+            if (info.Error != null)
+                throw info.Error;
 
             if (info.useFastBuffers)
                 return info.dataBufferFast;
@@ -343,7 +345,17 @@ namespace eTax3.Facade
             DownloadInfo info = (DownloadInfo)result.AsyncState;
             WebRequest request = info.Request;
 
-            WebResponse response = request.EndGetResponse(result);
+            WebResponse response;
+            try
+            {
+                response = request.EndGetResponse(result);
+            }
+            catch (WebException ex)
+            {
+                info.Error = ex;
+                allDone.Set();
+                return;
+            }
             string lengthString = response.Headers[System.Net.HttpResponseHeader.ContentLength];
             if (lengthString != null)
             {

@@ -20,5 +20,6 @@ namespace eTax3.Facade
         public byte[] BufferRead = new byte[BUFFER_SIZE];
         public Stream ResponseStream;
         public int bytesProcessed;
+        public WebException Error;
     }
 }

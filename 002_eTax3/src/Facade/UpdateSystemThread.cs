@@ -438,7 +438,7 @@ namespace eTax3.Facade
             OnDownLoadProgressChanged(_DownloadState);
             _isDownLoading = false;
             DialogResult dr = MessageBox.Show(MesgsConst.Msg_DownloadComplete, "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            ProcessStartInfo startInfo = new ProcessStartInfo(Application.StartupPath+"\\" + MainDownLoadArgument.Updater5StaxDownName);
+            ProcessStartInfo startInfo = new ProcessStartInfo(Path.Combine(Application.StartupPath, MainDownLoadArgument.Updater5StaxDownName));
             ProcessStartInfo updateStartInfo = startInfo;
             //将下载目录、组件数量及版本号通过参数传给Updater
             updateStartInfo.Arguments = @"UPDATE_FROM " + guidFullDir + " " + dsComponentList.Tables[0].Rows.Count.ToString() + " " + CurrentVersionNo;
