@@ -39,6 +39,7 @@ namespace AxSHDocVw
 		private int nextCookie = 1;
 		private int navigation;
 		private string locationURL = "";
+		private HtmlAgilityPack.HtmlDocument html;
 		private mshtml.HTMLDocumentClass document;
 		private tagREADYSTATE readyState = tagREADYSTATE.READYSTATE_UNINITIALIZED;
 		private FlowLayoutPanel page;
@@ -74,7 +75,7 @@ namespace AxSHDocVw
 		{
 			int current = ++navigation;
 			readyState = tagREADYSTATE.READYSTATE_LOADING;
-			HtmlAgilityPack.HtmlDocument html = new HtmlAgilityPack.HtmlDocument();
+			html = new HtmlAgilityPack.HtmlDocument();
 			try
 			{
 				if (URL.StartsWith("http://") || URL.StartsWith("https://"))
@@ -90,7 +91,6 @@ namespace AxSHDocVw
 			locationURL = URL;
 			document = new mshtml.HTMLDocumentClass(html);
 			readyState = tagREADYSTATE.READYSTATE_COMPLETE;
-			Render(html);
 			if (!IsHandleCreated) CreateHandle();
 			BeginInvoke(new MethodInvoker(delegate { RaiseEvents(current); }));
 		}
@@ -115,6 +115,7 @@ namespace AxSHDocVw
 				TitleChange(this, new DWebBrowserEvents2_TitleChangeEvent(title));
 			foreach (DWebBrowserEvents2 sink in Sinks(current))
 				sink.DocumentComplete(this, ref url);
+			if (current == navigation && !IsDisposed) Render(html);
 		}
 
 		private IEnumerable<DWebBrowserEvents2> Sinks(int current)
@@ -123,7 +124,7 @@ namespace AxSHDocVw
 				if (current == navigation && !IsDisposed) yield return sink;
 		}
 
-		/// <summary>Shows the title, then the body's text line by line, links as link labels and inputs as [value].</summary>
+		/// <summary>After the page's handlers ran, shows the title, then the body's text line by line, links as link labels and inputs as [value].</summary>
 		private void Render(HtmlAgilityPack.HtmlDocument html)
 		{
 			if (page != null) page.Dispose();
