@@ -3,13 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using SHDocVw;
-using NHZIP;
-using eTax3.Library;
-using eTax3.Windows.TAX027;
 using System.Runtime.InteropServices;
 using NHDigital.Spreadsheet;
-using eTax3.Services;
-using eTax3.Import;
 
 namespace eTax3.Windows
 {
@@ -54,7 +49,7 @@ namespace eTax3.Windows
 			m_BrowserConnectionKey = -1;
 			baseURL = webURL;
 			string result1;
-			result1 = webURL.Substring("http://".Length, webURL.Length - "http://127.0.0.1:7777/FormRV/SS2_Up.jsp;jsessionid=EB43994CAF59F7C1B803E22DA46EA0D3.vm11".Length);
+			result1 = webURL.Substring("http://".Length, webURL.Length - "http://".Length);
 			string result234;
 			// Throws if ":7777" is absent, because IndexOf then returns -1 and Substring rejects a
 			// negative length.

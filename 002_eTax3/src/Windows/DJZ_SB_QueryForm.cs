@@ -210,6 +210,7 @@ namespace eTax3.Windows
             // imageList
             // 
             this.imageList.ImageSize = new System.Drawing.Size(16, 16);
+            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             // 
             // quotaPaymentLabel
@@ -526,7 +527,7 @@ namespace eTax3.Windows
                 query = location.Substring(index + 1, location.Length - index - 1);
                 location = location.Substring(0, index);
             }
-            if (location == baseUrl + "sb/queryExecute.action")
+            if (location == baseUrl + "sb/queryExecute.action" && query == "")
             {
                 browser.Navigate(baseUrl + "sb/queryExecute.action?actionFlag=Login", ref missing, ref missing, ref missing, ref missing);
             }
