@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -129,6 +130,48 @@ namespace Tests.Windows
 			{
 				form.Close();
 				File.Delete(xls);
+			}
+		}
+
+		[Fact]
+		public void UploadFormWritesItsFilesAndOpensTheUploadPagesInTurn()
+		{
+			DataSet people = new DataSet();
+			people.Tables.Add();
+			for (int c = 0; c < 10; c++) people.Tables[0].Columns.Add();
+			foreach (string kind in new[] { "增员", "增员", "减员" })
+				people.Tables[0].Rows.Add("", "", kind, "王五", "110101199001010033", "", "", "", "", "");
+			DataSet kinds = new DataSet();
+			kinds.Tables.Add();
+			using (DJZ_SB_UploadForm form = new DJZ_SB_UploadForm(people, kinds, "2014-02", "110101000000001", "pw", "某公司", Site + "/sb/index.jsp", 2, 1, 0))
+			{
+				string folder = Path.Combine(System.Windows.Forms.Application.StartupPath, "社会保险", "TempFile");
+				Assert.True(File.Exists(Path.Combine(folder, "社会保险-个体-2014-02-增员-存输.xls")));
+				Assert.True(File.Exists(Path.Combine(folder, "社会保险-个体-2014-02-减员-存输.xls")));
+				Assert.True(File.Exists(Path.Combine(folder, "社会保险-个体-2014-02-险种-存输.xls")));
+
+				form.Show();
+				AxWebBrowser browser = Field<AxWebBrowser>(form, "browser");
+				Pump(() => browser.Document != null && ((mshtml.HTMLInputElement)Doc(browser).all.item("username", null)).value == "110101000000001");
+				Assert.False(Field<Label>(form, "modifyLabel").Visible);
+				Pump(() => Click(browser, "登录"));
+
+				DJZ_SB_FileForm add = null;
+				Pump(() => (add = Find<DJZ_SB_FileForm>()) != null);
+				Assert.Equal(Site + "/FormRV/TAX_SS2_Add.jsp", add.browser.LocationURL);
+				Assert.True(Field<Label>(form, "addLabel").Enabled);
+				Pump(() => Click(add.browser, "上传"));
+				Pump(() => Click(add.browser, "提交"));
+				Pump(() => add.SuccessType == DJZ_SB_Upload_Type.AddEmployees);
+				add.Close();
+
+				DJZ_SB_FileForm remove = null;
+				Pump(() => (remove = Find<DJZ_SB_FileForm>()) != null);
+				Assert.Equal(Site + "/FormRV/TAX_SS2_Remove.jsp", remove.browser.LocationURL);
+				Assert.True(Field<Label>(form, "removeLabel").Enabled);
+				remove.Close();
+				Assert.True(Field<Label>(form, "removeLabel").Enabled);
+				Assert.Null(Find<DJZ_SB_FileForm>());
 			}
 		}
 
