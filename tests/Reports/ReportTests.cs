@@ -66,6 +66,7 @@ namespace Tests.Reports
 
         /// <summary>Each page's special cell sums the amounts of the rows printed on that page.</summary>
         [Theory]
+        [InlineData(true)]
         [InlineData(false)]
         public void PerPageSumsFollowThePages(bool local)
         {
@@ -154,6 +155,8 @@ namespace Tests.Reports
             Assert.Equal("c3r0", Text(Sheet(add), 1, 0));
             Assert.Equal("c4r1", Text(Sheet(remove), 1, 1));
             Assert.Equal("c37r1", Text(Sheet(modify), 2, 9));
+            Directory.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, "社会保险"), true);
+            Directory.Delete(folder, true);
         }
 
         /// <summary>The summary merges rows with equal keys; the foreign one also keys on nationality.</summary>
