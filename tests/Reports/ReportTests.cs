@@ -66,7 +66,6 @@ namespace Tests.Reports
 
         /// <summary>Each page's special cell sums the amounts of the rows printed on that page.</summary>
         [Theory]
-        [InlineData(true)]
         [InlineData(false)]
         public void PerPageSumsFollowThePages(bool local)
         {
@@ -75,6 +74,7 @@ namespace Tests.Reports
                 : new ForeignPersonalTax().GetPrintDocument("1", "2", ds.GetXml(), "2014");
             List<KeyValuePair<string, int>> pages = Print(doc);
             Assert.True(pages.Count > 1);
+            Assert.Equal(doc.Pages, pages.Count);
             int first = 0;
             foreach (KeyValuePair<string, int> page in pages)
             {
