@@ -303,8 +303,8 @@ namespace FlexPrinter
 			if(!isArriveColPix)
 			{
 				// With no column overflow, usedCol is reset so the caller carries on from
-				// startColumn.
-				usedCol = startColumn-1;
+				// the first column with the next rows.
+				usedCol = -1;
 			}
 			return new DrawResult(usedRow,usedCol,usedHeight,isEnd,this);
 		}
