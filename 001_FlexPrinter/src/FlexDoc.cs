@@ -481,7 +481,7 @@ namespace FlexPrinter
 
                     // This footer follows the height the body actually used on this page instead
                     // of sitting at the bottom.
-                    edgeRect = new Rectangle(new Point(margins.X1, margins.Y1 + headerHeight + nextBodyResult.UsedHeight), new Size(margins.Width - 2, footerWidth));
+                    edgeRect = new Rectangle(new Point(margins.X1, margins.Y1 + headerHeight + headerToBodySpace + nextBodyResult.UsedHeight), new Size(margins.Width - 2, footerWidth));
                     footer.Draw(g, edgeRect, doPrint);
                 }
 
