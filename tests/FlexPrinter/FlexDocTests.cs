@@ -142,6 +142,26 @@ namespace Tests.FlexPrinterTests
         }
 
         [Fact]
+        public void FooterUnderBodyFollowsTheLastRow()
+        {
+            FlexDoc doc = new FlexDoc(false, "under");
+            FlexGrid grid = Grid(1, 1, Color.Red);
+            grid.AutoHeight = false;
+            grid.DefaultRowHeight = 40;
+            doc.Body = new BodySection();
+            doc.Body.Add(grid);
+            doc.Footer = new FooterSection();
+            doc.Footer.Add(Grid(1, 1, Color.Blue));
+            doc.Footer.IsAllWayUnderBody = true;
+
+            Bitmap page = Print(doc)[0];
+
+            int bodyTop = 39 + 16;
+            Assert.Equal(Color.Red.ToArgb(), page.GetPixel(300, bodyTop + 38).ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), page.GetPixel(300, bodyTop + 45).ToArgb());
+        }
+
+        [Fact]
         public void DataSourceGridFormatsColoursAndAlignsItsColumns()
         {
             DataTable table = new DataTable();
