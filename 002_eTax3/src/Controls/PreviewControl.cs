@@ -367,8 +367,10 @@ namespace eTax3.Controls {
           for (int index = 0; index < objectlist[objindex].PageInfo.Length; index++) {
             string fileName = objectlist[objindex].Document.DocumentName + "_" + (startpage + 1).ToString();
             if (info[startpage] != null) {
-              Metafile metrafile = (Metafile)info[startpage].Image;
-              string path = folder + "\\" + fileName + ".png";
+              // Mono gives the pages as Bitmaps, which are scaled instead of played.
+              Metafile metrafile = info[startpage].Image as Metafile;
+              // GDI+ writes the file itself, past MONO_IOMAP, so the path is joined for the platform.
+              string path = System.IO.Path.Combine(folder, fileName + ".png");
               if (isExtra) {
                 info[startpage].Image.Save(path) ;
               }
@@ -393,7 +395,10 @@ namespace eTax3.Controls {
 
                 if (dialog2!=null && !dialog2.isCancelled) {
                   dialog2.SetStatusText((string)fileName);
+                  if (metrafile != null)
                   exprot2Image(metrafile, myImageCodecInfo, width, height, path);
+                  else using (Bitmap page = new Bitmap(info[startpage].Image, width, height))
+                    saveBitmap(page, myImageCodecInfo, path);
                   dialog2.RefreshStatusLabel();
                 }
               }
@@ -555,9 +560,14 @@ namespace eTax3.Controls {
 
       // Contents shift by old minus new, so moving from 0 to 40 scrolls the image up by 40. Bar 0
       // is horizontal and 1 is vertical.
+      try {
       Win32.ScrollWindow(new HandleRef(this, Handle), oldPosition.X - position.X, oldPosition.Y - position.Y, ref area, ref area);
       Win32.SetScrollPos(new HandleRef(this, Handle), 0, position.X, true);
       Win32.SetScrollPos(new HandleRef(this, Handle), 1, position.Y, true);
+      } catch (TypeLoadException) {
+        // No user32 (Mono: DllNotFound or EntryPointNotFound): repaint at the new position instead.
+        Invalidate();
+      }
     }
 
 
@@ -576,6 +586,7 @@ namespace eTax3.Controls {
       si.nMin = 0;
       si.nMax = Math.Max(Height, totalSize.Height) - 1;
       si.nPage = Height;
+      try {
       Win32.SetScrollInfo(new HandleRef(this, Handle), 1, si, true);
 
       si.fMask = (uint)(Win32.ScrollInfoMask.SIF_RANGE | Win32.ScrollInfoMask.SIF_PAGE);
@@ -583,6 +594,9 @@ namespace eTax3.Controls {
       si.nMax = Math.Max(Width, totalSize.Width) - 1;
       si.nPage = Width;
       Win32.SetScrollInfo(new HandleRef(this, Handle), 0, si, true);
+      } catch (TypeLoadException) {
+        // No native scroll bars without user32; the keys still scroll through scrollPosition.
+      }
     }
 
 
