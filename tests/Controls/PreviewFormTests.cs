@@ -102,6 +102,14 @@ namespace Tests.Controls
             Assert.Equal(1, control.StartPage);
             tree.SelectedNode = tree.Nodes[0].Nodes[0];
             Assert.Equal(0, control.StartPage);
+
+            // A click on the splitter's handle hides the tree, the next one shows it again.
+            CollapsibleSplitter splitter = (CollapsibleSplitter)Field(form, "panelSplitter");
+            MouseEventArgs onHandle = new MouseEventArgs(MouseButtons.Left, 1, splitter.Width / 2, splitter.Height / 2, 0);
+            Call(splitter, "OnMouseDown", onHandle);
+            Assert.False(tree.Visible);
+            Call(splitter, "OnMouseDown", onHandle);
+            Assert.True(tree.Visible);
         }
 
         [Fact]
