@@ -147,6 +147,7 @@ namespace AxSHDocVw
 				{
 					case "#text": text.Append(HtmlEntity.DeEntitize(node.InnerText)); break;
 					case "script": case "style": case "title": case "#comment": break;
+					case "td": case "th": text.Append(' '); AddNodes(node, text); break;
 					case "input": text.Append(" [" + (node.GetAttributeValue("type", "") == "checkbox" ? (node.Attributes["checked"] != null ? "x" : " ") : node.GetAttributeValue("value", "")) + "] "); break;
 					case "a":
 						if (node.Attributes["href"] == null) goto default;
