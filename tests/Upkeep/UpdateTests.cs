@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using eTax3.Facade;
+using Xunit;
+
+namespace Tests.Upkeep
+{
+    public class UpdateTests
+    {
+        private const int Port = 18402;
+        private const string Url = "http://127.0.0.1:18402";
+
+        [Fact]
+        public void OnlyTheChangedComponentIsDownloadedWithProgress()
+        {
+            Dictionary<string, byte[]> downloaded = RunInProgramFolder(nameof(UpdateUntilTheUpdaterStarts));
+            string server = Path.Combine(StubSite.RepoRoot, "stubs", "update-server", "sysfile", "template", "report.xml");
+            Assert.Equal(new[] { Path.Combine("Template", "report.xml") }, downloaded.Keys);
+            Assert.Equal(File.ReadAllBytes(server), downloaded[Path.Combine("Template", "report.xml")]);
+        }
+
+        [Fact]
+        public void AComponentMissingOnTheServerEndsTheUpdateWithAnError()
+        {
+            Assert.Empty(RunInProgramFolder(nameof(UpdateWithAComponentMissingOnTheServer)));
+        }
+
+        /// <summary>
+        /// Runs the update in a program folder holding readme.txt as on the server and an older
+        /// Template/report.xml; returns the downloaded files by their path under the download folder.
+        /// </summary>
+        private static Dictionary<string, byte[]> RunInProgramFolder(string method)
+        {
+            string program = Path.Combine(Path.GetTempPath(), "upkeep-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Directory.CreateDirectory(Path.Combine(program, "Template"));
+                File.Copy(Path.Combine(StubSite.RepoRoot, "stubs", "update-server", "sysfile", "readme.txt"), Path.Combine(program, "readme.txt"));
+                File.WriteAllText(Path.Combine(program, "Template", "report.xml"), "<report version=\"2.00.01\" />");
+                using (new StubSite("update-server", Port))
+                    ChildProcess.Run(program, typeof(UpdateTests), method);
+
+                Dictionary<string, byte[]> downloaded = new Dictionary<string, byte[]>();
+                foreach (string guidFolder in Directory.GetDirectories(Path.Combine(program, "USBKDriver", "Update")))
+                    foreach (string file in Directory.GetFiles(guidFolder, "*", SearchOption.AllDirectories))
+                        downloaded.Add(file.Substring(guidFolder.Length + 1), File.ReadAllBytes(file));
+                return downloaded;
+            }
+            finally
+            {
+                Directory.Delete(program, true);
+            }
+        }
+
+        /// <summary>
+        /// In the program folder, as UpdateForm drives it; stops where the update would show its last
+        /// message box and hand over to the updater.
+        /// </summary>
+        public static void UpdateUntilTheUpdaterStarts()
+        {
+            List<string> events = Update(ComponentList());
+            // 272 bytes: stubs/update-server/sysfile/template/report.xml, the one component that differs
+            Assert.Equal("分析版本中 0/0 0/0", events[0]);
+            Assert.Equal("正在下载中 0/0 0/272", events[1]);
+            Assert.Equal(new[] {
+                "正在下载中 272/272 272/272",
+                "完成组件下载 272/272 272/272",
+                "全部完成 272/272 272/272",
+                "错误 272/272 272/272 发生错误：stop before the updater" }, events.GetRange(events.Count - 4, 4));
+        }
+
+        public static void UpdateWithAComponentMissingOnTheServer()
+        {
+            List<string> events = Update(ComponentList().Replace("sysfile/template/report.xml", "sysfile/template/missing.xml"));
+            Assert.StartsWith("错误", events[events.Count - 1]);
+            Assert.Contains("404", events[events.Count - 1]);
+        }
+
+        private static string ComponentList()
+        {
+            return new WebClient { Encoding = Encoding.UTF8 }.DownloadString(Url + "/components.xml");
+        }
+
+        private static List<string> Update(string componentList)
+        {
+            UpdateSystemThread update = new UpdateSystemThread(componentList, Url, "2.00.02");
+            List<string> events = new List<string>();
+            ManualResetEvent ended = new ManualResetEvent(false);
+            update.DownLoadProgressChanged += delegate(object sender, DownLoadProgressChangedArgs e)
+            {
+                events.Add(e.StateType + " " + e.CurrentValue + "/" + e.CurrentMax + " " + e.TotalValue + "/" + e.TotalMax
+                    + (e.StateType == DownLoadProgressStateType.错误 ? " " + e.Message : ""));
+                if (e.StateType == DownLoadProgressStateType.全部完成) throw new OperationCanceledException("stop before the updater");
+                if (e.StateType == DownLoadProgressStateType.错误) ended.Set();
+            };
+            Assert.True(update.CheckIsUpdate());
+            update.Start();
+            Assert.True(ended.WaitOne(30000));
+            return events;
+        }
+    }
+}
