@@ -82,11 +82,11 @@ namespace Tests.Windows
 				Pump(() => queryPanel.Enabled && browser.LocationURL.EndsWith("queryResult.jsp"), () => browser.LocationURL);
 				Label quotaPaymentLabel = Field<Label>(form, "quotaPaymentLabel");
 				typeof(Label).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(quotaPaymentLabel, new object[] { EventArgs.Empty });
-				Pump(() => browser.LocationURL == Site + "/sb/sb/queryExecute.action?actionFlag=QueryExecute&dl=dzjk", () => "q " + browser.LocationURL);
+				Assert.Equal(Site + "/sb/sb/queryExecute.action?actionFlag=QueryExecute&dl=dzjk", browser.LocationURL);
 
 				Pump(() => Click(browser, "查询结果"));
 				DJZ_SB_FileForm popUp = null;
-				Pump(() => (popUp = Find<DJZ_SB_FileForm>()) != null && popUp.browser.LocationURL == Site + "/FormRV/TAX_SS2_Add_Result.jsp?mode=2", () => "p " + (popUp == null ? "none" : popUp.browser.LocationURL) + Application.OpenForms.Count);
+				Pump(() => (popUp = Find<DJZ_SB_FileForm>()) != null && popUp.browser.LocationURL == Site + "/FormRV/TAX_SS2_Add_Result.jsp?mode=2");
 				Assert.Same(form, popUp.Owner);
 				popUp.Close();
 			}
