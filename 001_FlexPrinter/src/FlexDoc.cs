@@ -200,6 +200,7 @@ namespace FlexPrinter
                 printedPageCount = 0;
 
                 printDoc.BeginPrint += new PrintEventHandler(PrintDoc_BeginPrint);
+                printDoc.EndPrint += new PrintEventHandler(PrintDoc_EndPrint);
                 prv.PrintPage += new PrintPageDelegate(Prv_PrintPage);
             }
         }
@@ -223,6 +224,28 @@ namespace FlexPrinter
 
             // ドキュメント印刷ごとに前回印刷ボディーセル情報を0クリアしておく
             nextBodyResult = null;
+
+            // Mono keeps the page settings it prints with until its job ends, so it is given a copy.
+            if (Type.GetType("Mono.Runtime") != null && printDoc.DefaultPageSettings.Landscape)
+            {
+                landscapeSettings = printDoc.DefaultPageSettings;
+                printDoc.DefaultPageSettings = (System.Drawing.Printing.PageSettings)landscapeSettings.Clone();
+            }
+        }
+
+        /// <summary>
+        /// 印刷終了時に呼ばれたときに発生するイベント
+        /// </summary>
+        private void PrintDoc_EndPrint(Object e, PrintEventArgs g)
+        {
+            // Mono sends CUPS landscape=True with the portrait size, which turns every page after
+            // the first; its copy is handed the turned paper instead, and the settings come back.
+            if (landscapeSettings == null) return;
+            System.Drawing.Printing.PageSettings printed = printDoc.DefaultPageSettings;
+            printed.Landscape = false;
+            printed.PaperSize = new PaperSize(printed.PaperSize.PaperName, printed.PaperSize.Height, printed.PaperSize.Width);
+            printDoc.DefaultPageSettings = landscapeSettings;
+            landscapeSettings = null;
         }
 
         /// <summary>
@@ -320,6 +343,7 @@ namespace FlexPrinter
         /// 印刷プレビュー用構造体
         /// </summary>
         private PrinterPageSetting prv = null;
+        private System.Drawing.Printing.PageSettings landscapeSettings = null;
         private IPreviewForm previewForm;
 
         #endregion
@@ -345,6 +369,13 @@ namespace FlexPrinter
         {
             System.Drawing.Graphics graph = g.Graphics;
             graph.Clear(Color.White);
+            // Mono's print surface (no pixel bounds) places lines in 1/100 inch but text in points,
+            // so the page is drawn in points scaled to 1/100 inch.
+            if (Type.GetType("Mono.Runtime") != null && graph.VisibleClipBounds.IsEmpty)
+            {
+                graph.PageUnit = GraphicsUnit.Point;
+                graph.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+            }
 
             try
             {
