@@ -1069,7 +1069,7 @@ namespace eTax3.Windows
 			basic.Tables[0].Columns.Add(StringResources.NativeMemory.VfhxylqfQP(43494));
 			basic.Tables[0].Columns.Add(StringResources.NativeMemory.VfhxylqfQP(43506));
 			basic.Tables[0].Columns.Add(StringResources.NativeMemory.VfhxylqfQP(43518));
-			basic.Tables[0].Rows.Add(new object[]{info.NSRBM,info.NSRMC,info.PASSWORD,info.FR,info.LXDZ,info.LXDH});
+			basic.Tables[0].Rows.Add(new object[]{info.TaxpayerNo,info.TaxpayerName,info.PASSWORD,info.LegalRepresentative,info.Address,info.Phone});
 			DataRow[] rows=this.EnterpriseUserInfos.Tables[0].Select(StringResources.NativeMemory.VfhxylqfQP(43530)+dirName+StringResources.NativeMemory.VfhxylqfQP(43542));
 			string path="";
 			string dataType="";
@@ -1093,10 +1093,10 @@ namespace eTax3.Windows
 				else
 				{
 					Directory.CreateDirectory(path+StringResources.NativeMemory.VfhxylqfQP(43662));
-					basic.Tables[0].Rows.Add(new object[]{info.NSRBM,info.NSRMC,info.PASSWORD,info.FR,info.LXDZ,info.LXDH});
+					basic.Tables[0].Rows.Add(new object[]{info.TaxpayerNo,info.TaxpayerName,info.PASSWORD,info.LegalRepresentative,info.Address,info.Phone});
 				}
 				dataType=this.storeRecord?StringResources.NativeMemory.VfhxylqfQP(43696):StringResources.NativeMemory.VfhxylqfQP(43686);
-				this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{dirName,info.NSRBM,info.NSRMC,path,dataType,info.PASSWORD});
+				this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{dirName,info.TaxpayerNo,info.TaxpayerName,path,dataType,info.PASSWORD});
 			}
 			else
 			{
@@ -1108,12 +1108,12 @@ namespace eTax3.Windows
 				string provider=StringResources.NativeMemory.VfhxylqfQP(43740);
 				string connStr=string.Concat(StringResources.NativeMemory.VfhxylqfQP(43776),provider,StringResources.NativeMemory.VfhxylqfQP(43836),path,StringResources.NativeMemory.VfhxylqfQP(43866));
 				string command=string.Concat(new string[]{
-															 StringResources.NativeMemory.VfhxylqfQP(43954),info.NSRBM,
-															 StringResources.NativeMemory.VfhxylqfQP(43998),info.NSRMC,
+															 StringResources.NativeMemory.VfhxylqfQP(43954),info.TaxpayerNo,
+															 StringResources.NativeMemory.VfhxylqfQP(43998),info.TaxpayerName,
 															 StringResources.NativeMemory.VfhxylqfQP(44014),info.PASSWORD,
-															 StringResources.NativeMemory.VfhxylqfQP(44036),info.LXDZ,
-															 StringResources.NativeMemory.VfhxylqfQP(44052),info.LXDH,
-															 StringResources.NativeMemory.VfhxylqfQP(44068),info.FR,
+															 StringResources.NativeMemory.VfhxylqfQP(44036),info.Address,
+															 StringResources.NativeMemory.VfhxylqfQP(44052),info.Phone,
+															 StringResources.NativeMemory.VfhxylqfQP(44068),info.LegalRepresentative,
 															 StringResources.NativeMemory.VfhxylqfQP(44084)});
 				OleDbConnection conn=new OleDbConnection(connStr);
 				OleDbCommand cmd=new OleDbCommand(command,conn);
@@ -1920,7 +1920,7 @@ namespace eTax3.Windows
 
 		private void MainForm_Closing(object sender, CancelEventArgs e)
 		{
-			if(! UpdateSuccess  && MessageBox.Show(returnState + "申报尚未保存，是否强行退出本系统？警告：退出后您刚才录入或修改的数据将不被保存，这可能导致您的业务出现问题。","系统退出提示",MessageBoxButtons.YesNo)==DialogResult.Yes)e.Cancel=true;
+			if(! UpdateSuccess  && MessageBox.Show(returnState + "申报尚未保存，是否强行退出本系统？警告：退出后您刚才录入或修改的数据将不被保存，这可能导致您的业务出现问题。","系统退出提示",MessageBoxButtons.YesNo)==DialogResult.No)e.Cancel=true;
 		}
 
 		public static int IsRunningInstance()
