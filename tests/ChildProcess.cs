@@ -5,7 +5,7 @@ using System.IO;
 using Microsoft.CSharp;
 using Xunit;
 
-namespace Tests.Upkeep
+namespace Tests
 {
     /// <summary>
     /// Runs a static test method in a child mono process whose executable lies in the given folder,
@@ -19,8 +19,8 @@ using System; using System.IO; using System.Reflection;
 class Host {
     static int Main(string[] a) {
         AppDomain.CurrentDomain.AssemblyResolve += (s, e) => {
-            string p = Path.Combine(a[0], new AssemblyName(e.Name).Name + "".dll"");
-            return File.Exists(p) ? Assembly.LoadFrom(p) : null; };
+            string p = Path.Combine(a[0], new AssemblyName(e.Name).Name);
+            return File.Exists(p + "".dll"") ? Assembly.LoadFrom(p + "".dll"") : File.Exists(p + "".exe"") ? Assembly.LoadFrom(p + "".exe"") : null; };
         try { Assembly.LoadFrom(Path.Combine(a[0], ""Tests.dll"")).GetType(a[1]).GetMethod(a[2]).Invoke(null, null); return 0; }
         catch (TargetInvocationException ex) { Console.Error.WriteLine(ex.InnerException); return 1; }
     }
