@@ -26,9 +26,11 @@ namespace Tests
         {
             get
             {
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
-                while (!Directory.Exists(Path.Combine(dir, "stubs"))) dir = Path.GetDirectoryName(dir);
-                return dir;
+                // The test host's folder, or in a child process (ChildProcess) the folder Tests.dll was loaded from
+                foreach (string start in new[] { AppDomain.CurrentDomain.BaseDirectory, Path.GetDirectoryName(typeof(StubSite).Assembly.Location) })
+                    for (string dir = start; dir != null; dir = Path.GetDirectoryName(dir))
+                        if (Directory.Exists(Path.Combine(dir, "stubs"))) return dir;
+                return null;
             }
         }
 
