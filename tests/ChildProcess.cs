@@ -38,10 +38,13 @@ class Host {
             start.RedirectStandardOutput = true;
             using (Process process = Process.Start(start))
             {
-                string error = process.StandardError.ReadToEnd();
-                process.StandardOutput.ReadToEnd();
+                // A dialog that nobody answers would keep the child open: give it three minutes.
+                System.Threading.Tasks.Task<string> error = process.StandardError.ReadToEndAsync();
+                process.StandardOutput.ReadToEndAsync();
+                bool ended = process.WaitForExit(180000);
+                if (!ended) process.Kill();
                 process.WaitForExit();
-                Assert.True(process.ExitCode == 0, error);
+                Assert.True(ended && process.ExitCode == 0, (ended ? "" : "timed out\n") + (error.Wait(10000) ? error.Result : ""));
             }
         }
     }
