@@ -2,6 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using Microsoft.CSharp;
 using Xunit;
 
@@ -17,12 +18,15 @@ namespace Tests
         private const string HostSource = @"
 using System; using System.IO; using System.Reflection;
 class Host {
-    static int Main(string[] a) {
+    static void Main(string[] a) {
         AppDomain.CurrentDomain.AssemblyResolve += (s, e) => {
             string p = Path.Combine(a[0], new AssemblyName(e.Name).Name);
             return File.Exists(p + "".dll"") ? Assembly.LoadFrom(p + "".dll"") : File.Exists(p + "".exe"") ? Assembly.LoadFrom(p + "".exe"") : null; };
-        try { Assembly.LoadFrom(Path.Combine(a[0], ""Tests.dll"")).GetType(a[1]).GetMethod(a[2]).Invoke(null, null); return 0; }
-        catch (TargetInvocationException ex) { Console.Error.WriteLine(ex.InnerException); return 1; }
+        int code = 0;
+        try { Assembly.LoadFrom(Path.Combine(a[0], ""Tests.dll"")).GetType(a[1]).GetMethod(a[2]).Invoke(null, null); }
+        catch (TargetInvocationException ex) { Console.Error.WriteLine(ex.InnerException); code = 1; }
+        // Ends the threads the test left waiting too (a download that never answered, say).
+        Environment.Exit(code);
     }
 }";
 
@@ -38,13 +42,19 @@ class Host {
             start.RedirectStandardOutput = true;
             using (Process process = Process.Start(start))
             {
+                // Read on threads of their own: the thread pool's few workers are needed by the
+                // stand-in servers this process runs for the child.
+                string error = "";
+                Thread errorReader = new Thread(() => error = process.StandardError.ReadToEnd()) { IsBackground = true };
+                Thread outputReader = new Thread(() => process.StandardOutput.ReadToEnd()) { IsBackground = true };
+                errorReader.Start();
+                outputReader.Start();
                 // A dialog that nobody answers would keep the child open: give it three minutes.
-                System.Threading.Tasks.Task<string> error = process.StandardError.ReadToEndAsync();
-                process.StandardOutput.ReadToEndAsync();
                 bool ended = process.WaitForExit(180000);
                 if (!ended) process.Kill();
                 process.WaitForExit();
-                Assert.True(ended && process.ExitCode == 0, (ended ? "" : "timed out\n") + (error.Wait(10000) ? error.Result : ""));
+                errorReader.Join(10000);
+                Assert.True(ended && process.ExitCode == 0, (ended ? "" : "timed out\n") + error);
             }
         }
     }
