@@ -19,6 +19,7 @@ namespace Tests
 using System; using System.IO; using System.Reflection;
 class Host {
     static void Main(string[] a) {
+        System.Threading.ThreadPool.SetMinThreads(32, 32);
         AppDomain.CurrentDomain.AssemblyResolve += (s, e) => {
             string p = Path.Combine(a[0], new AssemblyName(e.Name).Name);
             return File.Exists(p + "".dll"") ? Assembly.LoadFrom(p + "".dll"") : File.Exists(p + "".exe"") ? Assembly.LoadFrom(p + "".exe"") : null; };

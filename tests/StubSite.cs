@@ -16,6 +16,9 @@ namespace Tests
 
         public StubSite(string stubFolder, int port)
         {
+            // HttpListener answers on thread pool workers. Mono adds workers slowly once the few it
+            // starts with are all waiting, as the test threads and a download's threads are.
+            ThreadPool.SetMinThreads(32, 32);
             root = Path.Combine(RepoRoot, "stubs", stubFolder);
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();

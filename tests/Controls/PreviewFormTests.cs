@@ -32,6 +32,13 @@ namespace Tests.Controls
             form.ClientSize = new Size(900, 500);
             form.Show();
             control = (PreviewControl)Field(form, "m_PreviewControl");
+            // The pages are captured at the first paint, which comes once the X server shows the window.
+            for (int i = 0; i < 400 && Field(control, "info") == null; i++)
+            {
+                Pump();
+                System.Threading.Thread.Sleep(50);
+            }
+            Assert.NotNull(Field(control, "info"));
             Pump();
         }
 
