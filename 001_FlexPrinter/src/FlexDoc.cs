@@ -226,7 +226,7 @@ namespace FlexPrinter
             nextBodyResult = null;
 
             // Mono keeps the page settings it prints with until its job ends, so it is given a copy.
-            if (Type.GetType("Mono.Runtime") != null && printDoc.DefaultPageSettings.Landscape)
+            if (onMono && printDoc.DefaultPageSettings.Landscape)
             {
                 landscapeSettings = printDoc.DefaultPageSettings;
                 printDoc.DefaultPageSettings = (System.Drawing.Printing.PageSettings)landscapeSettings.Clone();
@@ -344,6 +344,7 @@ namespace FlexPrinter
         /// </summary>
         private PrinterPageSetting prv = null;
         private System.Drawing.Printing.PageSettings landscapeSettings = null;
+        private static readonly bool onMono = Type.GetType("Mono.Runtime") != null;
         private IPreviewForm previewForm;
 
         #endregion
@@ -371,7 +372,7 @@ namespace FlexPrinter
             graph.Clear(Color.White);
             // Mono's print surface (no pixel bounds) places lines in 1/100 inch but text in points,
             // so the page is drawn in points scaled to 1/100 inch.
-            if (Type.GetType("Mono.Runtime") != null && graph.VisibleClipBounds.IsEmpty)
+            if (onMono && graph.VisibleClipBounds.IsEmpty)
             {
                 graph.PageUnit = GraphicsUnit.Point;
                 graph.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
