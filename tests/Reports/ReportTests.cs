@@ -116,6 +116,10 @@ namespace Tests.Reports
             FlexDoc doc = new ForeingRegeistReport().GetPrintDocument("610100", "某公司", ds.GetXml(), "2014-02");
             Assert.Equal("c4r2", Body(doc, 2, 3));
             Assert.Equal("False", Body(doc, 1, 10));
+            FlexGrid rows = (FlexGrid)doc.Body.GetItem(0);
+            int width = 0;
+            for (int k = 0; k < rows.Columns.Count; k++) width += rows.Columns.GetWidthOfPix(k, 10000);
+            Assert.InRange(width, 9900, 10000);
             Print(doc);
         }
 

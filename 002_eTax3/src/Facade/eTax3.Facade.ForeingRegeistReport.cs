@@ -271,11 +271,11 @@ namespace eTax3.Facade
 			grid.DefaultFont = new System.Drawing.Font("小四",6, FontStyle.Bold);
 			// These 21 widths must match the detail grid's widths one for one, or the titles drift
 			// off their columns.
-			grid.Columns.SetPercent(new decimal[]{0.428M,0.30M,0.80M,0.333M,0.975M,
-													 0.115M,0.44M,0.282M,0.282M,0.258M,
-													 0.292M,0.556M,0.303M,0.356M,0.419M,
-													 0.603M,1.508M,0.358M,0.460M,0.44M,
-													 0.44M});
+			grid.Columns.SetPercent(new decimal[]{4.28M,3M,8M,3.33M,9.75M,
+													 1.15M,4.4M,2.82M,2.82M,2.58M,
+													 2.92M,5.56M,3.03M,3.56M,4.19M,
+													 6.03M,15.08M,3.58M,4.6M,4.4M,
+													 4.4M});
 			
 			//表头每行的高度
 			grid.AutoHeight = false;
@@ -352,11 +352,11 @@ namespace eTax3.Facade
 
 			grid.AutoHeight = false;
 			grid.DefaultFont = new System.Drawing.Font("小四",6);
-			grid.Columns.SetPercent(new decimal[]{0.428M,0.30M,0.80M,0.333M,0.975M,
-													 0.115M,0.44M,0.282M,0.282M,0.258M,
-													 0.292M,0.556M,0.303M,0.356M,0.419M,
-													 0.603M,1.508M,0.358M,0.460M,0.44M,
-													 0.44M});
+			grid.Columns.SetPercent(new decimal[]{4.28M,3M,8M,3.33M,9.75M,
+													 1.15M,4.4M,2.82M,2.82M,2.58M,
+													 2.92M,5.56M,3.03M,3.56M,4.19M,
+													 6.03M,15.08M,3.58M,4.6M,4.4M,
+													 4.4M});
 			grid.DefaultRowHeight=11;
 			// Column index 10 counts within this grid, which is source column 11.
 			grid.SetColumnFormat(10,"D");
