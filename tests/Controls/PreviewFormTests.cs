@@ -110,13 +110,17 @@ namespace Tests.Controls
             tree.SelectedNode = tree.Nodes[0].Nodes[0];
             Assert.Equal(0, control.StartPage);
 
-            // A click on the splitter's handle hides the tree, the next one shows it again.
+            // A click on the splitter's handle hides the tree, the next one shows it again as wide as it was.
             CollapsibleSplitter splitter = (CollapsibleSplitter)Field(form, "panelSplitter");
-            MouseEventArgs onHandle = new MouseEventArgs(MouseButtons.Left, 1, splitter.Width / 2, splitter.Height / 2, 0);
-            Call(splitter, "OnMouseDown", onHandle);
+            IntPtr onHandle = (IntPtr)((splitter.Height / 2) << 16 | (splitter.Width / 2));
+            int width = tree.Width;
+            Call(splitter, "WndProc", Message.Create(splitter.Handle, 0x0201, (IntPtr)1, onHandle));
+            Call(splitter, "WndProc", Message.Create(splitter.Handle, 0x0202, IntPtr.Zero, onHandle));
             Assert.False(tree.Visible);
-            Call(splitter, "OnMouseDown", onHandle);
+            Call(splitter, "WndProc", Message.Create(splitter.Handle, 0x0201, (IntPtr)1, onHandle));
+            Call(splitter, "WndProc", Message.Create(splitter.Handle, 0x0202, IntPtr.Zero, onHandle));
             Assert.True(tree.Visible);
+            Assert.Equal(width, tree.Width);
         }
 
         [Fact]
@@ -159,6 +163,10 @@ namespace Tests.Controls
         [Fact]
         public void GridPickerSetsRowsAndColumns()
         {
+            // The press on 操作 still holds the mouse when its click comes; the picker needs it back.
+            ToolBar bar = (ToolBar)Field(form, "toolBar1");
+            bar.Capture = true;
+            bool held = true;
             Timer timer = new Timer();
             timer.Interval = 200;
             timer.Tick += delegate
@@ -168,6 +176,7 @@ namespace Tests.Controls
                     TableSelecter ts = open as TableSelecter;
                     if (ts == null || !ts.Visible) continue;
                     timer.Stop();
+                    held = bar.Capture;
                     Call(ts, "OnMouseEnter", EventArgs.Empty);
                     Call(ts, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 45, 25, 0));
                     Call(ts, "OnClick", EventArgs.Empty);
@@ -177,6 +186,7 @@ namespace Tests.Controls
             timer.Start();
             Press("操作");
             timer.Dispose();
+            Assert.False(held);
             Assert.Equal(2, control.Rows);
             Assert.Equal(3, control.Columns);
         }

@@ -19,6 +19,7 @@ namespace eTax3.Controls
         private Border3DStyle borderStyle3D = Border3DStyle.Flat;
         private VisualStyles visualStyle = VisualStyles.Mozilla;
         private int savedWidth;
+        private bool dragging;
 
         public CollapsibleSplitter()
         {
@@ -132,10 +133,28 @@ namespace eTax3.Controls
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            dragging = false;
             if (controlToHide != null && e.Button == MouseButtons.Left && HandleRectangle.Contains(e.X, e.Y))
                 ToggleState();
             else if (currentState == SplitterState.Expanded)
+            {
+                dragging = true;
                 base.OnMouseDown(e);
+            }
+        }
+
+        // Only a press the base Splitter saw may move the split: a click on the handle must not.
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            if (dragging || e.Button == MouseButtons.None)
+                base.OnMouseMove(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            if (dragging)
+                base.OnMouseUp(e);
+            dragging = false;
         }
 
         protected override void OnPaint(PaintEventArgs e)

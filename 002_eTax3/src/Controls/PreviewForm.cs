@@ -791,6 +791,8 @@ namespace eTax3.Controls
                     TableSelecter ts = new TableSelecter();
                     ts.Location = this.PointToScreen(new System.Drawing.Point(ListButton.Rectangle.Left, ListButton.Rectangle.Bottom));
                     ts.Top += 32;
+                    // The toolbar holds the mouse from its button press; let go so the picker gets the first click.
+                    toolBar1.Capture = false;
                     ts.Show();
                     // Show is non-modal, so this loop pumps messages until the selector hides
                     // itself. Only after that are Cancel and the selected size valid to read.
