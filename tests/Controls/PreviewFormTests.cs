@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -66,9 +67,9 @@ namespace Tests.Controls
             }
         }
 
-        private void Press(string text)
+        private void Press(string text, PreviewForm on = null)
         {
-            ToolBar bar = (ToolBar)Field(form, "toolBar1");
+            ToolBar bar = (ToolBar)Field(on ?? form, "toolBar1");
             foreach (ToolBarButton b in bar.Buttons)
                 if (b.Text == text)
                     Call(bar, "OnButtonClick", new ToolBarButtonClickEventArgs(b));
@@ -85,6 +86,37 @@ namespace Tests.Controls
         private Rectangle[] Pages
         {
             get { return (Rectangle[])Field(control, "pagePositions"); }
+        }
+
+        private static Control Find(Control parent, string text)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                Control found = c.Text == text ? c : Find(c, text);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// <summary>Presses 列印 and, in the page setup dialog, checks the choice if one is named, then OK.</summary>
+        private void PageSetup(PreviewForm preview, string choice)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is PreviewForm || !open.Visible) continue;
+                    timer.Stop();
+                    if (choice != null) ((RadioButton)Find(open, choice)).Checked = true;
+                    ((Button)Find(open, "OK")).PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+            Press("列印", preview);
+            timer.Dispose();
         }
 
         [Fact]
@@ -189,6 +221,33 @@ namespace Tests.Controls
             Assert.False(held);
             Assert.Equal(2, control.Rows);
             Assert.Equal(3, control.Columns);
+        }
+
+        [Fact]
+        public void PageSetupOfAPrintDocumentReachesItsPreview()
+        {
+            PrintDocument document = new PrintDocument();
+            // Mono's dialog shows whole millimetres: 39 is 10 mm and comes back as 39.
+            document.DefaultPageSettings.Margins = new Margins(39, 39, 39, 39);
+            document.PrintPage += delegate (object s, PrintPageEventArgs e) { e.Graphics.DrawRectangle(Pens.Black, e.MarginBounds); };
+            using (PreviewForm preview = new PreviewForm(document))
+            {
+                preview.Show();
+                PreviewControl pages = (PreviewControl)Field(preview, "m_PreviewControl");
+                PageSetup(preview, null);
+                Assert.Equal(39, document.DefaultPageSettings.Margins.Left);
+                Assert.False(document.DefaultPageSettings.Landscape);
+
+                PageSetup(preview, "L&andscape");
+                Assert.True(document.DefaultPageSettings.Landscape);
+                for (int i = 0; i < 5; i++)
+                {
+                    pages.Refresh();
+                    Application.DoEvents();
+                }
+                Rectangle page = ((Rectangle[])Field(pages, "pagePositions"))[0];
+                Assert.True(page.Width > page.Height, "portrait page after landscape was chosen: " + page);
+            }
         }
 
         [Fact]

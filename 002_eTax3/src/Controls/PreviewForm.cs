@@ -721,10 +721,10 @@ namespace eTax3.Controls
                                 // previewed.
                                 pd.AllowOrientation = (m_PreviewControl.Document.Length == 1) ? true : false;		// 只有單一文件時才有版面配置功能
                                 Margins margins = m_PreviewControl.Document[0].DefaultPageSettings.Margins;
-                                // Margins are held in hundredths of an inch. Metric regions
-                                // convert them to tenths of a millimetre for the dialog, so 100
-                                // becomes 254.
-                                if (RegionInfo.CurrentRegion.IsMetric)	// 若地區設定為公制，要轉換邊界單位
+                                // Margins are held in hundredths of an inch. In metric regions
+                                // .NET's dialog takes them in tenths of a millimetre, so 100
+                                // becomes 254; Mono's dialog takes them as they are.
+                                if (RegionInfo.CurrentRegion.IsMetric && Type.GetType("Mono.Runtime") == null)	// 若地區設定為公制，要轉換邊界單位
                                     margins = PrinterUnitConvert.Convert(margins, PrinterUnit.Display, PrinterUnit.TenthsOfAMillimeter);
                                 // The dialog edits a clone, so the document's own settings stay
                                 // unchanged if the user cancels.
@@ -735,6 +735,7 @@ namespace eTax3.Controls
                                 if (dr == System.Windows.Forms.DialogResult.OK)
                                 {
                                     ps = pd.PageSettings;
+                                    m_PreviewControl.Document[0].DefaultPageSettings = ps;
                                     // Reassigning a new one-element array rebuilds the preview
                                     // with the edited settings.
                                     m_PreviewControl.Document = new PrintDocument[] { m_PreviewControl.Document[0] };		// 重建列印預覽畫面
