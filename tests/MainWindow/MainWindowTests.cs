@@ -12,7 +12,8 @@ namespace Tests.MainWindow
 {
     /// <summary>
     /// The main window as Main creates it, each test in a child process whose program folder (with
-    /// the shipped settings file) is a temp folder, against the web stand-in on 127.0.0.1:8001.
+    /// what the build ships beside the program: the settings file and the empty data folders) is a
+    /// temp folder, against the web stand-in on 127.0.0.1:8001.
     /// Its modal dialogs are answered from a timer, which runs inside their modal loops.
     /// </summary>
     public class MainWindowTests
@@ -23,7 +24,10 @@ namespace Tests.MainWindow
         {
             string program = Path.Combine(Path.GetTempPath(), "etax3-main-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(program, "config"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "setting.xml"), Path.Combine(program, "config", "setting.xml"));
+            string built = AppDomain.CurrentDomain.BaseDirectory.Replace(Path.Combine("tests", "bin"), Path.Combine("002_eTax3", "bin"));
+            File.Copy(Path.Combine(built, "config", "setting.xml"), Path.Combine(program, "config", "setting.xml"));
+            foreach (string folder in new[] { "Data", "EnterpriseData" })
+                if (Directory.Exists(Path.Combine(built, folder))) Directory.CreateDirectory(Path.Combine(program, folder));
             try { ChildProcess.Run(program, typeof(MainWindowTests), method); }
             finally { Directory.Delete(program, true); }
         }
@@ -52,13 +56,21 @@ namespace Tests.MainWindow
         public static void BackupAndRestore()
         {
             string data = Path.Combine(Application.StartupPath, "Data");
-            Directory.CreateDirectory(Path.Combine(data, "ent", "2024"));
-            File.WriteAllText(Path.Combine(data, "ent", "2024", "report.xml"), "<report>1</report>");
             string bak = Path.Combine(Application.StartupPath, "data.bak");
             using (new StubSite("webserver", 8001))
             using (Dialogs dialogs = new Dialogs())
             {
+                // A fresh program folder, saved under the name the dialog offers: an empty backup.
                 MainForm form = Open();
+                string offered = Path.Combine(Application.StartupPath, "offered");
+                Directory.CreateDirectory(offered);
+                dialogs.FileName = offered + "/";
+                Item(form, 0, 0).PerformClick();
+                Assert.Equal(0, new ICSharpCode.SharpZipLib.Zip.ZipFile(Directory.GetFiles(offered).Single()).Count);
+                Assert.Contains("备份完成！", dialogs.Messages);
+
+                Directory.CreateDirectory(Path.Combine(data, "ent", "2024"));
+                File.WriteAllText(Path.Combine(data, "ent", "2024", "report.xml"), "<report>1</report>");
                 dialogs.FileName = bak;
                 Item(form, 0, 0).PerformClick();
                 Assert.True(File.Exists(bak));
@@ -191,7 +203,9 @@ namespace Tests.MainWindow
                 }
                 else if (FileName != null)
                 {
-                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
+                    // A FileName that is a folder keeps the offered name, in that folder.
+                    ComboBox name = controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    name.Text = FileName.EndsWith("/") ? FileName + name.Text : FileName;
                     controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
                 }
             }

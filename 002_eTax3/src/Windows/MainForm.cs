@@ -1839,7 +1839,7 @@ namespace eTax3.Windows
 		{
 			SaveFileDialog MyFile=new SaveFileDialog();
 			MyFile.Filter="备份文件*.bak|*.bak";
-			MyFile.FileName="电子申报系统数据备份("+DateTime.Today.ToShortDateString()+")";
+			MyFile.FileName="电子申报系统数据备份("+DateTime.Today.ToString("yyyy-MM-dd")+")";
 			if(MyFile.ShowDialog(this)==DialogResult.OK)
 			{
 				string FileName=MyFile.FileName;
