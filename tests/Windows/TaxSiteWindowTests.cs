@@ -133,8 +133,8 @@ namespace Tests.Windows
 			}
 		}
 
-		[Fact]
-		public void UploadFormWritesItsFilesAndOpensTheUploadPagesInTurn()
+		/// <summary>An upload of two added people and one removed, its window shown and logged in; returns the add step's page window.</summary>
+		private static DJZ_SB_FileForm LogIn(out DJZ_SB_UploadForm form)
 		{
 			DataSet people = new DataSet();
 			people.Tables.Add();
@@ -143,21 +143,29 @@ namespace Tests.Windows
 				people.Tables[0].Rows.Add("", "", kind, "王五", "110101199001010033", "", "", "", "", "");
 			DataSet kinds = new DataSet();
 			kinds.Tables.Add();
-			using (DJZ_SB_UploadForm form = new DJZ_SB_UploadForm(people, kinds, "2014-02", "110101000000001", "pw", "某公司", Site + "/sb/index.jsp", 2, 1, 0))
+			form = new DJZ_SB_UploadForm(people, kinds, "2014-02", "110101000000001", "pw", "某公司", Site + "/sb/index.jsp", 2, 1, 0);
+			form.Show();
+			AxWebBrowser browser = Field<AxWebBrowser>(form, "browser");
+			Pump(() => browser.Document != null && ((mshtml.HTMLInputElement)Doc(browser).all.item("username", null)).value == "110101000000001");
+			Pump(() => Click(browser, "登录"));
+			DJZ_SB_FileForm add = null;
+			Pump(() => (add = Find<DJZ_SB_FileForm>()) != null);
+			return add;
+		}
+
+		[Fact]
+		public void UploadFormWritesItsFilesAndOpensTheUploadPagesInTurn()
+		{
+			DJZ_SB_UploadForm form;
+			DJZ_SB_FileForm add = LogIn(out form);
+			using (form)
 			{
 				string folder = Path.Combine(System.Windows.Forms.Application.StartupPath, "社会保险", "TempFile");
 				Assert.True(File.Exists(Path.Combine(folder, "社会保险-个体-2014-02-增员-存输.xls")));
 				Assert.True(File.Exists(Path.Combine(folder, "社会保险-个体-2014-02-减员-存输.xls")));
 				Assert.True(File.Exists(Path.Combine(folder, "社会保险-个体-2014-02-险种-存输.xls")));
-
-				form.Show();
-				AxWebBrowser browser = Field<AxWebBrowser>(form, "browser");
-				Pump(() => browser.Document != null && ((mshtml.HTMLInputElement)Doc(browser).all.item("username", null)).value == "110101000000001");
 				Assert.False(Field<Label>(form, "modifyLabel").Visible);
-				Pump(() => Click(browser, "登录"));
 
-				DJZ_SB_FileForm add = null;
-				Pump(() => (add = Find<DJZ_SB_FileForm>()) != null);
 				Assert.Equal(Site + "/FormRV/TAX_SS2_Add.jsp", add.browser.LocationURL);
 				Assert.True(Field<Label>(form, "addLabel").Enabled);
 				Pump(() => Click(add.browser, "上传"));
@@ -173,6 +181,20 @@ namespace Tests.Windows
 				Assert.True(Field<Label>(form, "removeLabel").Enabled);
 				Assert.Null(Find<DJZ_SB_FileForm>());
 			}
+		}
+
+		[Fact]
+		public void ClosingTheUploadWindowClosesItsPageWindowAndOpensNoFurtherStep()
+		{
+			DJZ_SB_UploadForm form;
+			DJZ_SB_FileForm add = LogIn(out form);
+			Pump(() => Click(add.browser, "上传"));
+			Pump(() => Click(add.browser, "提交"));
+			Pump(() => add.SuccessType == DJZ_SB_Upload_Type.AddEmployees);
+			form.Close();
+			Application.DoEvents();
+			Assert.True(add.IsDisposed);
+			Assert.Null(Find<DJZ_SB_FileForm>());
 		}
 
 		private static void Navigate(AxWebBrowser browser, string url)

@@ -69,6 +69,17 @@ namespace eTax3.Windows
             }
             base.Dispose(disposing);
         }
+        /// <summary>The open step's page window closes with this form, and no further step opens.</summary>
+        protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
+        {
+            base.OnClosing(e);
+            if (!e.Cancel)
+                foreach (Form owned in OwnedForms)
+                {
+                    owned.Closed -= new EventHandler(FileForm_Closed);
+                    owned.Close();
+                }
+        }
         private void InitializeComponent()
         {
             this.browser = new AxSHDocVw.AxWebBrowser();
@@ -185,6 +196,8 @@ namespace eTax3.Windows
             fileForm.Closed += new EventHandler(FileForm_Closed);
             fileForm.browser.Navigate(siteUrl + page, ref missing, ref missing, ref missing, ref missing);
             fileForm.Show();
+            // Owner is set after Show, as the query window does; OnClosing closes the windows this form owns.
+            fileForm.Owner = this;
         }
         /// <summary>
         /// The add and remove steps are done once their window has reached the submit-success page;
