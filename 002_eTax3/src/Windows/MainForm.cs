@@ -1193,6 +1193,7 @@ namespace eTax3.Windows
 					{
 						string content=eTaxFileManager.Read(path+StringResources.NativeMemory.VfhxylqfQP(44680));
 						StringReader reader=new StringReader(content);
+						states.Namespace="";
 						states.ReadXml(reader,XmlReadMode.Auto);
 					}
 					catch(Exception err)
@@ -1280,6 +1281,7 @@ namespace eTax3.Windows
 					string content=eTaxFileManager.Read(path+StringResources.NativeMemory.VfhxylqfQP(45476));
 					StringReader reader=new StringReader(content);
 					DataSet states=new eTax3.Windows.Schema.DeclareStateDataset();
+					states.Namespace="";
 					states.ReadXml(reader,XmlReadMode.Auto);
 					DataRow[] found=states.Tables[0].Select(string.Concat(StringResources.NativeMemory.VfhxylqfQP(45510),reportCode,StringResources.NativeMemory.VfhxylqfQP(45526),qh,StringResources.NativeMemory.VfhxylqfQP(45558)));
 					found[0].Delete();
@@ -1402,6 +1404,7 @@ namespace eTax3.Windows
 						{
 							string content=eTaxFileManager.Read(path+StringResources.NativeMemory.VfhxylqfQP(46904));
 							StringReader reader=new StringReader(content);
+							states.Namespace="";
 							states.ReadXml(reader,XmlReadMode.Auto);
 						}
 						catch(Exception err)
@@ -1728,6 +1731,7 @@ namespace eTax3.Windows
 					{
 						string content=eTaxFileManager.Read(path+StringResources.NativeMemory.VfhxylqfQP(49038));
 						StringReader reader=new StringReader(content);
+						states.Namespace="";
 						states.ReadXml(reader,XmlReadMode.Auto);
 					}
 					catch(Exception err)
