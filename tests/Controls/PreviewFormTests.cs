@@ -58,11 +58,11 @@ namespace Tests.Controls
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        private void Pump()
+        private void Pump(PreviewControl pages = null)
         {
             for (int i = 0; i < 5; i++)
             {
-                control.Refresh();
+                (pages ?? control).Refresh();
                 Application.DoEvents();
             }
         }
@@ -73,7 +73,7 @@ namespace Tests.Controls
             foreach (ToolBarButton b in bar.Buttons)
                 if (b.Text == text)
                     Call(bar, "OnButtonClick", new ToolBarButtonClickEventArgs(b));
-            Pump();
+            Pump(on == null ? null : (PreviewControl)Field(on, "m_PreviewControl"));
         }
 
         private void Key(Keys key)
@@ -145,12 +145,15 @@ namespace Tests.Controls
             // A click on the splitter's handle hides the tree, the next one shows it again as wide as it was.
             CollapsibleSplitter splitter = (CollapsibleSplitter)Field(form, "panelSplitter");
             IntPtr onHandle = (IntPtr)((splitter.Height / 2) << 16 | (splitter.Width / 2));
+            void ClickHandle()
+            {
+                Call(splitter, "WndProc", Message.Create(splitter.Handle, 0x0201, (IntPtr)1, onHandle));
+                Call(splitter, "WndProc", Message.Create(splitter.Handle, 0x0202, IntPtr.Zero, onHandle));
+            }
             int width = tree.Width;
-            Call(splitter, "WndProc", Message.Create(splitter.Handle, 0x0201, (IntPtr)1, onHandle));
-            Call(splitter, "WndProc", Message.Create(splitter.Handle, 0x0202, IntPtr.Zero, onHandle));
+            ClickHandle();
             Assert.False(tree.Visible);
-            Call(splitter, "WndProc", Message.Create(splitter.Handle, 0x0201, (IntPtr)1, onHandle));
-            Call(splitter, "WndProc", Message.Create(splitter.Handle, 0x0202, IntPtr.Zero, onHandle));
+            ClickHandle();
             Assert.True(tree.Visible);
             Assert.Equal(width, tree.Width);
         }
@@ -240,11 +243,6 @@ namespace Tests.Controls
 
                 PageSetup(preview, "L&andscape");
                 Assert.True(document.DefaultPageSettings.Landscape);
-                for (int i = 0; i < 5; i++)
-                {
-                    pages.Refresh();
-                    Application.DoEvents();
-                }
                 Rectangle page = ((Rectangle[])Field(pages, "pagePositions"))[0];
                 Assert.True(page.Width > page.Height, "portrait page after landscape was chosen: " + page);
             }
