@@ -93,6 +93,20 @@ namespace Tests.Windows
 		}
 
 		[Fact]
+		public void QueryFormGoesOnToSelectTheDeclaringPartyAfterTheChoice()
+		{
+			using (DJZ_SB_QueryForm form = new DJZ_SB_QueryForm(Site + "/sb/index.jsp", "110101000000001"))
+			{
+				form.Show();
+				AxWebBrowser browser = Field<AxWebBrowser>(form, "browser");
+				Pump(() => browser.Document != null && browser.LocationURL.EndsWith("actionFlag=Login"));
+				Navigate(browser, Site + "/sb/sb/queryResult.jsp");
+				Pump(() => Click(browser, "选择"));
+				Pump(() => browser.LocationURL == Site + "/sb/sb/queryExecute.action?actionFlag=QueryExecute&message=selectsbh", () => browser.LocationURL);
+			}
+		}
+
+		[Fact]
 		public void FileFormHandlesTheUploadPagesAndSavesTheTable()
 		{
 			DJZ_SB_FileForm form = new DJZ_SB_FileForm(Site + "/FormRV/SS2_Up.jsp");

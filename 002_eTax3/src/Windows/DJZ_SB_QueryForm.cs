@@ -544,7 +544,7 @@ namespace eTax3.Windows
             }
             // Arriving here does nothing at once; it only arms the redirect that happens on the
             // next result page.
-            if (location == baseUrl + "querySelect.action")
+            if (location == baseUrl + "sb/querySelect.action")
                 selectPending = true;
 
             if (location == baseUrl + "queryExecute.action" && query == "actionFlag=SaveXml")
