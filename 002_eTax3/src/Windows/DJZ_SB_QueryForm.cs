@@ -60,7 +60,8 @@ namespace eTax3.Windows
             taxpayerCode = nsrbm;
             browser.Dock = DockStyle.Fill;
             string hostAndPath = startUrl.Substring("http://".Length, startUrl.Length - "http://".Length);
-            string host = hostAndPath.Substring(0, hostAndPath.IndexOf("/"));
+            int slash = hostAndPath.IndexOf("/");
+            string host = slash == -1 ? hostAndPath : hostAndPath.Substring(0, slash);
             baseUrl = "http://" + host + "/sb/";
             System.Runtime.InteropServices.UCOMIConnectionPointContainer container = (UCOMIConnectionPointContainer)(browser.GetOcx());
             Guid iid;

@@ -48,7 +48,8 @@ namespace eTax3.Windows
             counts = new int[] { addCount, removeCount, modifyCount };
             Text = Text + nsrmc + " " + qh;
             string hostAndPath = startUrl.Substring("http://".Length, startUrl.Length - "http://".Length);
-            siteUrl = "http://" + hostAndPath.Substring(0, hostAndPath.IndexOf("/"));
+            int slash = hostAndPath.IndexOf("/");
+            siteUrl = "http://" + (slash == -1 ? hostAndPath : hostAndPath.Substring(0, slash));
             baseUrl = siteUrl + "/sb/";
             new Insurance().GetExportToTempFiles(rySet, xzSet, qh, out addFile, out removeFile, out modifyFile);
             addLabel.Visible = addCount > 0;
