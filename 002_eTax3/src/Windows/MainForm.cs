@@ -1793,6 +1793,10 @@ namespace eTax3.Windows
 			string message="";
 			try
 			{
+				//只打开程序目录下的文件
+				string folder=Path.GetFullPath(Application.StartupPath).TrimEnd(Path.DirectorySeparatorChar)+Path.DirectorySeparatorChar;
+				fileName=Path.GetFullPath(Path.Combine(folder,fileName));
+				if(!fileName.StartsWith(folder,StringComparison.OrdinalIgnoreCase))throw new ArgumentException(fileName);
 				ProcessStartInfo startInfo=new ProcessStartInfo(fileName);
 				Process.Start(startInfo);
 			}
