@@ -1107,16 +1107,19 @@ namespace eTax3.Windows
 			{
 				string provider=StringResources.NativeMemory.VfhxylqfQP(43740);
 				string connStr=string.Concat(StringResources.NativeMemory.VfhxylqfQP(43776),provider,StringResources.NativeMemory.VfhxylqfQP(43836),path,StringResources.NativeMemory.VfhxylqfQP(43866));
+				//各值以参数(?)传入，语句中值两边的引号去掉
 				string command=string.Concat(new string[]{
-															 StringResources.NativeMemory.VfhxylqfQP(43954),info.TaxpayerNo,
-															 StringResources.NativeMemory.VfhxylqfQP(43998),info.TaxpayerName,
-															 StringResources.NativeMemory.VfhxylqfQP(44014),info.PASSWORD,
-															 StringResources.NativeMemory.VfhxylqfQP(44036),info.Address,
-															 StringResources.NativeMemory.VfhxylqfQP(44052),info.Phone,
-															 StringResources.NativeMemory.VfhxylqfQP(44068),info.LegalRepresentative,
-															 StringResources.NativeMemory.VfhxylqfQP(44084)});
+															 StringResources.NativeMemory.VfhxylqfQP(43954).TrimEnd('\''),"?",
+															 StringResources.NativeMemory.VfhxylqfQP(43998).Trim('\''),"?",
+															 StringResources.NativeMemory.VfhxylqfQP(44014).Trim('\''),"?",
+															 StringResources.NativeMemory.VfhxylqfQP(44036).Trim('\''),"?",
+															 StringResources.NativeMemory.VfhxylqfQP(44052).Trim('\''),"?",
+															 StringResources.NativeMemory.VfhxylqfQP(44068).Trim('\''),"?",
+															 StringResources.NativeMemory.VfhxylqfQP(44084).TrimStart('\'')});
 				OleDbConnection conn=new OleDbConnection(connStr);
 				OleDbCommand cmd=new OleDbCommand(command,conn);
+				foreach(string value in new string[]{info.TaxpayerNo,info.TaxpayerName,info.PASSWORD,info.Address,info.Phone,info.LegalRepresentative})
+					cmd.Parameters.AddWithValue("?",value);
 				conn.Open();
 				try
 				{
