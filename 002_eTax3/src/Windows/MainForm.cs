@@ -411,7 +411,7 @@ namespace eTax3.Windows
 						string NSRMC=myDataSet.Tables[0].Rows[0]["纳税人名称"].ToString();
 						string UPURL=myDirs[i];
 						string DataType=StringResources.NativeMemory.VfhxylqfQP(39516);
-						this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{tDBName,NSRBM,password,UPURL,DataType,NSRMC});
+						this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{tDBName,NSRBM,NSRMC,UPURL,DataType,password});
 					}
 					//再判断是不是已经创建了Update数据文件夹
 					string UpdateDataFilePath=myDirs[i]+"\\UpdateData.xml";
