@@ -722,8 +722,8 @@ namespace eTax3.Windows
 						WriteReportData(dirName,reportCode,qh,data,out written,out message);
 					state=written?StringResources.NativeMemory.VfhxylqfQP(41292):StringResources.NativeMemory.VfhxylqfQP(41284);
 				}
-				CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(41300),state,message,data);
 			}
+			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(41300),state,message,data);
 		}
 
 		private void OnSaveReportData(mshtml.HTMLDocumentClass doc)
