@@ -1093,7 +1093,6 @@ namespace eTax3.Windows
 				else
 				{
 					Directory.CreateDirectory(path+StringResources.NativeMemory.VfhxylqfQP(43662));
-					basic.Tables[0].Rows.Add(new object[]{info.TaxpayerNo,info.TaxpayerName,info.PASSWORD,info.LegalRepresentative,info.Address,info.Phone});
 				}
 				dataType=this.storeRecord?StringResources.NativeMemory.VfhxylqfQP(43696):StringResources.NativeMemory.VfhxylqfQP(43686);
 				this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{dirName,info.TaxpayerNo,info.TaxpayerName,path,dataType,info.PASSWORD});
