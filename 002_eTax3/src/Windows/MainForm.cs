@@ -1139,7 +1139,7 @@ namespace eTax3.Windows
 			{
 				try
 				{
-					eTaxFileManager.Write(path,basic.GetXml());
+					eTaxFileManager.Write(path+"\\UpdateData.xml",basic.GetXml());
 				}
 				catch(Exception err)
 				{
