@@ -739,9 +739,9 @@ namespace eTax3.Windows
 			string message="";
 			string content=this.myHardDiskInfo;
 			string data="";
-			bool ok;
+			bool ok=true;
 			if(declareState!="")UpdateDeclareState(dirName,reportCode,qh,declareState,out ok,out message);
-			WriteReportData(dirName,reportCode,qh,content,out ok,out message);
+			if(ok)WriteReportData(dirName,reportCode,qh,content,out ok,out message);
 			state=ok?StringResources.NativeMemory.VfhxylqfQP(41396):StringResources.NativeMemory.VfhxylqfQP(41388);
 			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(41404),state,message,data);
 		}
