@@ -803,6 +803,10 @@ namespace eTax3.Windows
 					state=StringResources.NativeMemory.VfhxylqfQP(41926);
 					message=err.Message;
 				}
+				finally
+				{
+					conn.Close();
+				}
 				GC.Collect();
 				data=sheet.GetXml();
 			}
