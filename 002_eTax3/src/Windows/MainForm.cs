@@ -1290,7 +1290,7 @@ namespace eTax3.Windows
 					states.Namespace="";
 					states.ReadXml(reader,XmlReadMode.Auto);
 					DataRow[] found=states.Tables[0].Select(string.Concat(StringResources.NativeMemory.VfhxylqfQP(45510),reportCode,StringResources.NativeMemory.VfhxylqfQP(45526),qh,StringResources.NativeMemory.VfhxylqfQP(45558)));
-					found[0].Delete();
+					if(found.Length!=0)found[0].Delete();
 					states.Namespace="";
 					eTaxFileManager.Write(path+StringResources.NativeMemory.VfhxylqfQP(45564),states.GetXml());
 				}
