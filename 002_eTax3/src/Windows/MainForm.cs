@@ -1903,7 +1903,7 @@ namespace eTax3.Windows
 			string url="";
 			if(this.menuItem13.Checked)
 			{
-				url=Application.StartupPath+"\\index.htm";
+				url=Application.StartupPath+@"\EnterpriseData\index.htm";
 				this.webBrowser.Navigate(url,ref u,ref u,ref u,ref u);
 			}
 			if(this.menuItem12.Checked)
