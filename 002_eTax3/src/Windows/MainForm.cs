@@ -411,7 +411,7 @@ namespace eTax3.Windows
 						string NSRMC=myDataSet.Tables[0].Rows[0]["纳税人名称"].ToString();
 						string UPURL=myDirs[i];
 						string DataType=StringResources.NativeMemory.VfhxylqfQP(39516);
-						this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{tDBName,NSRBM,password,UPURL,DataType,NSRMC});
+						this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{tDBName,NSRBM,NSRMC,UPURL,DataType,password});
 					}
 					//再判断是不是已经创建了Update数据文件夹
 					string UpdateDataFilePath=myDirs[i]+"\\UpdateData.xml";
@@ -722,8 +722,8 @@ namespace eTax3.Windows
 						WriteReportData(dirName,reportCode,qh,data,out written,out message);
 					state=written?StringResources.NativeMemory.VfhxylqfQP(41292):StringResources.NativeMemory.VfhxylqfQP(41284);
 				}
-				CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(41300),state,message,data);
 			}
+			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(41300),state,message,data);
 		}
 
 		private void OnSaveReportData(mshtml.HTMLDocumentClass doc)
@@ -739,9 +739,9 @@ namespace eTax3.Windows
 			string message="";
 			string content=this.myHardDiskInfo;
 			string data="";
-			bool ok;
+			bool ok=true;
 			if(declareState!="")UpdateDeclareState(dirName,reportCode,qh,declareState,out ok,out message);
-			WriteReportData(dirName,reportCode,qh,content,out ok,out message);
+			if(ok)WriteReportData(dirName,reportCode,qh,content,out ok,out message);
 			state=ok?StringResources.NativeMemory.VfhxylqfQP(41396):StringResources.NativeMemory.VfhxylqfQP(41388);
 			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(41404),state,message,data);
 		}
@@ -802,6 +802,10 @@ namespace eTax3.Windows
 				{
 					state=StringResources.NativeMemory.VfhxylqfQP(41926);
 					message=err.Message;
+				}
+				finally
+				{
+					conn.Close();
 				}
 				GC.Collect();
 				data=sheet.GetXml();
@@ -1093,7 +1097,6 @@ namespace eTax3.Windows
 				else
 				{
 					Directory.CreateDirectory(path+StringResources.NativeMemory.VfhxylqfQP(43662));
-					basic.Tables[0].Rows.Add(new object[]{info.TaxpayerNo,info.TaxpayerName,info.PASSWORD,info.LegalRepresentative,info.Address,info.Phone});
 				}
 				dataType=this.storeRecord?StringResources.NativeMemory.VfhxylqfQP(43696):StringResources.NativeMemory.VfhxylqfQP(43686);
 				this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{dirName,info.TaxpayerNo,info.TaxpayerName,path,dataType,info.PASSWORD});
@@ -1107,16 +1110,19 @@ namespace eTax3.Windows
 			{
 				string provider=StringResources.NativeMemory.VfhxylqfQP(43740);
 				string connStr=string.Concat(StringResources.NativeMemory.VfhxylqfQP(43776),provider,StringResources.NativeMemory.VfhxylqfQP(43836),path,StringResources.NativeMemory.VfhxylqfQP(43866));
+				//各值以参数(?)传入，语句中值两边的引号去掉
 				string command=string.Concat(new string[]{
-															 StringResources.NativeMemory.VfhxylqfQP(43954),info.TaxpayerNo,
-															 StringResources.NativeMemory.VfhxylqfQP(43998),info.TaxpayerName,
-															 StringResources.NativeMemory.VfhxylqfQP(44014),info.PASSWORD,
-															 StringResources.NativeMemory.VfhxylqfQP(44036),info.Address,
-															 StringResources.NativeMemory.VfhxylqfQP(44052),info.Phone,
-															 StringResources.NativeMemory.VfhxylqfQP(44068),info.LegalRepresentative,
-															 StringResources.NativeMemory.VfhxylqfQP(44084)});
+															 StringResources.NativeMemory.VfhxylqfQP(43954).TrimEnd('\''),"?",
+															 StringResources.NativeMemory.VfhxylqfQP(43998).Trim('\''),"?",
+															 StringResources.NativeMemory.VfhxylqfQP(44014).Trim('\''),"?",
+															 StringResources.NativeMemory.VfhxylqfQP(44036).Trim('\''),"?",
+															 StringResources.NativeMemory.VfhxylqfQP(44052).Trim('\''),"?",
+															 StringResources.NativeMemory.VfhxylqfQP(44068).Trim('\''),"?",
+															 StringResources.NativeMemory.VfhxylqfQP(44084).TrimStart('\'')});
 				OleDbConnection conn=new OleDbConnection(connStr);
 				OleDbCommand cmd=new OleDbCommand(command,conn);
+				foreach(string value in new string[]{info.TaxpayerNo,info.TaxpayerName,info.PASSWORD,info.Address,info.Phone,info.LegalRepresentative})
+					cmd.Parameters.AddWithValue("?",value);
 				conn.Open();
 				try
 				{
@@ -1137,7 +1143,7 @@ namespace eTax3.Windows
 			{
 				try
 				{
-					eTaxFileManager.Write(path,basic.GetXml());
+					eTaxFileManager.Write(path+"\\UpdateData.xml",basic.GetXml());
 				}
 				catch(Exception err)
 				{
@@ -1284,7 +1290,7 @@ namespace eTax3.Windows
 					states.Namespace="";
 					states.ReadXml(reader,XmlReadMode.Auto);
 					DataRow[] found=states.Tables[0].Select(string.Concat(StringResources.NativeMemory.VfhxylqfQP(45510),reportCode,StringResources.NativeMemory.VfhxylqfQP(45526),qh,StringResources.NativeMemory.VfhxylqfQP(45558)));
-					found[0].Delete();
+					if(found.Length!=0)found[0].Delete();
 					states.Namespace="";
 					eTaxFileManager.Write(path+StringResources.NativeMemory.VfhxylqfQP(45564),states.GetXml());
 				}
@@ -1793,6 +1799,10 @@ namespace eTax3.Windows
 			string message="";
 			try
 			{
+				//只打开程序目录下的文件
+				string folder=Path.GetFullPath(Application.StartupPath).TrimEnd(Path.DirectorySeparatorChar)+Path.DirectorySeparatorChar;
+				fileName=Path.GetFullPath(Path.Combine(folder,fileName));
+				if(!fileName.StartsWith(folder,StringComparison.OrdinalIgnoreCase))throw new ArgumentException(fileName);
 				ProcessStartInfo startInfo=new ProcessStartInfo(fileName);
 				Process.Start(startInfo);
 			}
@@ -1893,7 +1903,7 @@ namespace eTax3.Windows
 			string url="";
 			if(this.menuItem13.Checked)
 			{
-				url=Application.StartupPath+"\\index.htm";
+				url=Application.StartupPath+@"\EnterpriseData\index.htm";
 				this.webBrowser.Navigate(url,ref u,ref u,ref u,ref u);
 			}
 			if(this.menuItem12.Checked)
