@@ -100,6 +100,14 @@ namespace Tests.Reports
             return ((FlexGrid)doc.Body.GetItem(0)).GetCell(r, k).Text;
         }
 
+        /// <summary>The header section's grid number i, in the order the report added them.</summary>
+        public static FlexGrid Header(FlexDoc doc, int i)
+        {
+            System.Collections.ArrayList grids = (System.Collections.ArrayList)typeof(SectionBase)
+                .GetProperty("GridLists", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(doc.Header);
+            return (FlexGrid)grids[i];
+        }
+
         /// <summary>
         /// Prints the document through the preview controller and returns, for each page, the
         /// text the special cells got and the body rows the page ends at.

@@ -56,8 +56,12 @@ namespace Tests.Reports
             ISheet sheet = Sheet(path);
             for (int r = 0; r < 3; r++)
                 AssertRow(sheet, r + 2, ds.个人所得税表, r, Range(1, 3, Range(33, 38, Range(4, 17, Range(39, 39, Range(18, 32))))), "yyyy-MM-dd", "是", "否");
+            Assert.Equal("国家（地区）", Text(sheet, 0, 4));
+            Assert.Equal("弥补以前年度亏损额合计", Text(sheet, 0, 23));
 
             FlexDoc doc = new ForeignPersonalTax().GetPrintDocument("610100", "某公司", ds.GetXml(), "2014");
+            FlexGrid taxpayer = Header(doc, 1);
+            Assert.Equal(new[] { "", "某公司", "610100" }, new[] { taxpayer.GetCell(0, 1).Text, taxpayer.GetCell(1, 1).Text, taxpayer.GetCell(1, 5).Text });
             Assert.Equal("c3r1", Body(doc, 1, 2));
             Assert.Equal("2014-02-14", Body(doc, 2, 10));
             Assert.Equal("239.00", Body(doc, 2, 17));

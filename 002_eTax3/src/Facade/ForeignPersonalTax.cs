@@ -42,14 +42,12 @@ namespace eTax3.Facade
             style.WrapText = true;
 
             int n = 0;
-            string[] bt = new string[] {"填报时间","税款所属时间起","税款所属时间止","证券代码","纳税人名称","投资者分类码","纳税人识别号",
-	    "征收机构","纳税人手机号","纳税人邮箱","纳税人固定电话","纳税人固定电话分机","纳税人固定电话区号","联系人姓名",
-	    "受益所有人权利行使情况","证件名称","证件编码","联系人电话","代理人姓名","代理人比例", "代理人身份证件类型",
-	    "代理人身份证件编码","代理人联系电话","代理人所属国家（地区）代码","期初余额","本期发生额合计","上期结转可抵免所得税额合计",
-	    "本期准予抵免所得税额","本期实际抵免所得税额","其他抵免折算所得税额","本期结转下期可抵免所得税额","期末余额",
-	    "第五行序号","国家（地区）","境外所得源泉扣缴的所得税额合计",
-        "不予抵免的所得税额=（4.2列)+（4.3列/5.2列）","可抵免境外所得税额=4.1列-4.4列","境外一次总所得额合计",
-        "弥补以前年度亏损额合计"
+            // One caption a column, in the export order of legalNumber below.
+            string[] bt = new string[] {"填报时间","税款所属时间起","税款所属时间止","第五行序号","国家（地区）","境外所得源泉扣缴的所得税额合计","不予抵免的所得税额=（4.2列)+（4.3列/5.2列）","可抵免境外所得税额=4.1列-4.4列","境外一次总所得额合计",
+	    "证券代码","纳税人名称","投资者分类码","纳税人识别号","征收机构","纳税人手机号","纳税人邮箱",
+	    "纳税人固定电话","纳税人固定电话分机","纳税人固定电话区号","联系人姓名","受益所有人权利行使情况","证件名称","证件编码","弥补以前年度亏损额合计",
+	    "联系人电话","代理人姓名","代理人比例","代理人身份证件类型","代理人身份证件编码","代理人联系电话","代理人所属国家（地区）代码",
+	    "期初余额","本期发生额合计","上期结转可抵免所得税额合计","本期准予抵免所得税额","本期实际抵免所得税额","其他抵免折算所得税额","本期结转下期可抵免所得税额","期末余额"
 };
             for (int i = 0; i < bt.Length; i++)
             {
@@ -184,9 +182,8 @@ namespace eTax3.Facade
             HeaderSection header = new HeaderSection();
 
             header.Add(BuildTitle(QH));
-            // The second and third values placed in the period row are nsrbm and nsrmc; the a–f
-            // values are all empty or 0, so the rest of the period row and the name, ID and
-            // currency cells print blank or "0".
+            // nsrmc and nsrbm fill the name and ID cells; the a–f values are all empty or 0, so
+            // the period row and the currency cell print blank or "0".
             header.Add(BuildBasicInfo(nsrbm, nsrmc, a, b, c, d, e, f));
             header.Add(BuildThead());
 
@@ -288,11 +285,11 @@ namespace eTax3.Facade
             // columns 1–3 and the currency over 7–11.
             FlexGrid g = new FlexGrid(2, 12);
             g.SetCell(0, 0, new Cell(g, "税款所属时间：自", 1, 1, HAlignFlag.Center));
-            g.SetCell(0, 1, new Cell(g, nsrbm, 1, 1, HAlignFlag.Left));
+            g.SetCell(0, 1, new Cell(g, StatisticsM, 1, 1, HAlignFlag.Left));
             g.SetCell(0, 2, new Cell(g, "年", 1, 1, HAlignFlag.Center));
             g.SetCell(0, 3, new Cell(g, "", 1, 1, HAlignFlag.Left));
             g.SetCell(0, 4, new Cell(g, "月", 1, 1, HAlignFlag.Center));
-            g.SetCell(0, 5, new Cell(g, nsrmc, 1, 1, HAlignFlag.Left));
+            g.SetCell(0, 5, new Cell(g, StatisticsN, 1, 1, HAlignFlag.Left));
             g.SetCell(0, 6, new Cell(g, "至", 1, 1, HAlignFlag.Center));
             g.SetCell(0, 7, new Cell(g, StatisticsX, 1, 1, HAlignFlag.Left));
             g.SetCell(0, 8, new Cell(g, "年", 1, 1, HAlignFlag.Center));
@@ -300,9 +297,9 @@ namespace eTax3.Facade
             g.SetCell(0, 10, new Cell(g, "月", 1, 1, HAlignFlag.Center));
             g.SetCell(0, 11, new Cell(g, StatisticsZ, 1, 1, HAlignFlag.Left));
             g.SetCell(1, 0, new Cell(g, "纳税人名称", 1, 1, HAlignFlag.Center));
-            g.SetCell(1, 1, new Cell(g, StatisticsM, 1, 3, HAlignFlag.Left));
+            g.SetCell(1, 1, new Cell(g, nsrmc, 1, 3, HAlignFlag.Left));
             g.SetCell(1, 4, new Cell(g, "纳税人识别号", 1, 1, HAlignFlag.Center));
-            g.SetCell(1, 5, new Cell(g, StatisticsN, 1, 1, HAlignFlag.Left));
+            g.SetCell(1, 5, new Cell(g, nsrbm, 1, 1, HAlignFlag.Left));
             g.SetCell(1, 6, new Cell(g, "货币单位", 1, 1, HAlignFlag.Center));
             g.SetCell(1, 7, new Cell(g, StatisticsK, 1, 5, HAlignFlag.Left));
             Color bb = Color.White;
