@@ -120,6 +120,9 @@ namespace Tests.Reports
             FlexDoc doc = new ForeingRegeistReport().GetPrintDocument("610100", "某公司", ds.GetXml(), "2014-02");
             Assert.Equal("c4r2", Body(doc, 2, 3));
             Assert.Equal("False", Body(doc, 1, 10));
+            FlexGrid taxpayer = Header(doc, 2);
+            Assert.Equal(new[] { "某公司", "610100", "" }, new[] { taxpayer.GetCell(0, 1).Text, taxpayer.GetCell(0, 3).Text, taxpayer.GetCell(0, 5).Text });
+            Assert.Equal(1, taxpayer.GetCell(0, 3).ColumnSpan);
             FlexGrid rows = (FlexGrid)doc.Body.GetItem(0);
             int width = 0;
             for (int k = 0; k < rows.Columns.Count; k++) width += rows.Columns.GetWidthOfPix(k, 10000);

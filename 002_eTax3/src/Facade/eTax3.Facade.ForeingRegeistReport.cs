@@ -216,13 +216,11 @@ namespace eTax3.Facade
 			FlexGrid grid = new FlexGrid( 1, 6);
 			
 			Cell cell1 = new Cell(grid,"纳税人",1, 1, HAlignFlag.Center);
-			Cell cell2 = new Cell(grid,nsrbm,1, 1, HAlignFlag.Left);
+			Cell cell2 = new Cell(grid,nsrmc,1, 1, HAlignFlag.Left);
 			Cell cell3 = new Cell(grid,"纳税人识别号",1, 1, HAlignFlag.Center);
-			// This cell spans two columns, so the six cells fill seven column slots although the
-			// grid has six.
-			Cell cell4 = new Cell(grid,"",1, 2, HAlignFlag.Left);
+			Cell cell4 = new Cell(grid,nsrbm,1, 1, HAlignFlag.Left);
 			Cell cell5 = new Cell(grid,"序号",1, 1, HAlignFlag.Center);
-			Cell cell6 = new Cell(grid,nsrmc,1, 1, HAlignFlag.Left);
+			Cell cell6 = new Cell(grid,"",1, 1, HAlignFlag.Left);
 
 			System.Drawing.Color color = System.Drawing.Color.White;
 			cell1.BackColor = color;
