@@ -103,6 +103,7 @@ namespace Tests.Reports
 
             FlexDoc doc = new LocalRegiestReport().GetPrintDocument("610100", "某公司", ds.GetXml(), "2014-02");
             Assert.Equal("c4r2", Body(doc, 2, 3));
+            Assert.Equal(Text(sheet, 0, 14), Header(doc, 2).GetCell(1, 14).Text);
             Assert.Equal("2014-02-13", Body(doc, 1, 10));
             Print(doc);
         }

@@ -177,7 +177,7 @@ namespace eTax3.Facade
         /// <returns>FlexGrid</returns>
         FlexGrid CreateTitle(string nsrbm,string nsrmc)
         {
-            string[] arrstr = { "序号", "登记序号", "所属税务所(科、分局)", "纳税人识别号", "营业执照注册号", "纳税人名称", "生产单位名称", "主行业类型", "定点生产零售企业类型", "实际从事卷烟生产的纳税人", "是否有出口卷烟委托权", "注册市", "生产经营地址", "所在省市", "法定代表人（负责人）"};
+            string[] arrstr = { "序号", "登记序号", "所属税务所(科、分局)", "纳税人识别号", "营业执照注册号", "纳税人名称", "生产单位名称", "主行业类型", "定点生产零售企业类型", "实际从事卷烟生产的纳税人", "是否有出口卷烟委托权", "注册市", "生产经营地址", "所在省市", "仓储地址"};
             // One grid column per printed data column, 15 in all, so the header widths line up
             // with the body grid.
             FlexGrid fg = new FlexGrid(2, arrstr.Length);
