@@ -201,7 +201,8 @@ namespace Tests.Reports
         {
             DataSet ds = local ? (DataSet)Fill(new LocalPersonalTaxDataset(), 3) : Fill(new ForeignPersonalTaxDataset(), 3);
             string path = TempFile();
-            new PersonalTotalReport().ExportToExcel(ds.GetXml(), path, local);
+            PersonalTotalReport report = new PersonalTotalReport();
+            report.ExportToExcel(ds.GetXml(), path, local);
             ISheet sheet = Sheet(path);
             Assert.Equal("个人所得税扣缴情况明细报表", sheet.SheetName);
             Assert.Equal("纳税人识别号", Text(sheet, 0, 0));
@@ -209,7 +210,8 @@ namespace Tests.Reports
             for (int r = 0; r < 3; r++)
                 AssertRow(sheet, r + 1, total, r, new[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 11, 9, 10, 12 }, "yyyy-MM-dd", "是", "否");
 
-            FlexDoc doc = new PersonalTotalReport().GetPrintDocument(local, ds.GetXml(), "610100", "某公司", "张三", "2014-02");
+            FlexDoc doc = report.GetPrintDocument(local, ds.GetXml(), "610100", "某公司", "张三", "2014-02");
+            Assert.Equal("1", Body(doc, 2, 4));
             Assert.Equal(ds.Tables[0].Rows[2]["身份证明号码"], Body(doc, 2, 0));
             Assert.Equal(((DateTime)ds.Tables[0].Rows[1]["所属时间起"]).ToString("yyyy-MM-dd"), Body(doc, 1, 1));
             Print(doc);

@@ -43,6 +43,7 @@ namespace eTax3.Facade
             DataRow readDr;
             int sl_count;
             decimal sl_sum, sds_sum, jmse_sum, zxkc_sum, fjkc_sum, sbj_sum;
+            dsReport = new PersonalTotalDataset();
 
             foreach (DataRow row in reportDataset.Tables[0].Rows)
             {
@@ -100,8 +101,8 @@ namespace eTax3.Facade
                     dsReport.个人所得税汇总表.Add个人所得税汇总表Row(nsrsbh, ssrq1, ssrq2, gjdqdm, 1, sl, rate, jyjlzgs, sds, jmse, zxkc, fjkc, sbj);
                 }
             }
-            // The same dsReport instance is returned on every call and is never cleared, so a
-            // second call on one object adds its rows onto the totals from the first call.
+            // Each call fills a new dsReport, so a second call on one object starts from no rows
+            // and leaves the data set of an earlier call as it was.
             return dsReport;
         }
 
@@ -127,8 +128,8 @@ namespace eTax3.Facade
             else
                 dsPersonal = new ForeignPersonalTaxDataset();
 
-            // If the XML fails to parse, the error is shown to the user and the report is still
-            // built from whatever was read, which may be an empty report.
+            // If the XML fails to parse, the error is shown to the user and passed on to the
+            // caller, and no report is written.
             try
             {
                 // InferSchema adds tables or columns for XML content the typed dataset does not
@@ -140,6 +141,7 @@ namespace eTax3.Facade
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
             DataSet ds = CreatReport(isLocal, dsPersonal);
 
@@ -267,6 +269,7 @@ namespace eTax3.Facade
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return null;
             }
             DataSet ds = CreatReport(isLocal, dsPersonal);
             DataView myDataView = new DataView(ds.Tables[0]);
@@ -318,8 +321,7 @@ namespace eTax3.Facade
             // the ID.
             Cell NsrbmCell = new Cell(textGrid, nsrmc + EFilePortal.findCommonMeaningByFlag("flag_CellInterval1") + nsrbm + EFilePortal.findCommonMeaningByFlag("flag_CellInterval2"), new Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 8f, FontStyle.Bold), 1, 1, HAlignFlag.Left);
             Cell ssqCell = new Cell(textGrid,/*所属期*/EFilePortal.findCommonMeaningByFlag("report_colname_所属期")+ dt.ToString(/*XXXX-XX-XX*/EFilePortal.findCommonMeaningByFlag("flag_DateFormat")) +/* ~ */EFilePortal.findCommonMeaningByFlag("flag_SymbolWave") + dt.AddMonths(1).AddDays(-1).ToString(/*XXXX-XX-XX*/EFilePortal.findCommonMeaningByFlag("flag_DateFormat")), new Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 8f, FontStyle.Bold), 1, 1, HAlignFlag.Center);
-            // Despite the variable name and its label, this cell appends qh, not nsrmc.
-            Cell nsrmcCell=new Cell(textGrid,/*纳税人名称*/EFilePortal.findCommonMeaningByFlag("report_colname_纳税人名称")+ qh, new Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 8f, FontStyle.Bold), 1, 1, HAlignFlag.Right);
+            Cell nsrmcCell=new Cell(textGrid,/*纳税人名称*/EFilePortal.findCommonMeaningByFlag("report_colname_纳税人名称")+ nsrmc, new Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 8f, FontStyle.Bold), 1, 1, HAlignFlag.Right);
 
             headTextCell.Border = BordersEdgeFlag.Bottom;
             NsrbmCell.Border = BordersEdgeFlag.Bottom;
