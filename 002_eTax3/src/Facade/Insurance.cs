@@ -56,8 +56,8 @@ namespace eTax3.Facade
             {
                 switch (index)
                 {//表头存在单元格的合并
-                    case 13:
-                    case 14:
+                    case 11:
+                    case 12:
                         {
                             sheet.Cells[1, index].Value = headerLabels[index];
                             sheet.Cells[1, index].Style = headerStyle;
@@ -73,7 +73,7 @@ namespace eTax3.Facade
                         }
                 }
             }
-            CellRange transferRange = sheet.Cells.GetSubrangeAbsolute(0, 13, 0, 14);
+            CellRange transferRange = sheet.Cells.GetSubrangeAbsolute(0, 11, 0, 12);
             transferRange.Merged = true;
             transferRange.Style = headerStyle;
             transferRange.Value = "转移";
@@ -231,7 +231,7 @@ namespace eTax3.Facade
                         }
                 }
             }
-            Cell aCell2 = new Cell(heads, "备注", 1, 2, HAlignFlag.CENTER);
+            Cell aCell2 = new Cell(heads, "补缴/转移", 1, 2, HAlignFlag.CENTER);
             aCell2.BackColor = flxBackColor;
             heads.SetCell(0, 10, aCell2);
 
