@@ -152,6 +152,7 @@ namespace eTax3.Facade
             catch (Exception e)
             {
                 System.Windows.Forms.MessageBox.Show(e.Message);
+                return null;
             }
 
             DataView dataView = new DataView(dataSet.Tables[0]);
