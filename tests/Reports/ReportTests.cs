@@ -56,8 +56,12 @@ namespace Tests.Reports
             ISheet sheet = Sheet(path);
             for (int r = 0; r < 3; r++)
                 AssertRow(sheet, r + 2, ds.个人所得税表, r, Range(1, 3, Range(33, 38, Range(4, 17, Range(39, 39, Range(18, 32))))), "yyyy-MM-dd", "是", "否");
+            Assert.Equal("国家（地区）", Text(sheet, 0, 4));
+            Assert.Equal("弥补以前年度亏损额合计", Text(sheet, 0, 23));
 
             FlexDoc doc = new ForeignPersonalTax().GetPrintDocument("610100", "某公司", ds.GetXml(), "2014");
+            FlexGrid taxpayer = Header(doc, 1);
+            Assert.Equal(new[] { "", "某公司", "610100" }, new[] { taxpayer.GetCell(0, 1).Text, taxpayer.GetCell(1, 1).Text, taxpayer.GetCell(1, 5).Text });
             Assert.Equal("c3r1", Body(doc, 1, 2));
             Assert.Equal("2014-02-14", Body(doc, 2, 10));
             Assert.Equal("239.00", Body(doc, 2, 17));
@@ -99,6 +103,7 @@ namespace Tests.Reports
 
             FlexDoc doc = new LocalRegiestReport().GetPrintDocument("610100", "某公司", ds.GetXml(), "2014-02");
             Assert.Equal("c4r2", Body(doc, 2, 3));
+            Assert.Equal(Text(sheet, 0, 14), Header(doc, 2).GetCell(1, 14).Text);
             Assert.Equal("2014-02-13", Body(doc, 1, 10));
             Print(doc);
         }
@@ -116,6 +121,9 @@ namespace Tests.Reports
             FlexDoc doc = new ForeingRegeistReport().GetPrintDocument("610100", "某公司", ds.GetXml(), "2014-02");
             Assert.Equal("c4r2", Body(doc, 2, 3));
             Assert.Equal("False", Body(doc, 1, 10));
+            FlexGrid taxpayer = Header(doc, 2);
+            Assert.Equal(new[] { "某公司", "610100", "" }, new[] { taxpayer.GetCell(0, 1).Text, taxpayer.GetCell(0, 3).Text, taxpayer.GetCell(0, 5).Text });
+            Assert.Equal(1, taxpayer.GetCell(0, 3).ColumnSpan);
             FlexGrid rows = (FlexGrid)doc.Body.GetItem(0);
             int width = 0;
             for (int k = 0; k < rows.Columns.Count; k++) width += rows.Columns.GetWidthOfPix(k, 10000);
@@ -193,7 +201,8 @@ namespace Tests.Reports
         {
             DataSet ds = local ? (DataSet)Fill(new LocalPersonalTaxDataset(), 3) : Fill(new ForeignPersonalTaxDataset(), 3);
             string path = TempFile();
-            new PersonalTotalReport().ExportToExcel(ds.GetXml(), path, local);
+            PersonalTotalReport report = new PersonalTotalReport();
+            report.ExportToExcel(ds.GetXml(), path, local);
             ISheet sheet = Sheet(path);
             Assert.Equal("个人所得税扣缴情况明细报表", sheet.SheetName);
             Assert.Equal("纳税人识别号", Text(sheet, 0, 0));
@@ -201,7 +210,8 @@ namespace Tests.Reports
             for (int r = 0; r < 3; r++)
                 AssertRow(sheet, r + 1, total, r, new[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 11, 9, 10, 12 }, "yyyy-MM-dd", "是", "否");
 
-            FlexDoc doc = new PersonalTotalReport().GetPrintDocument(local, ds.GetXml(), "610100", "某公司", "张三", "2014-02");
+            FlexDoc doc = report.GetPrintDocument(local, ds.GetXml(), "610100", "某公司", "张三", "2014-02");
+            Assert.Equal("1", Body(doc, 2, 4));
             Assert.Equal(ds.Tables[0].Rows[2]["身份证明号码"], Body(doc, 2, 0));
             Assert.Equal(((DateTime)ds.Tables[0].Rows[1]["所属时间起"]).ToString("yyyy-MM-dd"), Body(doc, 1, 1));
             Print(doc);
