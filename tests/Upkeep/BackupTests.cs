@@ -77,9 +77,11 @@ namespace Tests.Upkeep
                 Assert.Equal("/tmp/other\\", read.backupPath);
 
                 info.moduleType = (int)Backuper.ModuleType.不备份;
+                info.backupPath = null; // as GetAutoBackupSetting gives it while no backup path is set
                 Backuper.SettingAutoBackup("/tmp/data", info);
                 Assert.Null(RegistrySnapshot.RunValue());
                 Assert.Equal(1, Backuper.GetAutoBackupSetting().moduleType);
+                Assert.Equal("/tmp/other\\", Backuper.GetAutoBackupSetting().backupPath);
             }
         }
 

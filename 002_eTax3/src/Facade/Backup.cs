@@ -240,10 +240,9 @@ namespace eTax3.Facade
         }
         public static void ChangeBackupPath(string path)
         {
-            RegistryKey localKey = Registry.CurrentUser.CreateSubKey("eTax3");
-            localKey = localKey.CreateSubKey("AutoBackupInfo");
+            RegistryKey localKey = Registry.CurrentUser.CreateSubKey(@"eTax3\AutoBackupInfo");
             localKey.SetValue("backupPath",path+"\\");
-            
+            localKey.Close();
         }
 
         public struct RegiestInfo
@@ -268,8 +267,7 @@ namespace eTax3.Facade
         public static RegiestInfo GetAutoBackupSetting()
         {
             RegiestInfo info = new RegiestInfo();
-            RegistryKey localKey = Registry.CurrentUser.CreateSubKey("eTax3");
-            localKey = localKey.CreateSubKey("AutoBackupInfo");
+            RegistryKey localKey = Registry.CurrentUser.CreateSubKey(@"eTax3\AutoBackupInfo");
 
             info.moduleType = (int)localKey.GetValue("moduleType", 1);
             info.date = localKey.GetValue("time", DateTime.Now.ToShortDateString()).ToString();
@@ -277,6 +275,7 @@ namespace eTax3.Facade
             info.hour = (int)localKey.GetValue("hour", 12);
             info.minute = (int)localKey.GetValue("minute", 0);
             info.backupPath = (string)localKey.GetValue("backupPath", (string)null);
+            localKey.Close();
             return info;
         }
 
@@ -288,6 +287,7 @@ namespace eTax3.Facade
                 localKey.DeleteValue("eTaxAutoBackup", false);
             else
                 localKey.SetValue("eTaxAutoBackup", integrationApplicationPath);
+            localKey.Close();
 
             localKey = Registry.CurrentUser.CreateSubKey(@"eTax3\AutoBackupInfo");
             localKey.SetValue("moduleType", info.moduleType);
@@ -295,8 +295,9 @@ namespace eTax3.Facade
             localKey.SetValue("weeksIndex", info.weeksIndex);
             localKey.SetValue("hour", info.hour);
             localKey.SetValue("minute", info.minute);
-            localKey.SetValue("backupPath", info.backupPath);
-
+            if (info.backupPath != null)
+                localKey.SetValue("backupPath", info.backupPath);
+            localKey.Close();
         }
 
     }
