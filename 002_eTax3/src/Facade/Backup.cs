@@ -38,8 +38,15 @@ namespace eTax3.Facade
         private ZIPType GetFileSatus(string fileName)
         {
             ZipInputStream zipStream = new ZipInputStream(File.OpenRead(fileName));
-            ZipEntry firstEntry = zipStream.GetNextEntry();
-            zipStream.Close();
+            ZipEntry firstEntry;
+            try
+            {
+                firstEntry = zipStream.GetNextEntry();
+            }
+            finally
+            {
+                zipStream.Close();
+            }
             if (firstEntry != null && Path.GetDirectoryName(firstEntry.Name) == "")
                 return ZIPType.单用户备份文件;
             return ZIPType.全部备份文件;
@@ -67,40 +74,51 @@ namespace eTax3.Facade
             string path;
             string directoryName,
               fileName;
-            while ((theEntry = s.GetNextEntry()) != null)
+            try
             {
-
-                directoryName = Path.GetDirectoryName(theEntry.Name);
-                fileName = Path.GetFileName(theEntry.Name);
-                if (fileName != String.Empty)
+                while ((theEntry = s.GetNextEntry()) != null)
                 {
-                    if (!IsInsideFolder(unzipFolderName, unzipFolderName + @"\" + theEntry.Name))
-                        continue;
-                    path = (theEntry.Name.LastIndexOf('/') == -1) ? unzipFolderName + @"\" : unzipFolderName + @"\" + theEntry.Name.Substring(0, theEntry.Name.LastIndexOf('/'));
-                    if (!Directory.Exists(path))
-                        Directory.CreateDirectory(path);
-                    if (File.Exists(unzipFolderName + @"\" + theEntry.Name)) 
-                        File.Delete(unzipFolderName + @"\" + theEntry.Name);
-                    FileStream streamWriter = File.Create(unzipFolderName + @"\" + theEntry.Name);
 
-                    int size = 2048;
-                    byte[] data = new byte[2048];
-                    while (true)
+                    directoryName = Path.GetDirectoryName(theEntry.Name);
+                    fileName = Path.GetFileName(theEntry.Name);
+                    if (fileName != String.Empty)
                     {
-                        size = s.Read(data, 0, data.Length);
-                        if (size > 0)
+                        if (!IsInsideFolder(unzipFolderName, unzipFolderName + @"\" + theEntry.Name))
+                            continue;
+                        path = (theEntry.Name.LastIndexOf('/') == -1) ? unzipFolderName + @"\" : unzipFolderName + @"\" + theEntry.Name.Substring(0, theEntry.Name.LastIndexOf('/'));
+                        if (!Directory.Exists(path))
+                            Directory.CreateDirectory(path);
+                        if (File.Exists(unzipFolderName + @"\" + theEntry.Name)) 
+                            File.Delete(unzipFolderName + @"\" + theEntry.Name);
+                        FileStream streamWriter = File.Create(unzipFolderName + @"\" + theEntry.Name);
+                        try
                         {
-                            streamWriter.Write(data, 0, size);
+                            int size = 2048;
+                            byte[] data = new byte[2048];
+                            while (true)
+                            {
+                                size = s.Read(data, 0, data.Length);
+                                if (size > 0)
+                                {
+                                    streamWriter.Write(data, 0, size);
+                                }
+                                else
+                                {
+                                    break;
+                                }
+                            }
                         }
-                        else
+                        finally
                         {
-                            break;
+                            streamWriter.Close();
                         }
                     }
-                    streamWriter.Close();
                 }
             }
-            s.Close();
+            finally
+            {
+                s.Close();
+            }
             if (zipType == ZIPType.单用户备份文件)
             {
                 string startPath = @"Backup";
@@ -148,13 +166,19 @@ namespace eTax3.Facade
             foreach (FileInfo file in starDirectory.GetFiles())
             {
                 FileStream fs = File.OpenRead(file.FullName);
-                byte[] data = new byte[fs.Length];
-                fs.Read(data, 0, data.Length);
-                string entryName = file.FullName.Replace(Folder, "");
-                ZipEntry entry = new ZipEntry(entryName);
-                s.PutNextEntry(entry);
-                s.Write(data, 0, data.Length);
-                fs.Close();
+                try
+                {
+                    byte[] data = new byte[fs.Length];
+                    fs.Read(data, 0, data.Length);
+                    string entryName = file.FullName.Replace(Folder, "");
+                    ZipEntry entry = new ZipEntry(entryName);
+                    s.PutNextEntry(entry);
+                    s.Write(data, 0, data.Length);
+                }
+                finally
+                {
+                    fs.Close();
+                }
             }
         }
         public void ZipFile(string startPath, string zipFileName)
@@ -162,28 +186,46 @@ namespace eTax3.Facade
             
             Folder = startPath.Replace('\\', Path.DirectorySeparatorChar);
             s = new ZipOutputStream(File.Create(zipFileName));
-            ZipDirectory(Folder);
-            s.Flush();
-            s.Close();
+            try
+            {
+                ZipDirectory(Folder);
+                s.Flush();
+            }
+            finally
+            {
+                s.Close();
+            }
         }
 
         public void ZipFile(string[] fileNames, string zipFileName)
         {
             s = new ZipOutputStream(File.Create(zipFileName));
-            for (int i = 0; i < fileNames.Length; i++)
+            try
             {
-                FileStream fs = File.OpenRead(fileNames[i]);
-                byte[] data = new byte[fs.Length];
-                fs.Read(data, 0, data.Length);
-                string entryName = fileNames[i].Substring(fileNames[i].LastIndexOf('\\') + 1);
-                ZipEntry entry = new ZipEntry(entryName);
-                s.PutNextEntry(entry);
-                s.Write(data, 0, data.Length);
-                fs.Close();
+                for (int i = 0; i < fileNames.Length; i++)
+                {
+                    FileStream fs = File.OpenRead(fileNames[i]);
+                    try
+                    {
+                        byte[] data = new byte[fs.Length];
+                        fs.Read(data, 0, data.Length);
+                        string entryName = fileNames[i].Substring(fileNames[i].LastIndexOf('\\') + 1);
+                        ZipEntry entry = new ZipEntry(entryName);
+                        s.PutNextEntry(entry);
+                        s.Write(data, 0, data.Length);
+                    }
+                    finally
+                    {
+                        fs.Close();
+                    }
 
+                }
+                s.Flush();
             }
-            s.Flush();
-            s.Close();
+            finally
+            {
+                s.Close();
+            }
         }
         /// <summary>
         /// 压缩

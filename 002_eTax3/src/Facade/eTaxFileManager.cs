@@ -24,9 +24,15 @@ namespace eTax3.Facade
                 System.IO.File.Delete(path);
             }
             System.IO.FileStream fs = new FileStream(path, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
-            fs.Write(tmpArray, 0, tmpArray.Length);
-            fs.Flush();
-            fs.Close();
+            try
+            {
+                fs.Write(tmpArray, 0, tmpArray.Length);
+                fs.Flush();
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         //读取文件
@@ -39,25 +45,31 @@ namespace eTax3.Facade
             if (fsLength < m_BLengGth)
                 m_BLengGth = int.Parse(fsLength.ToString());
             byte[] tmpArray = new byte[fsLength];
-            int startPoint = 0;
-            fs.Read(tmpArray, 0, m_BLengGth);
-            while (m_BLengGth != 0)
+            try
             {
-                startPoint = startPoint + m_BLengGth;
-                long surplusLength = fsLength - startPoint;
-                if (surplusLength == 0)
-                    break;
-
-                if (surplusLength < iLength)
+                int startPoint = 0;
+                fs.Read(tmpArray, 0, m_BLengGth);
+                while (m_BLengGth != 0)
                 {
-                    m_BLengGth = (int)surplusLength;
+                    startPoint = startPoint + m_BLengGth;
+                    long surplusLength = fsLength - startPoint;
+                    if (surplusLength == 0)
+                        break;
+
+                    if (surplusLength < iLength)
+                    {
+                        m_BLengGth = (int)surplusLength;
+                        fs.Read(tmpArray, startPoint, m_BLengGth);
+                        break;
+                    }
                     fs.Read(tmpArray, startPoint, m_BLengGth);
-                    break;
                 }
-                fs.Read(tmpArray, startPoint, m_BLengGth);
+                fs.Flush();
             }
-            fs.Flush();
-            fs.Close();
+            finally
+            {
+                fs.Close();
+            }
 
             eTaxXorCrypt crypt = new eTaxXorCrypt("36a421190129eb872389e88");
             byte[] tmpEntity = new byte[0];
