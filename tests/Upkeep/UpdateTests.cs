@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using eTax3.Facade;
@@ -27,6 +28,31 @@ namespace Tests.Upkeep
         public void AComponentMissingOnTheServerEndsTheUpdateWithAnError()
         {
             Assert.Empty(RunInProgramFolder(nameof(UpdateWithAComponentMissingOnTheServer)));
+        }
+
+        [Fact]
+        public void AConnectionClosedBeforeTheWholeFileEndsTheDownloadWithAnError()
+        {
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            new Thread(() =>
+            {
+                using (TcpClient client = server.AcceptTcpClient())
+                {
+                    StreamReader request = new StreamReader(client.GetStream());
+                    while (!string.IsNullOrEmpty(request.ReadLine())) { }
+                    byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 272\r\n\r\n<report");
+                    client.GetStream().Write(answer, 0, answer.Length);
+                }
+            }) { IsBackground = true }.Start();
+            try
+            {
+                Assert.Throws<WebException>(() => new WebDownload().Download("http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/sysfile/template/report.xml", null));
+            }
+            finally
+            {
+                server.Stop();
+            }
         }
 
         /// <summary>

@@ -421,7 +421,18 @@ namespace eTax3.Facade
         {
             DownloadInfo info = (DownloadInfo)result.AsyncState;
             Stream stream = info.ResponseStream;
-            int bytesRead = stream.EndRead(result);
+            int bytesRead;
+            try
+            {
+                bytesRead = stream.EndRead(result);
+            }
+            catch (Exception ex)
+            {
+                info.Error = ex;
+                stream.Close();
+                allDone.Set();
+                return;
+            }
 
             if (bytesRead > 0)
             {
@@ -444,6 +455,8 @@ namespace eTax3.Facade
             else
             {
                 stream.Close();
+                if (info.bytesProcessed < info.dataLength)
+                    info.Error = new WebException("连接已关闭，文件未下载完整", WebExceptionStatus.ConnectionClosed);
                 allDone.Set();
             }
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.IO;
 using System.Net;
@@ -20,6 +21,6 @@ namespace eTax3.Facade
         public byte[] BufferRead = new byte[BUFFER_SIZE];
         public Stream ResponseStream;
         public int bytesProcessed;
-        public WebException Error;
+        public Exception Error;
     }
 }
