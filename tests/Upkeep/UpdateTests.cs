@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using eTax3.Facade;
 using Xunit;
 
@@ -52,6 +54,28 @@ namespace Tests.Upkeep
             finally
             {
                 server.Stop();
+            }
+        }
+
+        [Fact]
+        public void ARunningProgramInAComponentFolderIsEndedBeforeItIsReplaced()
+        {
+            string program = Path.Combine(Path.GetTempPath(), "upkeep-" + Guid.NewGuid().ToString("N"));
+            string tool = Path.Combine(program, "sysfile", "tools", "upkeep" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".exe");
+            Directory.CreateDirectory(Path.GetDirectoryName(tool));
+            File.Copy("/bin/sleep", tool);
+            Process running = Process.Start(new ProcessStartInfo(tool, "60") { UseShellExecute = false });
+            try
+            {
+                // The program folder serves as the update server too: the component is sysfile/tools/upkeep….exe
+                using (new StubSite(program, Port))
+                    ChildProcess.Run(program, typeof(UpdateTests), nameof(UpdateTheProgramInAComponentFolder));
+                Assert.True(running.WaitForExit(10000));
+            }
+            finally
+            {
+                if (!running.HasExited) running.Kill();
+                Directory.Delete(program, true);
             }
         }
 
@@ -104,6 +128,13 @@ namespace Tests.Upkeep
             List<string> events = Update(ComponentList().Replace("sysfile/template/report.xml", "sysfile/template/missing.xml"));
             Assert.StartsWith("错误", events[events.Count - 1]);
             Assert.Contains("404", events[events.Count - 1]);
+        }
+
+        public static void UpdateTheProgramInAComponentFolder()
+        {
+            string name = Path.GetFileName(Directory.GetFiles(Path.Combine(Application.StartupPath, "sysfile", "tools"))[0]);
+            List<string> events = Update("<NewDataSet><Component><SJCL_DM>3</SJCL_DM><MBLJ>tools\\" + name + "</MBLJ><PACKAGESIZE>0</PACKAGESIZE><XZLJ>sysfile/tools/" + name + "</XZLJ></Component></NewDataSet>");
+            Assert.StartsWith("全部完成", events[events.Count - 2]);
         }
 
         private static string ComponentList()

@@ -65,9 +65,9 @@ namespace eTax3.Facade
             {
                 dsComponentList.ReadXml(reader, XmlReadMode.InferSchema);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-              string ms =  ex.Message;
+                throw;
             }
             URL = url;
             CurrentVersionNo = version;
@@ -103,6 +103,7 @@ namespace eTax3.Facade
         {
             if (!_isDownLoading)
             {
+                _isDownLoading = true;
                 //初始化一个委托
                 _updataETax3 = new UpdateAction(UpdataETax3);
                 //异步执行,必须要传递一个回调方法
@@ -413,7 +414,7 @@ namespace eTax3.Facade
                     this.RecycleProcess("TaxControl", "税控组件");
                 }
                 else if (ComponentName.Substring(ComponentName.Length - 4, 4).ToUpper() == ".EXE" && ComponentName.ToLower() != "cloudfile/sysfile/bcompilation/ukey_update.exe")            
-                    this.RecycleProcess(ComponentName.Substring(0,ComponentName.Length - 4), null);                         
+                    this.RecycleProcess(Path.GetFileNameWithoutExtension(ComponentName), null);                         
             }
 
             //存在usbk驱动文件
