@@ -23,6 +23,7 @@ namespace Tests.Upkeep
             }
             string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "setting.xml");
             Assert.Equal(Convert.ToBase64String(SHA1.Create().ComputeHash(File.ReadAllBytes(shipped))), HashManager.GetFileHash(shipped));
+            Assert.Throws<FileNotFoundException>(() => HashManager.GetFileHash(shipped + ".missing"));
         }
 
         /// <summary>Runs in a program folder without config/, as on a first start.</summary>

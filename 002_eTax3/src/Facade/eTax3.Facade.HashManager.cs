@@ -48,7 +48,7 @@ namespace eTax3.Facade
 			}
 			catch
 			{
-				return filebuffer;
+				throw;
 			}
 			finally
 			{
