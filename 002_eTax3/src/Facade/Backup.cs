@@ -38,8 +38,15 @@ namespace eTax3.Facade
         private ZIPType GetFileSatus(string fileName)
         {
             ZipInputStream zipStream = new ZipInputStream(File.OpenRead(fileName));
-            ZipEntry firstEntry = zipStream.GetNextEntry();
-            zipStream.Close();
+            ZipEntry firstEntry;
+            try
+            {
+                firstEntry = zipStream.GetNextEntry();
+            }
+            finally
+            {
+                zipStream.Close();
+            }
             if (firstEntry != null && Path.GetDirectoryName(firstEntry.Name) == "")
                 return ZIPType.单用户备份文件;
             return ZIPType.全部备份文件;
@@ -67,40 +74,51 @@ namespace eTax3.Facade
             string path;
             string directoryName,
               fileName;
-            while ((theEntry = s.GetNextEntry()) != null)
+            try
             {
-
-                directoryName = Path.GetDirectoryName(theEntry.Name);
-                fileName = Path.GetFileName(theEntry.Name);
-                if (fileName != String.Empty)
+                while ((theEntry = s.GetNextEntry()) != null)
                 {
-                    if (!IsInsideFolder(unzipFolderName, unzipFolderName + @"\" + theEntry.Name))
-                        continue;
-                    path = (theEntry.Name.LastIndexOf('/') == -1) ? unzipFolderName + @"\" : unzipFolderName + @"\" + theEntry.Name.Substring(0, theEntry.Name.LastIndexOf('/'));
-                    if (!Directory.Exists(path))
-                        Directory.CreateDirectory(path);
-                    if (File.Exists(unzipFolderName + @"\" + theEntry.Name)) 
-                        File.Delete(unzipFolderName + @"\" + theEntry.Name);
-                    FileStream streamWriter = File.Create(unzipFolderName + @"\" + theEntry.Name);
 
-                    int size = 2048;
-                    byte[] data = new byte[2048];
-                    while (true)
+                    directoryName = Path.GetDirectoryName(theEntry.Name);
+                    fileName = Path.GetFileName(theEntry.Name);
+                    if (fileName != String.Empty)
                     {
-                        size = s.Read(data, 0, data.Length);
-                        if (size > 0)
+                        if (!IsInsideFolder(unzipFolderName, unzipFolderName + @"\" + theEntry.Name))
+                            continue;
+                        path = (theEntry.Name.LastIndexOf('/') == -1) ? unzipFolderName + @"\" : unzipFolderName + @"\" + theEntry.Name.Substring(0, theEntry.Name.LastIndexOf('/'));
+                        if (!Directory.Exists(path))
+                            Directory.CreateDirectory(path);
+                        if (File.Exists(unzipFolderName + @"\" + theEntry.Name)) 
+                            File.Delete(unzipFolderName + @"\" + theEntry.Name);
+                        FileStream streamWriter = File.Create(unzipFolderName + @"\" + theEntry.Name);
+                        try
                         {
-                            streamWriter.Write(data, 0, size);
+                            int size = 2048;
+                            byte[] data = new byte[2048];
+                            while (true)
+                            {
+                                size = s.Read(data, 0, data.Length);
+                                if (size > 0)
+                                {
+                                    streamWriter.Write(data, 0, size);
+                                }
+                                else
+                                {
+                                    break;
+                                }
+                            }
                         }
-                        else
+                        finally
                         {
-                            break;
+                            streamWriter.Close();
                         }
                     }
-                    streamWriter.Close();
                 }
             }
-            s.Close();
+            finally
+            {
+                s.Close();
+            }
             if (zipType == ZIPType.单用户备份文件)
             {
                 string startPath = @"Backup";
@@ -148,13 +166,19 @@ namespace eTax3.Facade
             foreach (FileInfo file in starDirectory.GetFiles())
             {
                 FileStream fs = File.OpenRead(file.FullName);
-                byte[] data = new byte[fs.Length];
-                fs.Read(data, 0, data.Length);
-                string entryName = file.FullName.Replace(Folder, "");
-                ZipEntry entry = new ZipEntry(entryName);
-                s.PutNextEntry(entry);
-                s.Write(data, 0, data.Length);
-                fs.Close();
+                try
+                {
+                    byte[] data = new byte[fs.Length];
+                    fs.Read(data, 0, data.Length);
+                    string entryName = file.FullName.Replace(Folder, "");
+                    ZipEntry entry = new ZipEntry(entryName);
+                    s.PutNextEntry(entry);
+                    s.Write(data, 0, data.Length);
+                }
+                finally
+                {
+                    fs.Close();
+                }
             }
         }
         public void ZipFile(string startPath, string zipFileName)
@@ -162,28 +186,46 @@ namespace eTax3.Facade
             
             Folder = startPath.Replace('\\', Path.DirectorySeparatorChar);
             s = new ZipOutputStream(File.Create(zipFileName));
-            ZipDirectory(Folder);
-            s.Flush();
-            s.Close();
+            try
+            {
+                ZipDirectory(Folder);
+                s.Flush();
+            }
+            finally
+            {
+                s.Close();
+            }
         }
 
         public void ZipFile(string[] fileNames, string zipFileName)
         {
             s = new ZipOutputStream(File.Create(zipFileName));
-            for (int i = 0; i < fileNames.Length; i++)
+            try
             {
-                FileStream fs = File.OpenRead(fileNames[i]);
-                byte[] data = new byte[fs.Length];
-                fs.Read(data, 0, data.Length);
-                string entryName = fileNames[i].Substring(fileNames[i].LastIndexOf('\\') + 1);
-                ZipEntry entry = new ZipEntry(entryName);
-                s.PutNextEntry(entry);
-                s.Write(data, 0, data.Length);
-                fs.Close();
+                for (int i = 0; i < fileNames.Length; i++)
+                {
+                    FileStream fs = File.OpenRead(fileNames[i]);
+                    try
+                    {
+                        byte[] data = new byte[fs.Length];
+                        fs.Read(data, 0, data.Length);
+                        string entryName = fileNames[i].Substring(fileNames[i].LastIndexOf('\\') + 1);
+                        ZipEntry entry = new ZipEntry(entryName);
+                        s.PutNextEntry(entry);
+                        s.Write(data, 0, data.Length);
+                    }
+                    finally
+                    {
+                        fs.Close();
+                    }
 
+                }
+                s.Flush();
             }
-            s.Flush();
-            s.Close();
+            finally
+            {
+                s.Close();
+            }
         }
         /// <summary>
         /// 压缩
@@ -240,10 +282,9 @@ namespace eTax3.Facade
         }
         public static void ChangeBackupPath(string path)
         {
-            RegistryKey localKey = Registry.CurrentUser.CreateSubKey("eTax3");
-            localKey = localKey.CreateSubKey("AutoBackupInfo");
+            RegistryKey localKey = Registry.CurrentUser.CreateSubKey(@"eTax3\AutoBackupInfo");
             localKey.SetValue("backupPath",path+"\\");
-            
+            localKey.Close();
         }
 
         public struct RegiestInfo
@@ -268,8 +309,7 @@ namespace eTax3.Facade
         public static RegiestInfo GetAutoBackupSetting()
         {
             RegiestInfo info = new RegiestInfo();
-            RegistryKey localKey = Registry.CurrentUser.CreateSubKey("eTax3");
-            localKey = localKey.CreateSubKey("AutoBackupInfo");
+            RegistryKey localKey = Registry.CurrentUser.CreateSubKey(@"eTax3\AutoBackupInfo");
 
             info.moduleType = (int)localKey.GetValue("moduleType", 1);
             info.date = localKey.GetValue("time", DateTime.Now.ToShortDateString()).ToString();
@@ -277,6 +317,7 @@ namespace eTax3.Facade
             info.hour = (int)localKey.GetValue("hour", 12);
             info.minute = (int)localKey.GetValue("minute", 0);
             info.backupPath = (string)localKey.GetValue("backupPath", (string)null);
+            localKey.Close();
             return info;
         }
 
@@ -288,6 +329,7 @@ namespace eTax3.Facade
                 localKey.DeleteValue("eTaxAutoBackup", false);
             else
                 localKey.SetValue("eTaxAutoBackup", integrationApplicationPath);
+            localKey.Close();
 
             localKey = Registry.CurrentUser.CreateSubKey(@"eTax3\AutoBackupInfo");
             localKey.SetValue("moduleType", info.moduleType);
@@ -295,8 +337,9 @@ namespace eTax3.Facade
             localKey.SetValue("weeksIndex", info.weeksIndex);
             localKey.SetValue("hour", info.hour);
             localKey.SetValue("minute", info.minute);
-            localKey.SetValue("backupPath", info.backupPath);
-
+            if (info.backupPath != null)
+                localKey.SetValue("backupPath", info.backupPath);
+            localKey.Close();
         }
 
     }
@@ -378,7 +421,18 @@ namespace eTax3.Facade
         {
             DownloadInfo info = (DownloadInfo)result.AsyncState;
             Stream stream = info.ResponseStream;
-            int bytesRead = stream.EndRead(result);
+            int bytesRead;
+            try
+            {
+                bytesRead = stream.EndRead(result);
+            }
+            catch (Exception ex)
+            {
+                info.Error = ex;
+                stream.Close();
+                allDone.Set();
+                return;
+            }
 
             if (bytesRead > 0)
             {
@@ -401,6 +455,8 @@ namespace eTax3.Facade
             else
             {
                 stream.Close();
+                if (info.bytesProcessed < info.dataLength)
+                    info.Error = new WebException("连接已关闭，文件未下载完整", WebExceptionStatus.ConnectionClosed);
                 allDone.Set();
             }
         }
