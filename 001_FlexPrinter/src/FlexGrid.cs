@@ -351,7 +351,7 @@ namespace FlexPrinter
         private void DrawCellBorder(Graphics g, Cell gridCell, Rectangle cellArea)
         {
             BordersEdgeFlag borderFlag = gridCell.Border;
-            using (Pen pen = new Pen(new SolidBrush(gridCell.LineColor), gridCell.BorderLineWidth))
+            using (Pen pen = new Pen(gridCell.LineColor, gridCell.BorderLineWidth))
             {
                 // The full-rectangle flag is tested as a bit mask, so any flag value that contains
                 // all its bits also draws the whole box.
@@ -441,6 +441,7 @@ namespace FlexPrinter
                 if (HAlign == HAlignFlag.Center)
                     sf.Alignment = StringAlignment.Center;
                 g.DrawString(cell.Text, cell.Font, myb, rf, sf);
+                sf.Dispose();
             }
             finally
             {
