@@ -521,8 +521,8 @@ namespace FlexPrinter
                 if (footer != null && footer.IsAllWayUnderBody==false)
                 {
 
-                    // The fixed footer ends above Y2 by its own height plus BodyToFooterSpace.
-                    edgeRect = new Rectangle(new Point(margins.X1, margins.Y2 - footerWidth - BodyToFooterSpace), new Size(margins.Width - 2, footerWidth));
+                    // The fixed footer ends above Y2 by its own height plus FooterToBottomSpace.
+                    edgeRect = new Rectangle(new Point(margins.X1, margins.Y2 - footerWidth - FooterToBottomSpace), new Size(margins.Width - 2, footerWidth));
                     footer.Draw(g, edgeRect, doPrint);
                 }
 
