@@ -509,7 +509,8 @@ namespace eTax3.Controls {
 
     /// <summary>
     /// The invalidating flag stops a nested call from starting a second render while one runs. On
-    /// failure invalid is set and the exception still propagates. Invalidate runs either way.
+    /// failure invalid is set and the exception still propagates. Invalidate runs only when info was
+    /// made, as the repaint after a failure would render again, without end.
     /// </summary>
     private void calculatePageInfo() {
       if (!invalidating) {
@@ -525,7 +526,8 @@ namespace eTax3.Controls {
             }
             finally {
               // force display update
-              Invalidate();
+              if (info != null)
+                Invalidate();
             }
           }
         }
@@ -674,7 +676,15 @@ namespace eTax3.Controls {
           dpc.EndPrintEvent += new OnEndPrintEventHandler(dpc_OnEndPrintEvent);
 
           doc.PrintController = dpc;
-          doc.Print();
+          try {
+            doc.Print();
+          } catch {
+            // A failed document gets its controller back and ends the progress window's thread.
+            doc.PrintController = obc;
+            if (m_objSilent1Form!=null)
+              m_objSilent1Form.CloseProgress();
+            throw;
+          }
 
           PreviewPageInfo[] capture = ppc.GetPreviewPageInfo();
           doc.PrintController = obc;
