@@ -390,6 +390,8 @@ namespace FlexPrinter
             }
             catch (Exception)
             {
+                // The print job's caller is told why the pages stop.
+                throw;
             }
             finally
             {
