@@ -297,6 +297,25 @@ namespace Tests.Controls
                 Assert.Equal(2, files.Length);
                 using (Image page = Image.FromFile(files[0]))
                     Assert.True(page.Width > page.Height);
+                Array.ForEach(files, File.Delete);
+
+                // New documents are exported before the preview repaints, each page once.
+                PrintDocument doc = control.Document[0];
+                control.Document = new PrintDocument[] { doc, doc };
+                control.ExportToImage(folder, true);
+                Assert.Equal(4, Directory.GetFiles(folder, "*.png").Length);
+
+                // With no page to export the progress window closes all the same.
+                control.Document = new PrintDocument[] { null };
+                control.ExportToImage(folder, true);
+                System.Threading.Thread.Sleep(2000);
+                foreach (Form open in Application.OpenForms)
+                    Assert.NotEqual("ProgressForm", open.GetType().Name);
+
+                // The documents can be cleared.
+                control.Document = null;
+                Pump();
+                Assert.Equal(0, control.PageCount);
             }
             finally
             {

@@ -150,9 +150,10 @@ namespace eTax3.Controls {
         documents = value;
         // Only non-null entries are counted, the same ones createPageInfo numbers.
         DocumentCountForExport = 0;
-        foreach (var document in value)
-          if (document != null)
-            DocumentCountForExport++;
+        if (value != null)
+          foreach (var document in value)
+            if (document != null)
+              DocumentCountForExport++;
         
         InvalidatePreview();
       }
@@ -356,6 +357,8 @@ namespace eTax3.Controls {
     /// numbers run across all documents. A page skipped after cancel still advances the counter.
     /// </summary>
     public void ExportToImage(string folder, bool isExtra) {
+      // Pages dropped by a new Document or RightToLeft are made again before they are walked.
+      calculatePageInfo();
       if (objectlist == null)
         MessageBox.Show("no preview page was found.");
       else {
@@ -406,10 +409,10 @@ namespace eTax3.Controls {
 
             startpage++;
           }
-
-          if (dialog2!=null)
-            dialog2.CloseProgress();
         }
+
+        if (dialog2!=null)
+          dialog2.CloseProgress();
       }
     }
 
@@ -629,13 +632,14 @@ namespace eTax3.Controls {
     /// <summary>
     /// Renders every non-null document by printing it through a preview controller, then flattens
     /// the captured pages into info in document order. A null or empty document array yields an
-    /// empty info array, so PageCount is 0.
+    /// empty info array, so PageCount is 0, and no objectlist.
     /// </summary>
     private void createPageInfo()
     {
       bool fLicenseChecked = false;
       if (documents == null || documents.Length == 0) {
         info = new PreviewPageInfo[0];
+        objectlist = null;
         return;
       }
 
