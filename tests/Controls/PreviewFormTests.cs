@@ -189,6 +189,11 @@ namespace Tests.Controls
             ((MenuItem)Field(form, "Percent150")).PerformClick();
             Pump();
             Assert.Equal(1.5, control.Zoom, 6);
+            ((MenuItem)Field(form, "ShowToFit")).PerformClick();
+            Pump();
+            Assert.True(control.AutoZoom);
+            Assert.Equal(fit, control.Zoom, 6);
+            ((MenuItem)Field(form, "Percent150")).PerformClick();
             ((MenuItem)Field(form, "Percent100Width")).PerformClick();
             Pump();
             Assert.True(control.AutoZoom);

@@ -840,7 +840,7 @@ namespace eTax3.Controls
         private void SelectZoomMenu_Click(object sender, System.EventArgs e)
         {
             string iClickName = ((MenuItem)sender).Text;
-            if (iClickName == "按照版面寬")
+            if (iClickName == "按照版面寬" || iClickName == "自動縮放")
                 m_PreviewControl.AutoZoom = true;
             // A percentage label becomes a zoom factor. For example, "150%" becomes 150 * 0.01 =
             // 1.5. Labels without "%" leave Zoom unchanged.
