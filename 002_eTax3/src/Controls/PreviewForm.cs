@@ -660,6 +660,7 @@ namespace eTax3.Controls
                                         m_documents[0].Documnet.Print();
                                     }
                                 }
+                                printDialog.Dispose();
                             }
                         }
                         else
@@ -682,6 +683,7 @@ namespace eTax3.Controls
                                 m_PreviewControl.Document[0].PrintController = thisController;
                                 m_PreviewControl.Document[0].Print();
                             }
+                            printDialog.Dispose();
                         }
                         break;
                     }
