@@ -124,6 +124,13 @@ namespace eTax3.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                p_penSelecteRec.Dispose();
+                p_penRecEdge.Dispose();
+                p_penFormEdge.Dispose();
+                TextFont.Dispose();
+            }
             base.Dispose(disposing);
         }
 
