@@ -189,6 +189,11 @@ namespace Tests.Controls
             ((MenuItem)Field(form, "Percent150")).PerformClick();
             Pump();
             Assert.Equal(1.5, control.Zoom, 6);
+            ((MenuItem)Field(form, "ShowToFit")).PerformClick();
+            Pump();
+            Assert.True(control.AutoZoom);
+            Assert.Equal(fit, control.Zoom, 6);
+            ((MenuItem)Field(form, "Percent150")).PerformClick();
             ((MenuItem)Field(form, "Percent100Width")).PerformClick();
             Pump();
             Assert.True(control.AutoZoom);
@@ -297,6 +302,25 @@ namespace Tests.Controls
                 Assert.Equal(2, files.Length);
                 using (Image page = Image.FromFile(files[0]))
                     Assert.True(page.Width > page.Height);
+                Array.ForEach(files, File.Delete);
+
+                // New documents are exported before the preview repaints, each page once.
+                PrintDocument doc = control.Document[0];
+                control.Document = new PrintDocument[] { doc, doc };
+                control.ExportToImage(folder, true);
+                Assert.Equal(4, Directory.GetFiles(folder, "*.png").Length);
+
+                // With no page to export the progress window closes all the same.
+                control.Document = new PrintDocument[] { null };
+                control.ExportToImage(folder, true);
+                System.Threading.Thread.Sleep(2000);
+                foreach (Form open in Application.OpenForms)
+                    Assert.NotEqual("ProgressForm", open.GetType().Name);
+
+                // The documents can be cleared.
+                control.Document = null;
+                Pump();
+                Assert.Equal(0, control.PageCount);
             }
             finally
             {
