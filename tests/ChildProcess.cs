@@ -41,6 +41,9 @@ class Host {
             start.UseShellExecute = false;
             start.RedirectStandardError = true;
             start.RedirectStandardOutput = true;
+            // A home of its own: the file dialogs start in its folders and remember them there,
+            // whatever home (or none) the machine gives.
+            start.EnvironmentVariables["HOME"] = programFolder;
             using (Process process = Process.Start(start))
             {
                 // Read on threads of their own: the thread pool's few workers are needed by the
