@@ -25,9 +25,9 @@ namespace FlexPrinter
 		/// </summary>
 		private Cell nullCell=null;
 
-        private Font mydefaultFont = new Font("宋体",10);
+        private Font defaultFont = new Font("宋体",10);
 
-		private SectionBase mySection;
+		private SectionBase section;
 
 		private bool autoHeight=true;
 
@@ -36,16 +36,14 @@ namespace FlexPrinter
 			cells = new Cell[rowCount,columnCount];
 			rowInfos = new RowInfoCollection(rowCount,this);
 			columnInfos = new ColumnInfoCollection(columnCount,this);
-			// The array is allocated twice; only this second allocation is kept.
-			cells = new Cell[rowCount,columnCount];
 			nullCell = new Cell(this);
 			nullCell.IsShow = false;
 		}
 
 		public SectionBase Section
 		{
-			get{return mySection;}
-			set{mySection = value;}
+			get{return section;}
+			set{section = value;}
 		}
 
 		public bool AutoHeight
@@ -56,8 +54,8 @@ namespace FlexPrinter
 
         public Font DefaultFont
         {
-			get{return mydefaultFont;}
-			set{mydefaultFont = value;}
+			get{return defaultFont;}
+			set{defaultFont = value;}
         }
 
 		public int DefaultRowHeight
@@ -342,8 +340,8 @@ namespace FlexPrinter
             int cellWidth = 0;
 			for(int j=colIndex;j<colIndex+gridCell.ColumnSpan;j++)
 			{
-				int curWidth2 = GetCurWidth(j,drawArea,index,curXPix+cellWidth);
-				cellWidth+=curWidth2;
+				int columnWidth = GetCurWidth(j,drawArea,index,curXPix+cellWidth);
+				cellWidth+=columnWidth;
 			}
             return new Size(cellWidth, cellHeight);
         }
@@ -355,24 +353,24 @@ namespace FlexPrinter
             {
                 // The full-rectangle flag is tested as a bit mask, so any flag value that contains
                 // all its bits also draws the whole box.
-                if (((int)BordersEdgeFlag.FourEdge & (int)borderFlag) == (int)BordersEdgeFlag.FourEdge)
+                if ((BordersEdgeFlag.FourEdge & borderFlag) == BordersEdgeFlag.FourEdge)
                 {
                     //画边框
                     g.DrawRectangle(pen, cellArea);
                 }
-                if (((int)BordersEdgeFlag.TopEdge & (int)borderFlag) == (int)BordersEdgeFlag.TopEdge)
+                if ((BordersEdgeFlag.TopEdge & borderFlag) == BordersEdgeFlag.TopEdge)
                 {
                     g.DrawLine(pen, cellArea.Location, new Point(cellArea.Location.X + cellArea.Width, cellArea.Location.Y));
                 }
-                if (((int)BordersEdgeFlag.BottomEdge & (int)borderFlag) == (int)BordersEdgeFlag.BottomEdge)
+                if ((BordersEdgeFlag.BottomEdge & borderFlag) == BordersEdgeFlag.BottomEdge)
                 {
                     g.DrawLine(pen, new Point(cellArea.Location.X, cellArea.Location.Y + cellArea.Height), new Point(cellArea.Location.X + cellArea.Width, cellArea.Location.Y + cellArea.Height));
                 }
-                if (((int)BordersEdgeFlag.LeftEdge & (int)borderFlag) == (int)BordersEdgeFlag.LeftEdge)
+                if ((BordersEdgeFlag.LeftEdge & borderFlag) == BordersEdgeFlag.LeftEdge)
                 {
                     g.DrawLine(pen, new Point(cellArea.Location.X, cellArea.Location.Y), new Point(cellArea.Location.X, cellArea.Location.Y + cellArea.Height));
                 }
-                if (((int)BordersEdgeFlag.RightEdge & (int)borderFlag) == (int)BordersEdgeFlag.RightEdge)
+                if ((BordersEdgeFlag.RightEdge & borderFlag) == BordersEdgeFlag.RightEdge)
                 {
                     g.DrawLine(pen, new Point(cellArea.Location.X + cellArea.Width, cellArea.Location.Y), new Point(cellArea.Location.X + cellArea.Width, cellArea.Location.Y + cellArea.Height));
                 }
@@ -399,7 +397,7 @@ namespace FlexPrinter
 
         private void DrawCellText(Graphics g, Cell cell, Rectangle cellArea)
         {
-            HAlignFlag HAlign = cell.HAlign;
+            HAlignFlag hAlign = cell.HAlign;
             VAlignFlag vAlign = cell.VAlign;
             SizeF sizeF = new SizeF(cellArea.Width, cellArea.Height);
             // The measurement is limited to the cell size, so the offsets below stay inside the
@@ -407,7 +405,7 @@ namespace FlexPrinter
             SizeF textSize = g.MeasureString(cell.Text, cell.Font, sizeF);
             float x = 0;
             float y = 0;
-            switch (HAlign)
+            switch (hAlign)
             {
                 case HAlignFlag.Left:
                     x = 0;
@@ -431,22 +429,22 @@ namespace FlexPrinter
                     y = (cellArea.Height - textSize.Height) / 2;
                     break;
             }
-            SolidBrush myb = new SolidBrush(cell.ForceColor);
+            SolidBrush brush = new SolidBrush(cell.ForceColor);
             try
             {
                 RectangleF rf = new RectangleF(cellArea.Location.X + x, cellArea.Location.Y + y, textSize.Width, textSize.Height);
                 StringFormat sf = new StringFormat();
                 // Only centred text gets a centred StringFormat; other alignments depend on the x
                 // offset alone.
-                if (HAlign == HAlignFlag.Center)
+                if (hAlign == HAlignFlag.Center)
                     sf.Alignment = StringAlignment.Center;
-                g.DrawString(cell.Text, cell.Font, myb, rf, sf);
+                g.DrawString(cell.Text, cell.Font, brush, rf, sf);
                 sf.Dispose();
             }
             finally
             {
-                if (myb != null)
-                    myb.Dispose();
+                if (brush != null)
+                    brush.Dispose();
             }
         }
 
@@ -458,7 +456,7 @@ namespace FlexPrinter
             // without scaling.
             if (cell.Image != null)
             {
-				SizeF imageSize=(SizeF)cell.Image.Size;
+				SizeF imageSize=cell.Image.Size;
 
 				float x = 0;
                 float y = 0;
@@ -528,38 +526,33 @@ namespace FlexPrinter
             {
                 int maxHeight = 0;
                 // Padding in pixels added to each measured text height.
-                int nextColX2 = 2;
+                int padding = 2;
                 for (int colIndex = 0; colIndex < this.Columns.Count; colIndex++)
                 {
-                    int cellHeight2 = 0;
+                    int lowerRowsHeight = 0;
                     Cell cell = GetCell(rowIndex2, colIndex);
-
-                    int realCellHeight = 0;
 
                     for (int i = rowIndex2; i < rowIndex2 + cell.RowSpan; i++)
                     {
                         int rowHeight = cell.FlexGrid.Rows.GetHeight(i);
-                        realCellHeight += rowHeight;
                         if (i != rowIndex2)
                         {
                             // Only the rows below the first are summed, so a merged cell asks its
                             // first row for just the height it lacks. For example, 50 px of text
                             // over two rows where row two is 19 px gives 50 + 2 - 19 = 33.
-                            cellHeight2 += rowHeight;
+                            lowerRowsHeight += rowHeight;
                         }
                     }
 
-                    int cellWidth2 = 0;
+                    int cellWidth = 0;
 
-                    for (int i2 = colIndex; i2 < colIndex + cell.ColumnSpan; i2++)
+                    for (int i = colIndex; i < colIndex + cell.ColumnSpan; i++)
                     {
-                        int colHeight = cell.FlexGrid.Columns.GetWidthOfPix(i2, parentWidth);
-                        cellWidth2 += colHeight;
+                        int columnWidth = cell.FlexGrid.Columns.GetWidthOfPix(i, parentWidth);
+                        cellWidth += columnWidth;
                     }
-					int curHeight=0;
-
 					// The text wraps at the total width of the spanned columns.
-					curHeight = (int)g.MeasureString(cell.Text,cell.Font,cellWidth2).Height+nextColX2-cellHeight2;
+					int curHeight = (int)g.MeasureString(cell.Text,cell.Font,cellWidth).Height+padding-lowerRowsHeight;
 					maxHeight = Math.Max(maxHeight, curHeight);
                 }
                 // This overwrites any height set before; a row of empty cells ends up about one
