@@ -185,23 +185,23 @@ namespace FlexPrinter
         /// </summary>
         private void Init_Preview()
         { 
-            // Handlers are attached only when prv is first created, so repeated calls do not
+            // Handlers are attached only when pageSetting is first created, so repeated calls do not
             // subscribe again.
-            if (prv == null)
+            if (pageSetting == null)
             {
-                prv = new PrinterPageSetting();
+                pageSetting = new PrinterPageSetting();
                 // PreviewForm is copied only here, so set it before the first Preview, PageSetup,
                 // Print or Documnet call.
-                prv.PreviewForm = previewForm;
-                prv.PrintMode = PrintModeFlag.Win;
-                prv.PrintDocument = printDoc;
+                pageSetting.PreviewForm = previewForm;
+                pageSetting.PrintMode = PrintModeFlag.Win;
+                pageSetting.PrintDocument = printDoc;
 
                 // 印刷ページ数を0クリア
                 printedPageCount = 0;
 
                 printDoc.BeginPrint += new PrintEventHandler(PrintDoc_BeginPrint);
                 printDoc.EndPrint += new PrintEventHandler(PrintDoc_EndPrint);
-                prv.PrintPage += new PrintPageDelegate(Prv_PrintPage);
+                pageSetting.PrintPage += new PrintPageDelegate(PageSetting_PrintPage);
             }
         }
 
@@ -216,7 +216,7 @@ namespace FlexPrinter
         /// <summary>
         /// 印刷開始時に呼ばれたときに発生するイベント
         /// </summary>
-        private void PrintDoc_BeginPrint(Object e, PrintEventArgs g)
+        private void PrintDoc_BeginPrint(object sender, PrintEventArgs e)
         {
             // DrawPage treats a counter of 1 as the first page. Each run therefore restarts the
             // body and re-measures the header and footer.
@@ -236,7 +236,7 @@ namespace FlexPrinter
         /// <summary>
         /// 印刷終了時に呼ばれたときに発生するイベント
         /// </summary>
-        private void PrintDoc_EndPrint(Object e, PrintEventArgs g)
+        private void PrintDoc_EndPrint(object sender, PrintEventArgs e)
         {
             // Mono sends CUPS landscape=True with the portrait size, which turns every page after
             // the first; its copy is handed the turned paper instead, and the settings come back.
@@ -289,7 +289,7 @@ namespace FlexPrinter
             // The comparison below is on references, so a change is reported when the dialog
             // returns a different PageSettings instance.
             System.Drawing.Printing.PageSettings oldsettings = printDoc.DefaultPageSettings;
-            System.Drawing.Printing.PageSettings newsettings = prv.ShowPageSetupDialog();
+            System.Drawing.Printing.PageSettings newsettings = pageSetting.ShowPageSetupDialog();
 
             // 印刷ページ数を0クリアする
             printedPageCount = 0;
@@ -313,7 +313,7 @@ namespace FlexPrinter
         public System.Drawing.Printing.PrinterSettings Print()
         {
             Init_Preview();
-            return prv.ShowPrintSetupDialog();
+            return pageSetting.ShowPrintSetupDialog();
         }
 
         /// <summary>
@@ -342,7 +342,7 @@ namespace FlexPrinter
         /// <summary>
         /// 印刷プレビュー用構造体
         /// </summary>
-        private PrinterPageSetting prv = null;
+        private PrinterPageSetting pageSetting = null;
         private System.Drawing.Printing.PageSettings landscapeSettings = null;
         private static readonly bool onMono = Type.GetType("Mono.Runtime") != null;
         private IPreviewForm previewForm;
@@ -366,9 +366,9 @@ namespace FlexPrinter
         /// <summary>
         /// ドキュメント印刷ごとのページ印刷処理
         /// </summary>
-        private void Prv_PrintPage(Object e, PrintPageEventArgs g)
+        private void PageSetting_PrintPage(object sender, PrintPageEventArgs e)
         {
-            System.Drawing.Graphics graph = g.Graphics;
+            System.Drawing.Graphics graph = e.Graphics;
             graph.Clear(Color.White);
             // Mono's print surface (no pixel bounds) places lines in 1/100 inch but text in points,
             // so the page is drawn in points scaled to 1/100 inch.
@@ -378,24 +378,10 @@ namespace FlexPrinter
                 graph.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
             }
 
-            try
-            {
-                // DrawPage returns true while body rows remain, which makes the job ask for
-                // another page.
-                bool printed = DrawPage(graph);
-
-                // もう一頁描写が残っている場合はHasMorePagesにTrueを返す
-                if (printed) g.HasMorePages = true;
-                else g.HasMorePages = false;
-            }
-            catch (Exception)
-            {
-                // The print job's caller is told why the pages stop.
-                throw;
-            }
-            finally
-            {
-            }
+            // DrawPage returns true while body rows remain, which makes the job ask for
+            // another page.
+            // もう一頁描写が残っている場合はHasMorePagesにTrueを返す
+            e.HasMorePages = DrawPage(graph);
         }
 
         #endregion
@@ -426,7 +412,7 @@ namespace FlexPrinter
             // StartPrintPage fires once per call with the counter at that point, not for pages
             // skipped inside the loop below.
             int bodyStartY = margins.Y1;
-            int footerWidth = 0;
+            int footerHeight = 0;
             int headerHeight = 0;
 
             // ヘッダーの各セクションのセル高さを計算
@@ -453,9 +439,8 @@ namespace FlexPrinter
             }
             Rectangle edgeRect = new Rectangle(0, 0, 0, 0);
 
-            // footerWidth holds the footer height, used both to size the body and to place the
-            // footer.
-            if (footer != null) footerWidth = footer.Height;
+            // The footer height is used both to size the body and to place the footer.
+            if (footer != null) footerHeight = footer.Height;
             bool overFlowpage = false;
 
             // One call can lay out several pages on the same Graphics. Pages outside the range run
@@ -488,7 +473,7 @@ namespace FlexPrinter
                     int startPosition = margins.Y1 + headerHeight + headerToBodySpace;
                     // Example: Height 1000, footer 50, header 80 and three gaps of 16 leave 1000 -
                     // 50 - 80 - 48 = 822 for the body.
-                    int height = margins.Height - footerWidth - headerHeight - headerToBodySpace - bodyToFooterSpace -footerToBottomSpace;
+                    int height = margins.Height - footerHeight - headerHeight - headerToBodySpace - bodyToFooterSpace -footerToBottomSpace;
                     Rectangle area = new Rectangle(new Point(margins.X1, startPosition), new Size(margins.Width - 2, height));
 
                     // 1ページ目の印刷処理
@@ -515,7 +500,7 @@ namespace FlexPrinter
 
                     // This footer follows the height the body actually used on this page instead
                     // of sitting at the bottom.
-                    edgeRect = new Rectangle(new Point(margins.X1, margins.Y1 + headerHeight + headerToBodySpace + nextBodyResult.UsedHeight), new Size(margins.Width - 2, footerWidth));
+                    edgeRect = new Rectangle(new Point(margins.X1, margins.Y1 + headerHeight + headerToBodySpace + nextBodyResult.UsedHeight), new Size(margins.Width - 2, footerHeight));
                     footer.Draw(g, edgeRect, doPrint);
                 }
 
@@ -524,7 +509,7 @@ namespace FlexPrinter
                 {
 
                     // The fixed footer ends above Y2 by its own height plus FooterToBottomSpace.
-                    edgeRect = new Rectangle(new Point(margins.X1, margins.Y2 - footerWidth - FooterToBottomSpace), new Size(margins.Width - 2, footerWidth));
+                    edgeRect = new Rectangle(new Point(margins.X1, margins.Y2 - footerHeight - FooterToBottomSpace), new Size(margins.Width - 2, footerHeight));
                     footer.Draw(g, edgeRect, doPrint);
                 }
 
