@@ -12,14 +12,14 @@ namespace FlexPrinter
 
         private int width;
         private int height;
-        private int left;
-        private int right;
-        private int top;
-        private int bottom;
+        private int x1;
+        private int x2;
+        private int y1;
+        private int y2;
 
         #endregion
 
-        #region Constructors1
+        #region Constructors
         /// <summary>
         /// 「プリンター可能な印刷可能範囲」からのオブジェクト初期化
         /// </summary>
@@ -34,8 +34,7 @@ namespace FlexPrinter
         /// </summary>
         public PrinterMargins(PrintDocument printDocument)
         {
-            PrinterMargins mg = new PrinterMargins();
-            mg = GetPrinterMargins(printDocument);
+            PrinterMargins mg = GetPrinterMargins(printDocument);
             this.Left = mg.Left;
             this.Right = mg.Right;
             this.Top = mg.Top;
@@ -43,7 +42,6 @@ namespace FlexPrinter
             this.Width = mg.Width;
             this.Height = mg.Height;
 
-            mg = null;
             SetPreCalculate();
             
         }
@@ -65,10 +63,10 @@ namespace FlexPrinter
         /// </summary>
         private void SetPreCalculate()
         {
-            this.left = this.Left;
-            this.right = this.Left + this.width;
-            this.top = this.Top;
-            this.bottom = this.Top + this.height;
+            this.x1 = this.Left;
+            this.x2 = this.Left + this.width;
+            this.y1 = this.Top;
+            this.y2 = this.Top + this.height;
 
         }
         #endregion
@@ -98,11 +96,11 @@ namespace FlexPrinter
             return new PrinterMargins(left, right, top, bottom, width, height);
         }
 
-        private static void Swap(ref int left, ref int right)
+        private static void Swap(ref int first, ref int second)
         {
-            int temp = left;
-            left = right;
-            right = temp;
+            int temp = first;
+            first = second;
+            second = temp;
         }
         #endregion
 
@@ -128,20 +126,20 @@ namespace FlexPrinter
 
         public int X1
         {
-            get { return left; }
+            get { return x1; }
         }
 
         public int X2
         {
-            get { return right; }
+            get { return x2; }
         }
         public int Y1
         {
-            get { return top; }
+            get { return y1; }
         }
         public int Y2
         {
-            get { return bottom; }
+            get { return y2; }
         }
 
         #endregion
