@@ -39,8 +39,7 @@ namespace FlexPrinter
 		{
 			if(gridLists.Count != 0)
 			{
-				object obj = gridLists[0];
-				return Draw(g,obj,0,0,drawArea,isDraw);
+				return Draw(g,gridLists[0],0,0,drawArea,isDraw);
 			}
 			else
 			{
@@ -52,8 +51,7 @@ namespace FlexPrinter
 		{
 			if(gridLists.Count != 0)
 			{
-				object obj = gridLists[0];
-				return Draw(g,obj,0,0,drawArea,false);
+				return Draw(g,gridLists[0],0,0,drawArea,false);
 			}
 			else
 			{
