@@ -16,7 +16,7 @@ namespace FlexPrinter
 		private ImageHAlignFlag imageHAlign= ImageHAlignFlag.BeforeText;
 		private string text="";
 		private Color backColor=Color.White;
-		private Color forceColor=Color.Black;
+		private Color foreColor=Color.Black;
 		private Image image=null;
 
 		private int rowSpan=1;
@@ -28,7 +28,7 @@ namespace FlexPrinter
 
 		private CellType cellType= CellType.NormalCell;
 
-		private object myTag=null;
+		private object tag=null;
 
 		public Cell(FlexGrid flexGrid)
 		{
@@ -36,7 +36,7 @@ namespace FlexPrinter
 		}
 
 		public Cell(FlexGrid flexGrid,string text,Font textFont
-            ,Color backColor,Color forceColor,int rowSpan,int columnSpan,HAlignFlag hAlign,VAlignFlag vAlign)
+            ,Color backColor,Color foreColor,int rowSpan,int columnSpan,HAlignFlag hAlign,VAlignFlag vAlign)
 		{
 			this.flexGrid=flexGrid;
 			this.cellFont = textFont;
@@ -45,7 +45,7 @@ namespace FlexPrinter
 			// so the result is the same.
 			this.ColumnSpan=columnSpan;
 			this.backColor=backColor;
-			this.forceColor=forceColor;
+			this.foreColor=foreColor;
 			
 			this.text=text;
 			this.hAlign=hAlign;
@@ -166,10 +166,10 @@ namespace FlexPrinter
 			set{backColor = value;}
 		}
 
-		public Color ForceColor
+		public Color ForeColor
 		{
-			get{return forceColor;}
-			set{forceColor = value;}
+			get{return foreColor;}
+			set{foreColor = value;}
 		}
 
 		public Image Image
@@ -198,8 +198,8 @@ namespace FlexPrinter
 
 		public object Tag
 		{
-			get{return myTag;}
-			set{myTag = value;}
+			get{return tag;}
+			set{tag = value;}
 		}
 	}
 }

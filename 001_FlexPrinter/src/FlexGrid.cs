@@ -429,7 +429,7 @@ namespace FlexPrinter
                     y = (cellArea.Height - textSize.Height) / 2;
                     break;
             }
-            SolidBrush brush = new SolidBrush(cell.ForceColor);
+            SolidBrush brush = new SolidBrush(cell.ForeColor);
             try
             {
                 RectangleF rf = new RectangleF(cellArea.Location.X + x, cellArea.Location.Y + y, textSize.Width, textSize.Height);
