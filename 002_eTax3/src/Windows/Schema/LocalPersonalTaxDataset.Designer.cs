@@ -455,7 +455,7 @@ namespace eTax3.Windows.Schema {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public 个人所得税表Row Add个人所得税表Row(string 身份证明类别, string 身份证明号码, string 纳税人名称, string 所得项目, string 所得项目子目, System.DateTime 所属时间起, System.DateTime 所属时间止, string 所得来源地, decimal 收入总额, decimal 已申报收入额, decimal 免税收入额, decimal 社保费, decimal 住房公积金, decimal 其他, decimal 允许扣除的费用额, decimal 法定费用扣除额, decimal 准予扣除的捐赠额, string 税款负担方式, decimal 雇主负担比例, decimal 雇主负担税额, decimal 应纳税所得额, decimal 税率, decimal 速算扣除数, decimal 应纳税款, decimal 批准减免税额, decimal 可抵缴税额, decimal 已申报税额, decimal 应扣补退税额, int 全年工作月份数, System.DateTime 入职日期) {
-                个人所得税表Row rowD = ((个人所得税表Row)(this.NewRow()));
+                个人所得税表Row row个人所得税表Row = ((个人所得税表Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         null,
                         身份证明类别,
@@ -488,9 +488,9 @@ namespace eTax3.Windows.Schema {
                         应扣补退税额,
                         全年工作月份数,
                         入职日期};
-                rowD.ItemArray = columnValuesArray;
-                this.Rows.Add(rowD);
-                return rowD;
+                row个人所得税表Row.ItemArray = columnValuesArray;
+                this.Rows.Add(row个人所得税表Row);
+                return row个人所得税表Row;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
