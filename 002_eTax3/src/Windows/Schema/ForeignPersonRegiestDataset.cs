@@ -400,7 +400,7 @@ namespace eTax3.Windows.Schema {
                         System.DateTime 来华日期,
                         System.DateTime 入职日期, 
                         string 个人查询密码) {
-                人员登记表Row rowr人员登记表Row = ((人员登记表Row)(this.NewRow()));
+                人员登记表Row row人员登记表Row = ((人员登记表Row)(this.NewRow()));
                 // The first slot is the ID column and is left null. A null entry in ItemArray
                 // keeps the row's current value, so the auto-incremented ID is not overwritten.
                 // Every other column, including those with defaults, takes the value passed in. A
@@ -432,11 +432,11 @@ namespace eTax3.Windows.Schema {
                         个人查询密码};
                 // Assigning ItemArray checks each value against its column type before the row is
                 // added. A mismatch throws here and the row is never added.
-                rowr人员登记表Row.ItemArray = columnValuesArray;
+                row人员登记表Row.ItemArray = columnValuesArray;
                 // Adding the row checks constraints. The identity document type column rejects
                 // DBNull, so this throws if that argument is DBNull.
-                this.Rows.Add(rowr人员登记表Row);
-                return rowr人员登记表Row;
+                this.Rows.Add(row人员登记表Row);
+                return row人员登记表Row;
             }
             
             public System.Collections.IEnumerator GetEnumerator() {
