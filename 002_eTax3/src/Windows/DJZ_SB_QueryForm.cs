@@ -147,7 +147,7 @@ namespace eTax3.Windows
             this.browser.Dock = System.Windows.Forms.DockStyle.Fill;
             this.browser.Enabled = true;
             this.browser.Location = new System.Drawing.Point(164, 0);
-            this.browser.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("VRK8jeoAny.OcxState")));
+            this.browser.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("browser.OcxState")));
             this.browser.Size = new System.Drawing.Size(772, 680);
             this.browser.TabIndex = 40;
             this.browser.VisibleChanged += new System.EventHandler(this.Browser_VisibleChanged);
