@@ -551,14 +551,14 @@ namespace eTax3.Windows
             if (location == baseUrl + "queryExecute.action" && query == "actionFlag=SaveXml")
             {
                 HTMLDocumentClass document = (HTMLDocumentClass)browser.Document;
-                string r = System.Windows.Forms.Application.StartupPath + "\\queryResult.jsp";
+                string path = System.Windows.Forms.Application.StartupPath + "\\queryResult.jsp";
                 // The file is overwritten each time and written as UTF-8 in the startup folder,
                 // then loaded into the browser.
-                System.IO.StreamWriter writer = new System.IO.StreamWriter(r, false, System.Text.Encoding.UTF8);
+                System.IO.StreamWriter writer = new System.IO.StreamWriter(path, false, System.Text.Encoding.UTF8);
                 writer.Write("InvokeUSBKey('queryReturnFileToClient','请插入USBKey','')");
                 writer.Flush();
                 writer.Close();
-                browser.Navigate(r, ref missing, ref missing, ref missing, ref missing);
+                browser.Navigate(path, ref missing, ref missing, ref missing, ref missing);
                 // After this the step menu stays locked and only the query menu is usable.
                 stepPanel.Enabled = false;
                 queryPanel.Enabled = true;
