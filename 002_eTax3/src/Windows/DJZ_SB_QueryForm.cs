@@ -71,7 +71,7 @@ namespace eTax3.Windows
             // This registers the form as the COM sink for the browser's DWebBrowserEvents2, so the
             // interface methods below are called directly by the control. The cookie is kept only
             // so Dispose can unadvise; -1 means not advised.
-            connectionPoint.Advise((DWebBrowserEvents2)this, out cookie);
+            connectionPoint.Advise(this, out cookie);
             loginLabel.Tag = baseUrl + "sb/queryExecute.action";
             selectSbhLabel.Tag = baseUrl + "sb/queryExecute.action?actionFlag=QueryExecute&message=selectsbh";
             browser.VisibleChanged += new EventHandler(Browser_VisibleChanged);
@@ -578,8 +578,7 @@ namespace eTax3.Windows
             // Assigning pDisp hands the new window to a browser this code controls. The final
             // value is the child form's browser, so the popup opens there instead of in a separate
             // browser window.
-            object application = browser.Application;
-            pDisp = application;
+            pDisp = browser.Application;
             DJZ_SB_FileForm fileForm = new DJZ_SB_FileForm(startUrl);
             // RegisterAsBrowser is set before navigating so the child can act as the target of the
             // new-window request.
