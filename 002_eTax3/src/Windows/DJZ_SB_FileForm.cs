@@ -48,15 +48,15 @@ namespace eTax3.Windows
 			InitializeComponent();
 			m_BrowserConnectionKey = -1;
 			baseURL = webURL;
-			string result1;
-			result1 = webURL.Substring("http://".Length, webURL.Length - "http://".Length);
-			string result234;
+			string hostAndPath;
+			hostAndPath = webURL.Substring("http://".Length, webURL.Length - "http://".Length);
+			string host;
 			// Throws if ":7777" is absent, because IndexOf then returns -1 and Substring rejects a
 			// negative length.
-			result234 = result1.Substring(0, result1.IndexOf(@":7777"));
+			host = hostAndPath.Substring(0, hostAndPath.IndexOf(@":7777"));
 			// Every page comparison in DocumentComplete is built on this host and port, so it
 			// replaces the field default.
-			destURL = "http://" + result234 + ":7777";
+			destURL = "http://" + host + ":7777";
 			// Connecting to the ActiveX connection point directly makes this form receive the full
 			// DWebBrowserEvents2 set, including NewWindow3 and DocumentComplete.
 			UCOMIConnectionPointContainer ConnectionPointContainer = (UCOMIConnectionPointContainer)browser.GetOcx();
