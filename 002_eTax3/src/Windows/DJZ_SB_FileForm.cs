@@ -194,13 +194,13 @@ namespace eTax3.Windows
 				return;
 			}
 
-			string p = "";
+			string query = "";
 			// The query string is split off so pages match on path alone and their mode is tested
-			// separately in p.
+			// separately in query.
 			int i = loc.LastIndexOf("?");
 			if (i != -1)
 			{
-				p = loc.Substring(i + 1, loc.Length - i - 1);
+				query = loc.Substring(i + 1, loc.Length - i - 1);
 				loc = loc.Substring(0, i);
 			}
 
@@ -215,25 +215,25 @@ namespace eTax3.Windows
 			// Only these two exact query strings lock the add result, including the one posted
 			// with the first row checkbox on.
 			if (loc == destURL + @"/FormRV/TAX_SS2_Add_Result.jsp")
-				if (p == "mode=2" || p == "mode=1&TaxTypeFileList:TableData:TableData:CheckBoxLine:0:CheckBoxLine=on")
+				if (query == "mode=2" || query == "mode=1&TaxTypeFileList:TableData:TableData:CheckBoxLine:0:CheckBoxLine=on")
 				{
 					mshtml.HTMLDocumentClass doc = (mshtml.HTMLDocumentClass)browser.Document;
-					mshtml.IHTMLElementCollection collLinks = doc.getElementsByTagName("Table");
-					for (int i1 = 0; i1 < collLinks.length; i1++)
+					mshtml.IHTMLElementCollection tables = doc.getElementsByTagName("Table");
+					for (int i1 = 0; i1 < tables.length; i1++)
 					{
-						mshtml.HTMLTable oLink = (mshtml.HTMLTable)collLinks.item(i1, i1);
+						mshtml.HTMLTable linkTable = (mshtml.HTMLTable)tables.item(i1, i1);
 
 						// list of all links
-						mshtml.IHTMLElementCollection collLinks2 = oLink.getElementsByTagName("A");
-						for (int ii = 0; ii < collLinks2.length; ii++)
+						mshtml.IHTMLElementCollection links = linkTable.getElementsByTagName("A");
+						for (int ii = 0; ii < links.length; ii++)
 						{
-							mshtml.HTMLAnchorElement hln = (mshtml.HTMLAnchorElement)collLinks2.item(ii, ii);
+							mshtml.HTMLAnchorElement link = (mshtml.HTMLAnchorElement)links.item(ii, ii);
 							try
 							{
 								// Only an href whose stored value is exactly the relative name is
 								// rewritten. Absolute or differently cased values stay as they
 								// are.
-								mshtml.IHTMLDOMAttribute nativeHREF = hln.getAttributeNode("href");
+								mshtml.IHTMLDOMAttribute nativeHREF = link.getAttributeNode("href");
 
 								if (nativeHREF.nodeValue.ToString() == "GET_DATA_RECORD.jsp")
 									nativeHREF.nodeValue = "GET_SS2_DATA_RECORD.jsp";
@@ -248,12 +248,12 @@ namespace eTax3.Windows
 					}
 					mshtml.HTMLTable table = ((mshtml.HTMLTable)doc.getElementById("TaxTypeFileList:TableData"));
 
-					mshtml.IHTMLElementCollection vCol = table.getElementsByTagName("INPUT");
-					int vColCount = vCol.length;
+					mshtml.IHTMLElementCollection inputs = table.getElementsByTagName("INPUT");
+					int inputCount = inputs.length;
 					int line = 0;
-					for (int z_z = 0; z_z < vCol.length; z_z++)
+					for (int z_z = 0; z_z < inputs.length; z_z++)
 					{
-						mshtml.HTMLInputElement input = (mshtml.HTMLInputElement)vCol.item(z_z, z_z);
+						mshtml.HTMLInputElement input = (mshtml.HTMLInputElement)inputs.item(z_z, z_z);
 						// Every input inside the result table is disabled so the shown outcome
 						// cannot be edited or resubmitted.
 						input.setAttribute("disabled", true, 0);
@@ -270,8 +270,8 @@ namespace eTax3.Windows
 			if (loc == destURL + @"/FormRV/TAX_SS2_Remove.jsp")
 			{
 				// Split('&')[0] takes the first query pair, so "TaxTypeRpt3=on&x=1" matches. An
-				// empty p gives "" and does not match.
-				if ((p == "mode=&mode2=2") || (p == "mode=2&mode2=2") || p.Split('&')[0] == "TaxTypeRpt3=on")
+				// empty query gives "" and does not match.
+				if ((query == "mode=&mode2=2") || (query == "mode=2&mode2=2") || query.Split('&')[0] == "TaxTypeRpt3=on")
 				{
 					//Disable element
 					mshtml.HTMLDocumentClass doc = (mshtml.HTMLDocumentClass)this.browser.Document;
@@ -295,7 +295,7 @@ namespace eTax3.Windows
 
 			// The save bar appears on the add page or on any page whose query matches the
 			// remove-result patterns. It is hidden everywhere else.
-			if ((loc == destURL + @"/FormRV/TAX_SS2_Add.jsp") || (p == "mode=&mode2=2") || p.Split('&')[0] == "TaxTypeRpt3=on")
+			if ((loc == destURL + @"/FormRV/TAX_SS2_Add.jsp") || (query == "mode=&mode2=2") || query.Split('&')[0] == "TaxTypeRpt3=on")
 			{
 				this.panel2.Dock = DockStyle.Top;
 				this.panel2.Visible = true;
