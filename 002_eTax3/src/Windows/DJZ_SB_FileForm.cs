@@ -560,13 +560,13 @@ namespace eTax3.Windows
 				int cellCounts = row.cells.length;
 				for (int j = 0; j < cellCounts; j++)
 				{
-					mshtml.HTMLTableCellClass o = (mshtml.HTMLTableCellClass)row.cells.item(j, j);
+					mshtml.HTMLTableCellClass cell = (mshtml.HTMLTableCellClass)row.cells.item(j, j);
 					// From the second row on, the first cell holds an input named LabelLine, and
 					// its value is saved instead of the cell text.
 					if (j == 0 && nRow >= 1)
 					{
-						mshtml.HTMLInputElementClass p = (mshtml.HTMLInputElementClass)o.getElementsByTagName("INPUT").item("LabelLine", 0);
-						ws.Cells[nRow, j].Value = p.value;
+						mshtml.HTMLInputElementClass input = (mshtml.HTMLInputElementClass)cell.getElementsByTagName("INPUT").item("LabelLine", 0);
+						ws.Cells[nRow, j].Value = input.value;
 						ws.Cells[nRow, j].Style.Borders.SetBorders(MultipleBorders.Outline, Color.Black, LineStyle.Thin);
 						continue;
 					}
@@ -574,18 +574,18 @@ namespace eTax3.Windows
 					// Row 0 is the header and keeps plain text.
 					if (j == cellCounts - 1 && nRow >= 1)
 					{
-						mshtml.HTMLInputElementClass p = (mshtml.HTMLInputElementClass)o.getElementsByTagName("INPUT").item("CheckBoxLine", 0);
-						ws.Cells[nRow, j].Value = p.value;
+						mshtml.HTMLInputElementClass input = (mshtml.HTMLInputElementClass)cell.getElementsByTagName("INPUT").item("CheckBoxLine", 0);
+						ws.Cells[nRow, j].Value = input.value;
 						ws.Cells[nRow, j].Style.Borders.SetBorders(MultipleBorders.Outline, Color.Black, LineStyle.Thin);
 						continue;
 					}
-					if (o != null)
+					if (cell != null)
 					{
-						string strValue = o.innerText == null ? "" : o.innerText;
+						string strValue = cell.innerText == null ? "" : cell.innerText;
 						ws.Cells[nRow, j].Value = strValue;
 						ws.Cells[nRow, j].Style.Borders.SetBorders(MultipleBorders.Outline, Color.Black, LineStyle.Thin);
 
-						object objectColor = o.bgColor;
+						object objectColor = cell.bgColor;
 						// A cell with the #CCCCCC background in the page gets a solid fill in the
 						// sheet. The comparison is case-insensitive because of ToUpper.
 						if (objectColor != null && objectColor.ToString().ToUpper() == "#CCCCCC")
