@@ -304,25 +304,24 @@ namespace eTax3.Windows
 				this.panel2.Visible = false;
 		}
 
-		public void NewWindow3(ref object Application, ref bool Cancel,
+		public void NewWindow3(ref object ppDisp, ref bool Cancel,
 			uint dwFlags, string bstrUrlContext, string bstrUrl)
 		{
 			// A pop-up opens in a new instance of this form built from the same baseURL, so it
 			// gets the same destURL checks.
-			object app = browser.Application;
-			Application = app;
+			ppDisp = browser.Application;
 
 
-			DJZ_SB_FileForm f = new DJZ_SB_FileForm(baseURL);
+			DJZ_SB_FileForm popUp = new DJZ_SB_FileForm(baseURL);
 
 			// RegisterAsBrowser lets the new control be targeted by name, and it is registered
 			// before it navigates.
-			f.browser.RegisterAsBrowser = true;
-			f.Show();
-			f.browser.Navigate(bstrUrl, ref this.missing, ref this.missing, ref this.missing, ref this.missing);
+			popUp.browser.RegisterAsBrowser = true;
+			popUp.Show();
+			popUp.browser.Navigate(bstrUrl, ref this.missing, ref this.missing, ref this.missing, ref this.missing);
 			// Returning the new control's Application makes the page treat that control as the
 			// opened window.
-			Application = f.browser.Application;
+			ppDisp = popUp.browser.Application;
 		}
 
 		public void NavigateComplete2(object pDisp, ref object URL)
