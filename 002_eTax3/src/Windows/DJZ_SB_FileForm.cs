@@ -249,15 +249,12 @@ namespace eTax3.Windows
 					mshtml.HTMLTable table = ((mshtml.HTMLTable)doc.getElementById("TaxTypeFileList:TableData"));
 
 					mshtml.IHTMLElementCollection inputs = table.getElementsByTagName("INPUT");
-					int inputCount = inputs.length;
-					int line = 0;
 					for (int z_z = 0; z_z < inputs.length; z_z++)
 					{
 						mshtml.HTMLInputElement input = (mshtml.HTMLInputElement)inputs.item(z_z, z_z);
 						// Every input inside the result table is disabled so the shown outcome
 						// cannot be edited or resubmitted.
 						input.setAttribute("disabled", true, 0);
-						line++;
 						// Submit inputs are also marked checked after disabling them.
 						if (input.type == "submit")
 						{
@@ -281,7 +278,6 @@ namespace eTax3.Windows
 					table.setAttribute("disabled", true, 0);
 
 					mshtml.IHTMLElementCollection eleCol = table.getElementsByTagName("INPUT");
-					int colCount = eleCol.length;
 
 					for (int z = 0; z < eleCol.length; z++)
 					{
