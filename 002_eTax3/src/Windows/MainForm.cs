@@ -903,17 +903,17 @@ namespace eTax3.Windows
 		private void OnUploadDeclaration(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42594));
+			string NSRBM=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42594));
 			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42608));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42622));
-			string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42630));
-			string p5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42638));
-			string p6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42648));
+			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42622));
+			string NSRMC=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42630));
+			string url=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42638));
+			string password=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42648));
 			string firstXml=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42662));
 			string secondXml=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42678));
-			string n1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42694));
-			string n2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42706));
-			string n3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42722));
+			string addCount=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42694));
+			string removeCount=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42706));
+			string modifyCount=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42722));
 			string reportCode=this.myOCX;
 			string state=StringResources.NativeMemory.VfhxylqfQP(42742);
 			string message="";
@@ -925,15 +925,15 @@ namespace eTax3.Windows
 			DataSet secondSet=new DataSet();
 			secondSet.ReadXml(secondReader,XmlReadMode.InferSchema);
 			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(42750),state,message,data);
-			new DJZ_SB_UploadForm(firstSet,secondSet,p3,p1,p6,p4,p5,int.Parse(n1),int.Parse(n2),int.Parse(n3)).ShowDialog();
+			new DJZ_SB_UploadForm(firstSet,secondSet,qh,NSRBM,password,NSRMC,url,int.Parse(addCount),int.Parse(removeCount),int.Parse(modifyCount)).ShowDialog();
 		}
 
 		private void OnQueryUpload(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42770));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42784));
-			new DJZ_SB_QueryForm(p2,p1).ShowDialog();
+			string NSRBM=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42770));
+			string url=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42784));
+			new DJZ_SB_QueryForm(url,NSRBM).ShowDialog();
 		}
 
 		private void OnSetSaveState(mshtml.HTMLDocumentClass doc)
@@ -987,12 +987,12 @@ namespace eTax3.Windows
 		private void OnCheckUpdate(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43074));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43084));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43096));
-			string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43108));
+			string url=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43074));
+			string version=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43084));
+			string description=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43096));
+			string title=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43108));
 			string content=this.myHardDiskInfo;
-			UpdateForm form=new UpdateForm(p1,p2,p3,content,p4);
+			UpdateForm form=new UpdateForm(url,version,description,content,title);
 			if(form.CheckIsUpdate())form.ShowDialog(this);
 			string state=StringResources.NativeMemory.VfhxylqfQP(43122);
 			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(43130),state,"","");
