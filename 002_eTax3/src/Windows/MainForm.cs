@@ -871,9 +871,9 @@ namespace eTax3.Windows
 		private void PrintReport(mshtml.HTMLDocumentClass doc,bool print)
 		{
 			initialale_paras(doc);
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42320));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42334));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42348));
+			string NSRBM=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42320));
+			string NSRMC=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42334));
+			string FR=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42348));
 			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42356));
 			string reportCode=this.myOCX;
 			string state=StringResources.NativeMemory.VfhxylqfQP(42372);
@@ -881,17 +881,17 @@ namespace eTax3.Windows
 			string data="";
 			string content=this.myHardDiskInfo;
 			FlexPrinter.FlexDoc flexDoc=null;
-			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42380))flexDoc=new LocalRegiestReport().GetPrintDocument(p1,p2,content,qh);
-			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42400) || reportCode==StringResources.NativeMemory.VfhxylqfQP(42420))flexDoc=new LocalPersonalTax(qh).GetPrintDocument(p1,p2,content,qh);
-			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42440))flexDoc=new ForeingRegeistReport().GetPrintDocument(p1,p2,content,qh);
-			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42460) || reportCode==StringResources.NativeMemory.VfhxylqfQP(42480))flexDoc=new ForeignPersonalTax().GetPrintDocument(p1,p2,content,qh);
+			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42380))flexDoc=new LocalRegiestReport().GetPrintDocument(NSRBM,NSRMC,content,qh);
+			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42400) || reportCode==StringResources.NativeMemory.VfhxylqfQP(42420))flexDoc=new LocalPersonalTax(qh).GetPrintDocument(NSRBM,NSRMC,content,qh);
+			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42440))flexDoc=new ForeingRegeistReport().GetPrintDocument(NSRBM,NSRMC,content,qh);
+			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42460) || reportCode==StringResources.NativeMemory.VfhxylqfQP(42480))flexDoc=new ForeignPersonalTax().GetPrintDocument(NSRBM,NSRMC,content,qh);
 			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42500))
 			{
-				string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42520));
-				flexDoc=new Insurance().GetPrintDocument(content,p1,p2,p4,p3,qh);
+				string DWSBH=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42520));
+				flexDoc=new Insurance().GetPrintDocument(content,NSRBM,NSRMC,DWSBH,FR,qh);
 			}
-			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42534))flexDoc=new PersonalTotalReport().GetPrintDocument(true,content,p1,p2,p3,qh);
-			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42554))flexDoc=new PersonalTotalReport().GetPrintDocument(false,content,p1,p2,p3,qh);
+			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42534))flexDoc=new PersonalTotalReport().GetPrintDocument(true,content,NSRBM,NSRMC,FR,qh);
+			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42554))flexDoc=new PersonalTotalReport().GetPrintDocument(false,content,NSRBM,NSRMC,FR,qh);
 			if(flexDoc!=null)
 			{
 				if(!print)new eTax3.Controls.PreviewForm(flexDoc).Show();
