@@ -626,14 +626,14 @@ namespace eTax3.Windows
 			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40448));
 			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40462));
 			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40470));
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40482));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40494));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40506));
-			string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40518));
-			string p5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40530));
-			string p6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40542));
-			string p7=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40554));
-			string p8=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40566));
+			string version=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40482));
+			string startDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40494));
+			string endDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40506));
+			string declareState=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40518));
+			string dataPath=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40530));
+			string hash=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40542));
+			string taxType=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40554));
+			string memo=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40566));
 			string content=this.myHardDiskInfo;
 			string reportCode=this.myOCX;
 			string state=StringResources.NativeMemory.VfhxylqfQP(40574);
@@ -654,7 +654,7 @@ namespace eTax3.Windows
 				content=schema.GetXmlSchema();
 			}
 			bool ok;
-			SaveReportProperties(dirName,new ReportProperties(reportCode,p1,qh,p2,p3,p4,p5,p6,p7,p8),out ok,out message);
+			SaveReportProperties(dirName,new ReportProperties(reportCode,version,qh,startDate,endDate,declareState,dataPath,hash,taxType,memo),out ok,out message);
 			state=ok?StringResources.NativeMemory.VfhxylqfQP(40820):StringResources.NativeMemory.VfhxylqfQP(40812);
 			if(ok)
 			{
@@ -673,14 +673,14 @@ namespace eTax3.Windows
 			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40892));
 			string sourceQh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40900));
 			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40912));
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40924));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40936));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40948));
-			string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40960));
-			string p5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40972));
-			string p6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40984));
-			string p7=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40996));
-			string p8=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41008));
+			string version=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40924));
+			string startDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40936));
+			string endDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40948));
+			string declareState=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40960));
+			string dataPath=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40972));
+			string hash=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40984));
+			string taxType=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40996));
+			string memo=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41008));
 			string reportCode=this.myOCX;
 			string state=StringResources.NativeMemory.VfhxylqfQP(41016);
 			string message="";
@@ -703,15 +703,15 @@ namespace eTax3.Windows
 					source.ReadXml(reader);
 					foreach(DataRow row in source.Tables[0].Rows)
 					{
-						row[StringResources.NativeMemory.VfhxylqfQP(41160)]=p2;
-						row[StringResources.NativeMemory.VfhxylqfQP(41174)]=p3;
+						row[StringResources.NativeMemory.VfhxylqfQP(41160)]=startDate;
+						row[StringResources.NativeMemory.VfhxylqfQP(41174)]=endDate;
 					}
 					target.Merge(source.Tables[0],true,MissingSchemaAction.Ignore);
 					StringWriter writer=new StringWriter();
 					target.WriteXml(writer,XmlWriteMode.WriteSchema);
 					merged=writer.GetStringBuilder().ToString();
 				}
-				SaveReportProperties(dirName,new ReportProperties(reportCode,p1,qh,p2,p3,p4,p5,p6,p7,p8),out ok,out message);
+				SaveReportProperties(dirName,new ReportProperties(reportCode,version,qh,startDate,endDate,declareState,dataPath,hash,taxType,memo),out ok,out message);
 				state=ok?StringResources.NativeMemory.VfhxylqfQP(41196):StringResources.NativeMemory.VfhxylqfQP(41188);
 				if(ok)
 				{
@@ -952,21 +952,21 @@ namespace eTax3.Windows
 			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42844));
 			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42858));
 			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42866));
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42878));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42890));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42902));
-			string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42914));
-			string p5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42926));
-			string p6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42938));
-			string p7=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42950));
-			string p8=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42962));
+			string version=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42878));
+			string startDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42890));
+			string endDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42902));
+			string declareState=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42914));
+			string dataPath=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42926));
+			string hash=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42938));
+			string taxType=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42950));
+			string memo=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42962));
 			string content=this.myHardDiskInfo;
 			string reportCode=this.myOCX;
 			string state=StringResources.NativeMemory.VfhxylqfQP(42970);
 			string message="";
 			string data=this.myHardDiskInfo;
 			bool ok;
-			SaveReportProperties(dirName,new ReportProperties(reportCode,p1,qh,p2,p3,p4,p5,p6,p7,p8),out ok,out message);
+			SaveReportProperties(dirName,new ReportProperties(reportCode,version,qh,startDate,endDate,declareState,dataPath,hash,taxType,memo),out ok,out message);
 			state=ok?StringResources.NativeMemory.VfhxylqfQP(42986):StringResources.NativeMemory.VfhxylqfQP(42978);
 			if(ok)
 			{
@@ -1309,20 +1309,20 @@ namespace eTax3.Windows
 			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45658));
 			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45672));
 			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45680));
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45692));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45704));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45716));
-			string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45728));
-			string p5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45740));
-			string p6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45752));
-			string p7=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45764));
-			string p8=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45776));
+			string version=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45692));
+			string startDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45704));
+			string endDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45716));
+			string declareState=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45728));
+			string dataPath=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45740));
+			string hash=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45752));
+			string taxType=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45764));
+			string memo=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45776));
 			string reportCode=this.myOCX;
 			string state=StringResources.NativeMemory.VfhxylqfQP(45784);
 			string message="";
 			string data="";
 			bool ok;
-			SaveReportProperties(dirName,new ReportProperties(reportCode,p1,qh,p2,p3,p4,p5,p6,p7,p8),out ok,out message);
+			SaveReportProperties(dirName,new ReportProperties(reportCode,version,qh,startDate,endDate,declareState,dataPath,hash,taxType,memo),out ok,out message);
 			state=ok?StringResources.NativeMemory.VfhxylqfQP(45800):StringResources.NativeMemory.VfhxylqfQP(45792);
 			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(45808),state,message,data);
 		}
