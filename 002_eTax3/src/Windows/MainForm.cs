@@ -551,10 +551,10 @@ namespace eTax3.Windows
 			string NSRBM=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40096));
 			string NSRMC=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40110));
 			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40124));
-			string param4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40132));
-			string param5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40144));
-			string param6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40156));
-			string param7=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40168));
+			string legalRepresentative=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40132));
+			string address=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40144));
+			string phone=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40156));
+			string password=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40168));
 			string state=StringResources.NativeMemory.VfhxylqfQP(40176);
 			string message="";
 			string data="";
@@ -582,7 +582,7 @@ namespace eTax3.Windows
 				}
 			}
 			bool ok;
-			SaveEnterprise(dirName,new EnterpriseUserInfo(NSRBM,NSRMC,param7,param5,param6,param4),out ok,out message);
+			SaveEnterprise(dirName,new EnterpriseUserInfo(NSRBM,NSRMC,password,address,phone,legalRepresentative),out ok,out message);
 			state=ok?StringResources.NativeMemory.VfhxylqfQP(40258):StringResources.NativeMemory.VfhxylqfQP(40250);
 			if(ok)
 			{
@@ -1048,15 +1048,15 @@ namespace eTax3.Windows
 			string NSRBM=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43308));
 			string NSRMC=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43322));
 			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43336));
-			string param4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43344));
-			string param5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43356));
-			string param6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43368));
-			string param7=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43380));
+			string legalRepresentative=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43344));
+			string address=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43356));
+			string phone=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43368));
+			string password=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43380));
 			string state=StringResources.NativeMemory.VfhxylqfQP(43388);
 			string message="";
 			string data="";
 			bool ok;
-			SaveEnterprise(dirName,new EnterpriseUserInfo(NSRBM,NSRMC,param7,param5,param6,param4),out ok,out message);
+			SaveEnterprise(dirName,new EnterpriseUserInfo(NSRBM,NSRMC,password,address,phone,legalRepresentative),out ok,out message);
 			state=ok?StringResources.NativeMemory.VfhxylqfQP(43404):StringResources.NativeMemory.VfhxylqfQP(43396);
 			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(43412),state,message,data);
 		}
