@@ -94,10 +94,10 @@ namespace eTax3.Windows
 		private string returnState;
 		private bool UpdateSuccess;
 		private UpdateForm updateform;
-		private string currenturl;
+		private string commandParams;
 		private int redirecttimes;
-		private string myOCX;
-		private string myHardDiskInfo;
+		private string commandReportCode;
+		private string commandContent;
 
 		[DllImport("ProcessorInfo.dll", EntryPoint="GetHDiskSN")]
 		private static extern  string GetHDiskSN();		
@@ -113,10 +113,10 @@ namespace eTax3.Windows
 			this.returnState="";
 			this.UpdateSuccess=true;
 			this.updateform=null;
-			this.currenturl="";
+			this.commandParams="";
 			this.redirecttimes=0;
-			this.myOCX="";
-			this.myHardDiskInfo="";
+			this.commandReportCode="";
+			this.commandContent="";
 		}
 		/// <summary>
 		/// 清理所有正在使用的资源。
@@ -502,7 +502,7 @@ namespace eTax3.Windows
 
 		private void CallScript(mshtml.HTMLDocumentClass doc,string method,string state,string message,string data)
 		{
-			object[] args={this.myOCX,this.redirecttimes,this.currenturl,state,message,data};
+			object[] args={this.commandReportCode,this.redirecttimes,this.commandParams,state,message,data};
 			doc.Script.GetType().InvokeMember(method,System.Reflection.BindingFlags.InvokeMethod,null,doc.Script,args);
 		}
 
@@ -512,7 +512,7 @@ namespace eTax3.Windows
 			string state=StringResources.NativeMemory.VfhxylqfQP(39926);
 			string message="";
 			string data="";
-			string storeMode=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(39934));
+			string storeMode=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(39934));
 			this.storeRecord=!(storeMode=="") && bool.Parse(storeMode);
 			data=IsFrameworkInstalled().ToString();
 			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(39952),state,message,data);
@@ -548,13 +548,13 @@ namespace eTax3.Windows
 		private void OnAddEnterprise(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string NSRBM=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40096));
-			string NSRMC=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40110));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40124));
-			string legalRepresentative=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40132));
-			string address=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40144));
-			string phone=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40156));
-			string password=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40168));
+			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40096));
+			string NSRMC=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40110));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40124));
+			string legalRepresentative=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40132));
+			string address=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40144));
+			string phone=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40156));
+			string password=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40168));
 			string state=StringResources.NativeMemory.VfhxylqfQP(40176);
 			string message="";
 			string data="";
@@ -597,12 +597,12 @@ namespace eTax3.Windows
 		private void OnDeleteReport(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40314));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40328));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40342));
-			string nextQh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40350));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40362));
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40314));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40328));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40342));
+			string nextQh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40350));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40362));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(40374);
 			string message="";
 			string data="";
@@ -622,23 +622,23 @@ namespace eTax3.Windows
 		private void OnCreateReport(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40434));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40448));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40462));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40470));
-			string version=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40482));
-			string startDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40494));
-			string endDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40506));
-			string declareState=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40518));
-			string dataPath=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40530));
-			string hash=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40542));
-			string taxType=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40554));
-			string memo=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40566));
-			string content=this.myHardDiskInfo;
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40434));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40448));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40462));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40470));
+			string version=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40482));
+			string startDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40494));
+			string endDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40506));
+			string declareState=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40518));
+			string dataPath=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40530));
+			string hash=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40542));
+			string taxType=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40554));
+			string memo=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40566));
+			string content=this.commandContent;
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(40574);
 			string message="";
-			string data=this.myHardDiskInfo;
+			string data=this.commandContent;
 			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(40582) || reportCode==StringResources.NativeMemory.VfhxylqfQP(40602) || reportCode==StringResources.NativeMemory.VfhxylqfQP(40622) || reportCode==StringResources.NativeMemory.VfhxylqfQP(40642))
 			{
 				DataSet schema=null;
@@ -668,20 +668,20 @@ namespace eTax3.Windows
 		private void OnCopyReport(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40864));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40878));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40892));
-			string sourceQh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40900));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40912));
-			string version=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40924));
-			string startDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40936));
-			string endDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40948));
-			string declareState=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40960));
-			string dataPath=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40972));
-			string hash=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40984));
-			string taxType=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40996));
-			string memo=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41008));
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40864));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40878));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40892));
+			string sourceQh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40900));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40912));
+			string version=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40924));
+			string startDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40936));
+			string endDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40948));
+			string declareState=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40960));
+			string dataPath=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40972));
+			string hash=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40984));
+			string taxType=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40996));
+			string memo=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41008));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(41016);
 			string message="";
 			string data="";
@@ -729,15 +729,15 @@ namespace eTax3.Windows
 		private void OnSaveReportData(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41320));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41334));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41348));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41356));
-			string declareState=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41368));
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41320));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41334));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41348));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41356));
+			string declareState=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41368));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(41380);
 			string message="";
-			string content=this.myHardDiskInfo;
+			string content=this.commandContent;
 			string data="";
 			bool ok=true;
 			if(declareState!="")UpdateDeclareState(dirName,reportCode,qh,declareState,out ok,out message);
@@ -749,15 +749,15 @@ namespace eTax3.Windows
 		private void OnSaveAndReloadReport(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41424));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41438));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41452));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41460));
-			string nextQh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41472));
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41424));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41438));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41452));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41460));
+			string nextQh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41472));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(41484);
 			string message="";
-			string content=this.myHardDiskInfo;
+			string content=this.commandContent;
 			string data="";
 			bool ok;
 			WriteReportData(dirName,reportCode,qh,content,out ok,out message);
@@ -773,10 +773,10 @@ namespace eTax3.Windows
 		private void OnImportExcel(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41544));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41558));
-			string param3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41572));
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41544));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41558));
+			string param3=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41572));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(41588);
 			string message="";
 			string data="";
@@ -817,15 +817,15 @@ namespace eTax3.Windows
 		private void OnExportExcel(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41962));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41976));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41990));
-			string namePrefix=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41998));
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41962));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41976));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41990));
+			string namePrefix=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41998));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(42018);
 			string message="";
 			string data="";
-			string content=this.myHardDiskInfo;
+			string content=this.commandContent;
 			SaveFileDialog dialog=new SaveFileDialog();
 			dialog.Filter=StringResources.NativeMemory.VfhxylqfQP(42026);
 			dialog.Title=StringResources.NativeMemory.VfhxylqfQP(42070);
@@ -871,15 +871,15 @@ namespace eTax3.Windows
 		private void PrintReport(mshtml.HTMLDocumentClass doc,bool print)
 		{
 			initialale_paras(doc);
-			string NSRBM=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42320));
-			string NSRMC=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42334));
-			string FR=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42348));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42356));
-			string reportCode=this.myOCX;
+			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42320));
+			string NSRMC=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42334));
+			string FR=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42348));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42356));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(42372);
 			string message="";
 			string data="";
-			string content=this.myHardDiskInfo;
+			string content=this.commandContent;
 			FlexPrinter.FlexDoc flexDoc=null;
 			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42380))flexDoc=new LocalRegiestReport().GetPrintDocument(NSRBM,NSRMC,content,qh);
 			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42400) || reportCode==StringResources.NativeMemory.VfhxylqfQP(42420))flexDoc=new LocalPersonalTax(qh).GetPrintDocument(NSRBM,NSRMC,content,qh);
@@ -887,7 +887,7 @@ namespace eTax3.Windows
 			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42460) || reportCode==StringResources.NativeMemory.VfhxylqfQP(42480))flexDoc=new ForeignPersonalTax().GetPrintDocument(NSRBM,NSRMC,content,qh);
 			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42500))
 			{
-				string DWSBH=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42520));
+				string DWSBH=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42520));
 				flexDoc=new Insurance().GetPrintDocument(content,NSRBM,NSRMC,DWSBH,FR,qh);
 			}
 			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42534))flexDoc=new PersonalTotalReport().GetPrintDocument(true,content,NSRBM,NSRMC,FR,qh);
@@ -903,18 +903,18 @@ namespace eTax3.Windows
 		private void OnUploadDeclaration(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string NSRBM=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42594));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42608));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42622));
-			string NSRMC=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42630));
-			string url=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42638));
-			string password=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42648));
-			string firstXml=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42662));
-			string secondXml=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42678));
-			string addCount=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42694));
-			string removeCount=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42706));
-			string modifyCount=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42722));
-			string reportCode=this.myOCX;
+			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42594));
+			string p2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42608));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42622));
+			string NSRMC=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42630));
+			string url=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42638));
+			string password=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42648));
+			string firstXml=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42662));
+			string secondXml=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42678));
+			string addCount=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42694));
+			string removeCount=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42706));
+			string modifyCount=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42722));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(42742);
 			string message="";
 			string data="";
@@ -931,16 +931,16 @@ namespace eTax3.Windows
 		private void OnQueryUpload(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string NSRBM=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42770));
-			string url=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42784));
+			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42770));
+			string url=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42784));
 			new DJZ_SB_QueryForm(url,NSRBM).ShowDialog();
 		}
 
 		private void OnSetSaveState(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string name=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42794));
-			string saved=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42806));
+			string name=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42794));
+			string saved=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42806));
 			this.returnState=name;
 			this.UpdateSuccess=saved.ToLower()!=StringResources.NativeMemory.VfhxylqfQP(42816);
 		}
@@ -948,23 +948,23 @@ namespace eTax3.Windows
 		private void OnSaveReportProperties(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42830));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42844));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42858));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42866));
-			string version=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42878));
-			string startDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42890));
-			string endDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42902));
-			string declareState=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42914));
-			string dataPath=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42926));
-			string hash=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42938));
-			string taxType=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42950));
-			string memo=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42962));
-			string content=this.myHardDiskInfo;
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42830));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42844));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42858));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42866));
+			string version=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42878));
+			string startDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42890));
+			string endDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42902));
+			string declareState=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42914));
+			string dataPath=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42926));
+			string hash=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42938));
+			string taxType=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42950));
+			string memo=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42962));
+			string content=this.commandContent;
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(42970);
 			string message="";
-			string data=this.myHardDiskInfo;
+			string data=this.commandContent;
 			bool ok;
 			SaveReportProperties(dirName,new ReportProperties(reportCode,version,qh,startDate,endDate,declareState,dataPath,hash,taxType,memo),out ok,out message);
 			state=ok?StringResources.NativeMemory.VfhxylqfQP(42986):StringResources.NativeMemory.VfhxylqfQP(42978);
@@ -987,11 +987,11 @@ namespace eTax3.Windows
 		private void OnCheckUpdate(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string url=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43074));
-			string version=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43084));
-			string description=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43096));
-			string title=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43108));
-			string content=this.myHardDiskInfo;
+			string url=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43074));
+			string version=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43084));
+			string description=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43096));
+			string title=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43108));
+			string content=this.commandContent;
 			UpdateForm form=new UpdateForm(url,version,description,content,title);
 			if(form.CheckIsUpdate())form.ShowDialog(this);
 			string state=StringResources.NativeMemory.VfhxylqfQP(43122);
@@ -1006,9 +1006,9 @@ namespace eTax3.Windows
 		private void OnDeleteEnterprise(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43150));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43164));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43178));
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43150));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43164));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43178));
 			string state=StringResources.NativeMemory.VfhxylqfQP(43186);
 			string message="";
 			string data="";
@@ -1045,13 +1045,13 @@ namespace eTax3.Windows
 		private void OnUpdateEnterprise(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string NSRBM=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43308));
-			string NSRMC=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43322));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43336));
-			string legalRepresentative=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43344));
-			string address=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43356));
-			string phone=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43368));
-			string password=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43380));
+			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43308));
+			string NSRMC=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43322));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43336));
+			string legalRepresentative=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43344));
+			string address=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43356));
+			string phone=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43368));
+			string password=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43380));
 			string state=StringResources.NativeMemory.VfhxylqfQP(43388);
 			string message="";
 			string data="";
@@ -1156,10 +1156,10 @@ namespace eTax3.Windows
 		private void OnQueryDeclareStates(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44178));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44192));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44206));
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44178));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44192));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44206));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(44218);
 			string message="";
 			string data="";
@@ -1233,11 +1233,11 @@ namespace eTax3.Windows
 		private void OnDeleteDeclareState(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44884));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44898));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44912));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44920));
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44884));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44898));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44912));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44920));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(44932);
 			string message="";
 			string data="";
@@ -1305,19 +1305,19 @@ namespace eTax3.Windows
 		private void OnSetReportProperties(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45644));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45658));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45672));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45680));
-			string version=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45692));
-			string startDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45704));
-			string endDate=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45716));
-			string declareState=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45728));
-			string dataPath=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45740));
-			string hash=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45752));
-			string taxType=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45764));
-			string memo=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45776));
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45644));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45658));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45672));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45680));
+			string version=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45692));
+			string startDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45704));
+			string endDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45716));
+			string declareState=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45728));
+			string dataPath=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45740));
+			string hash=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45752));
+			string taxType=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45764));
+			string memo=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45776));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(45784);
 			string message="";
 			string data="";
@@ -1459,11 +1459,11 @@ namespace eTax3.Windows
 		private void OnLoadReportData(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47290));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47304));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47318));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47326));
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47290));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47304));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47318));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47326));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(47338);
 			string message="";
 			string data="";
@@ -1545,12 +1545,12 @@ namespace eTax3.Windows
 		private void OnRemoveDeclareState(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47758));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47772));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47786));
-			string param4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47794));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47806));
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47758));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47772));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47786));
+			string param4=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47794));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47806));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(47818);
 			string message="";
 			string data="";
@@ -1600,14 +1600,14 @@ namespace eTax3.Windows
 		private void OnSaveReportContent(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(48106));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(48120));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(48134));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(48142));
-			string reportCode=this.myOCX;
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(48106));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(48120));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(48134));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(48142));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(48154);
 			string message="";
-			string content=this.myHardDiskInfo;
+			string content=this.commandContent;
 			string data="";
 			bool ok;
 			WriteReportData(dirName,reportCode,qh,content,out ok,out message);
@@ -1794,7 +1794,7 @@ namespace eTax3.Windows
 		private void OnOpenFile(mshtml.HTMLDocumentClass doc)
 		{
 			initialale_paras(doc);
-			string fileName=this.myHardDiskInfo;
+			string fileName=this.commandContent;
 			string state=StringResources.NativeMemory.VfhxylqfQP(49512);
 			string message="";
 			try
@@ -1834,9 +1834,9 @@ namespace eTax3.Windows
 		private void initialale_paras(mshtml.HTMLDocumentClass myDoc)
 		{
 			this.redirecttimes=int.Parse(myDoc.scripts.GetType().InvokeMember("DocCookie",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString());
-			this.currenturl=myDoc.scripts.GetType().InvokeMember("returnState",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString();
-			this.myOCX=myDoc.scripts.GetType().InvokeMember("currentURL",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString();
-			this.myHardDiskInfo=myDoc.scripts.GetType().InvokeMember("myTaxpayerCode",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString();
+			this.commandParams=myDoc.scripts.GetType().InvokeMember("returnState",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString();
+			this.commandReportCode=myDoc.scripts.GetType().InvokeMember("currentURL",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString();
+			this.commandContent=myDoc.scripts.GetType().InvokeMember("myTaxpayerCode",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString();
 		}		
 
 		private string GetParam(string xml,string name)
