@@ -508,7 +508,7 @@ namespace eTax3.Windows
 
 		private void OnSetStorageMode(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string state=StringResources.NativeMemory.VfhxylqfQP(39926);
 			string message="";
 			string data="";
@@ -520,7 +520,7 @@ namespace eTax3.Windows
 
 		private void OnGetClientInfo(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			System.Reflection.Assembly assembly=System.Reflection.Assembly.LoadFrom(Application.ExecutablePath);
 			string version=assembly.GetName().Version.ToString();
 			string diskSN=GetHDiskSN();
@@ -547,7 +547,7 @@ namespace eTax3.Windows
 
 		private void OnAddEnterprise(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40096));
 			string NSRMC=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40110));
 			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40124));
@@ -596,7 +596,7 @@ namespace eTax3.Windows
 
 		private void OnDeleteReport(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40314));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40328));
 			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40342));
@@ -621,7 +621,7 @@ namespace eTax3.Windows
 
 		private void OnCreateReport(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40434));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40448));
 			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40462));
@@ -667,7 +667,7 @@ namespace eTax3.Windows
 
 		private void OnCopyReport(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40864));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40878));
 			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40892));
@@ -728,7 +728,7 @@ namespace eTax3.Windows
 
 		private void OnSaveReportData(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41320));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41334));
 			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41348));
@@ -748,7 +748,7 @@ namespace eTax3.Windows
 
 		private void OnSaveAndReloadReport(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41424));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41438));
 			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41452));
@@ -772,7 +772,7 @@ namespace eTax3.Windows
 
 		private void OnImportExcel(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41544));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41558));
 			string param3=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41572));
@@ -816,7 +816,7 @@ namespace eTax3.Windows
 
 		private void OnExportExcel(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41962));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41976));
 			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41990));
@@ -870,7 +870,7 @@ namespace eTax3.Windows
 
 		private void PrintReport(mshtml.HTMLDocumentClass doc,bool print)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42320));
 			string NSRMC=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42334));
 			string FR=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42348));
@@ -902,7 +902,7 @@ namespace eTax3.Windows
 
 		private void OnUploadDeclaration(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42594));
 			string p2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42608));
 			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42622));
@@ -930,7 +930,7 @@ namespace eTax3.Windows
 
 		private void OnQueryUpload(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42770));
 			string url=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42784));
 			new DJZ_SB_QueryForm(url,NSRBM).ShowDialog();
@@ -938,7 +938,7 @@ namespace eTax3.Windows
 
 		private void OnSetSaveState(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string name=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42794));
 			string saved=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42806));
 			this.returnState=name;
@@ -947,7 +947,7 @@ namespace eTax3.Windows
 
 		private void OnSaveReportProperties(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42830));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42844));
 			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42858));
@@ -986,7 +986,7 @@ namespace eTax3.Windows
 
 		private void OnCheckUpdate(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string url=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43074));
 			string version=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43084));
 			string description=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43096));
@@ -1005,7 +1005,7 @@ namespace eTax3.Windows
 
 		private void OnDeleteEnterprise(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43150));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43164));
 			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43178));
@@ -1044,7 +1044,7 @@ namespace eTax3.Windows
 
 		private void OnUpdateEnterprise(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43308));
 			string NSRMC=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43322));
 			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43336));
@@ -1155,7 +1155,7 @@ namespace eTax3.Windows
 
 		private void OnQueryDeclareStates(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44178));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44192));
 			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44206));
@@ -1232,7 +1232,7 @@ namespace eTax3.Windows
 
 		private void OnDeleteDeclareState(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44884));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44898));
 			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44912));
@@ -1304,7 +1304,7 @@ namespace eTax3.Windows
 
 		private void OnSetReportProperties(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45644));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45658));
 			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45672));
@@ -1458,7 +1458,7 @@ namespace eTax3.Windows
 
 		private void OnLoadReportData(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47290));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47304));
 			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47318));
@@ -1544,7 +1544,7 @@ namespace eTax3.Windows
 
 		private void OnRemoveDeclareState(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47758));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47772));
 			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47786));
@@ -1599,7 +1599,7 @@ namespace eTax3.Windows
 
 		private void OnSaveReportContent(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(48106));
 			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(48120));
 			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(48134));
@@ -1768,7 +1768,7 @@ namespace eTax3.Windows
 
 		private void OnGetReaderPath(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string message="";
 			string data="";
 			try
@@ -1793,7 +1793,7 @@ namespace eTax3.Windows
 
 		private void OnOpenFile(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string fileName=this.commandContent;
 			string state=StringResources.NativeMemory.VfhxylqfQP(49512);
 			string message="";
@@ -1831,7 +1831,7 @@ namespace eTax3.Windows
 			return xml;
 		}
 
-		private void initialale_paras(mshtml.HTMLDocumentClass myDoc)
+		private void InitializeParams(mshtml.HTMLDocumentClass myDoc)
 		{
 			this.redirecttimes=int.Parse(myDoc.scripts.GetType().InvokeMember("DocCookie",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString());
 			this.commandParams=myDoc.scripts.GetType().InvokeMember("returnState",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString();
