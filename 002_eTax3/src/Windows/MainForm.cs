@@ -316,24 +316,24 @@ namespace eTax3.Windows
 			else this.menuItem13.Enabled=true;
 			string webUrl=new SystemArgsManager().GetServerAddr()+StringResources.NativeMemory.VfhxylqfQP(39072);
 			SystemArgsManager.ViewType view=new SystemArgsManager().GetLastView();
-			object u=System.Reflection.Missing.Value;
+			object missing=System.Reflection.Missing.Value;
 			if(view==SystemArgsManager.ViewType.Web版本)
 			{
 				this.menuItem12.Checked=true;
 				this.menuItem13.Checked=false;
-				this.webBrowser.Navigate(webUrl,ref u,ref u,ref u,ref u);
+				this.webBrowser.Navigate(webUrl,ref missing,ref missing,ref missing,ref missing);
 			}
 			else if(view==SystemArgsManager.ViewType.虚拟场景版 && this.menuItem13.Enabled)
 			{
 				this.menuItem13.Checked=true;
 				this.menuItem12.Checked=false;
-				this.webBrowser.Navigate(localUrl,ref u,ref u,ref u,ref u);
+				this.webBrowser.Navigate(localUrl,ref missing,ref missing,ref missing,ref missing);
 			}
 			else
 			{
 				this.menuItem12.Checked=true;
 				this.menuItem13.Checked=false;
-				this.webBrowser.Navigate(webUrl,ref u,ref u,ref u,ref u);
+				this.webBrowser.Navigate(webUrl,ref missing,ref missing,ref missing,ref missing);
 			}
 		}
 
@@ -1877,10 +1877,10 @@ namespace eTax3.Windows
 					Directory.CreateDirectory(TaemPath);
 				new eTax3.Facade.Backuper().UnZipFile(FileName,TaemPath);
 				MessageBox.Show("系统数据恢复成功!");
-				object u=System.Reflection.Missing.Value;
+				object missing=System.Reflection.Missing.Value;
 					
 				this.EnterpriseUserInfos.Tables[0].Rows.Clear();
-				this.webBrowser.Navigate(this.webBrowser.LocationURL,ref u,ref u,ref u,ref u);
+				this.webBrowser.Navigate(this.webBrowser.LocationURL,ref missing,ref missing,ref missing,ref missing);
 			}
 		}
 
@@ -1899,17 +1899,17 @@ namespace eTax3.Windows
 		}
 		private void SetViewWithLastTime()
 		{
-			object u=System.Reflection.Missing.Value;
+			object missing=System.Reflection.Missing.Value;
 			string url="";
 			if(this.menuItem13.Checked)
 			{
 				url=Application.StartupPath+@"\EnterpriseData\index.htm";
-				this.webBrowser.Navigate(url,ref u,ref u,ref u,ref u);
+				this.webBrowser.Navigate(url,ref missing,ref missing,ref missing,ref missing);
 			}
 			if(this.menuItem12.Checked)
 			{
 				url=new SystemArgsManager().GetServerAddr()+StringResources.NativeMemory.VfhxylqfQP(50204);
-				this.webBrowser.Navigate(url,ref u,ref u,ref u,ref u);
+				this.webBrowser.Navigate(url,ref missing,ref missing,ref missing,ref missing);
 			}
 		}		
 		private void menuItem12_Click(object sender, System.EventArgs e)
@@ -1918,8 +1918,8 @@ namespace eTax3.Windows
 			this.menuItem12.Checked=true;
 			new SystemArgsManager().SetView(SystemArgsManager.ViewType.Web版本);
 			string url=new SystemArgsManager().GetServerAddr()+StringResources.NativeMemory.VfhxylqfQP(49814);
-			object u=System.Reflection.Missing.Value;
-			this.webBrowser.Navigate(url,ref u,ref u,ref u,ref u);
+			object missing=System.Reflection.Missing.Value;
+			this.webBrowser.Navigate(url,ref missing,ref missing,ref missing,ref missing);
 		}
 
 		private void menuItem13_Click(object sender, System.EventArgs e)
@@ -1928,8 +1928,8 @@ namespace eTax3.Windows
 			this.menuItem13.Checked=true;
 			new SystemArgsManager().SetView(SystemArgsManager.ViewType.虚拟场景版);
 			string url=Application.StartupPath+@"\EnterpriseData\index.htm";
-			object u=System.Reflection.Missing.Value;
-			this.webBrowser.Navigate(url,ref u,ref u,ref u,ref u);
+			object missing=System.Reflection.Missing.Value;
+			this.webBrowser.Navigate(url,ref missing,ref missing,ref missing,ref missing);
 		}
 
 		private void MainForm_Closing(object sender, CancelEventArgs e)
