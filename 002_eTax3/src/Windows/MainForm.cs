@@ -388,22 +388,22 @@ namespace eTax3.Windows
 			this.EnterpriseUserInfos.Tables[0].Rows.Clear();
 
 			string sConn="Provider=Microsoft.Jet.OLEDB.4.0;Data Source=";
-			string DBName="";
+			string connStr="";
 			string [] myDirs=Directory.GetDirectories(Application.StartupPath+"\\EnterpriseData");
 			for(int i=0;i<myDirs.Length;i++)
 			{
 
 				try
 				{
-					string tpath=myDirs[i]+"\\EnterpriseInfo.mdb";
-					string tDBName=myDirs[i].Substring(myDirs[i].LastIndexOf("\\")+1,myDirs[i].Length-(myDirs[i].LastIndexOf("\\")+1));
-					if(File.Exists(tpath))
+					string dbPath=myDirs[i]+"\\EnterpriseInfo.mdb";
+					string dirName=myDirs[i].Substring(myDirs[i].LastIndexOf("\\")+1,myDirs[i].Length-(myDirs[i].LastIndexOf("\\")+1));
+					if(File.Exists(dbPath))
 					{
-						DBName=string.Concat(StringResources.NativeMemory.VfhxylqfQP(39242),sConn,StringResources.NativeMemory.VfhxylqfQP(39302),myDirs[i],StringResources.NativeMemory.VfhxylqfQP(39332));
+						connStr=string.Concat(StringResources.NativeMemory.VfhxylqfQP(39242),sConn,StringResources.NativeMemory.VfhxylqfQP(39302),myDirs[i],StringResources.NativeMemory.VfhxylqfQP(39332));
 						string strSql="Select * from BasicTable";
 						DataSet myDataSet=new DataSet();
 							
-						OleDbDataAdapter myAdapter=new OleDbDataAdapter(strSql,DBName);
+						OleDbDataAdapter myAdapter=new OleDbDataAdapter(strSql,connStr);
 						myAdapter.Fill(myDataSet);
 						
 						string NSRBM=myDataSet.Tables[0].Rows[0]["纳税人识别号"].ToString().Trim();
@@ -411,7 +411,7 @@ namespace eTax3.Windows
 						string NSRMC=myDataSet.Tables[0].Rows[0]["纳税人名称"].ToString();
 						string UPURL=myDirs[i];
 						string DataType=StringResources.NativeMemory.VfhxylqfQP(39516);
-						this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{tDBName,NSRBM,NSRMC,UPURL,DataType,password});
+						this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{dirName,NSRBM,NSRMC,UPURL,DataType,password});
 					}
 					//再判断是不是已经创建了Update数据文件夹
 					string UpdateDataFilePath=myDirs[i]+"\\UpdateData.xml";
@@ -430,7 +430,7 @@ namespace eTax3.Windows
 
 						DataRow[] myRow=this.EnterpriseUserInfos.Tables[0].Select("NSRBM='"+NSRBM+"'");
 						if(myRow.Length==0)
-							this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{tDBName,NSRBM,NSRMC,UPURL,DataType});
+							this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{dirName,NSRBM,NSRMC,UPURL,DataType});
 						else if(myRow[0]["Type"].ToString()=="更新")
 							myRow[0]["Type"]="下载";
 					}
