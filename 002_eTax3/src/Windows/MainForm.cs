@@ -1851,31 +1851,31 @@ namespace eTax3.Windows
 
 		private void menuItem6_Click(object sender, System.EventArgs e)
 		{
-			SaveFileDialog MyFile=new SaveFileDialog();
-			MyFile.Filter="备份文件*.bak|*.bak";
-			MyFile.FileName="电子申报系统数据备份("+DateTime.Today.ToString("yyyy-MM-dd")+")";
-			if(MyFile.ShowDialog(this)==DialogResult.OK)
+			SaveFileDialog dialog=new SaveFileDialog();
+			dialog.Filter="备份文件*.bak|*.bak";
+			dialog.FileName="电子申报系统数据备份("+DateTime.Today.ToString("yyyy-MM-dd")+")";
+			if(dialog.ShowDialog(this)==DialogResult.OK)
 			{
-				string FileName=MyFile.FileName;
-				string ComPath=Application.StartupPath+"\\Data";
-				new Backuper().ZipFile(ComPath,FileName);
+				string FileName=dialog.FileName;
+				string dataPath=Application.StartupPath+"\\Data";
+				new Backuper().ZipFile(dataPath,FileName);
 				MessageBox.Show("备份完成！");
 			}
 		}
 
 		private void menuItem7_Click(object sender, System.EventArgs e)
 		{
-			OpenFileDialog MyFile=new OpenFileDialog();
-			MyFile.Filter="备份文件*.bak|*.bak";
-			MyFile.Title="请选择需要恢复的备份文件";
-			if(MyFile.ShowDialog(this)==DialogResult.OK)
+			OpenFileDialog dialog=new OpenFileDialog();
+			dialog.Filter="备份文件*.bak|*.bak";
+			dialog.Title="请选择需要恢复的备份文件";
+			if(dialog.ShowDialog(this)==DialogResult.OK)
 			{
-				string FileName=MyFile.FileName;
-				string TaemPath=Application.StartupPath+"\\Data";
-				DirectoryInfo d1=new DirectoryInfo(TaemPath);
-				if(! Directory.Exists(TaemPath))
-					Directory.CreateDirectory(TaemPath);
-				new eTax3.Facade.Backuper().UnZipFile(FileName,TaemPath);
+				string FileName=dialog.FileName;
+				string dataPath=Application.StartupPath+"\\Data";
+				DirectoryInfo d1=new DirectoryInfo(dataPath);
+				if(! Directory.Exists(dataPath))
+					Directory.CreateDirectory(dataPath);
+				new eTax3.Facade.Backuper().UnZipFile(FileName,dataPath);
 				MessageBox.Show("系统数据恢复成功!");
 				object missing=System.Reflection.Missing.Value;
 					
