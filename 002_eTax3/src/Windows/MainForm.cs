@@ -1872,7 +1872,6 @@ namespace eTax3.Windows
 			{
 				string FileName=dialog.FileName;
 				string dataPath=Application.StartupPath+"\\Data";
-				DirectoryInfo d1=new DirectoryInfo(dataPath);
 				if(! Directory.Exists(dataPath))
 					Directory.CreateDirectory(dataPath);
 				new eTax3.Facade.Backuper().UnZipFile(FileName,dataPath);
