@@ -46,7 +46,7 @@ namespace eTax3.Windows
 		/// <summary>
 		/// 显示下载消息和进度
 		/// </summary>
-		public void SetCustomerInfo(string message,int totalMax,int totalValue,int currentMax,int currentValue)
+		public void SetProgress(string message,int totalMax,int totalValue,int currentMax,int currentValue)
 		{
 			if(message!=null)this.lblMessage.Text=message;
 			this.pbTotal.Maximum=totalMax;
@@ -64,7 +64,7 @@ namespace eTax3.Windows
 
 		private void OnProgress(DownLoadProgressStateType state,string message,int totalMax,int totalValue,int currentMax,int currentValue)
 		{
-			SetCustomerInfo(message,totalMax,totalValue,currentMax,currentValue);
+			SetProgress(message,totalMax,totalValue,currentMax,currentValue);
 			if(state==DownLoadProgressStateType.最新 || state==DownLoadProgressStateType.错误)
 				this.btnClose.Enabled=true;
 		}
