@@ -345,10 +345,10 @@ namespace eTax3.Windows
 			FileName=FileName.Replace("/","\\");
 			
 			if(File.Exists(FileName))File.Delete(FileName);
-			FileStream F=new FileStream(FileName,FileMode.OpenOrCreate,FileAccess.ReadWrite,FileShare.ReadWrite);
-			F.Write(Content,0,Content.Length);
-			F.Flush();
-			F.Close();
+			FileStream stream=new FileStream(FileName,FileMode.OpenOrCreate,FileAccess.ReadWrite,FileShare.ReadWrite);
+			stream.Write(Content,0,Content.Length);
+			stream.Flush();
+			stream.Close();
 			if(this.updateform!=null && !this.updateform.IsDisposed && ! this.updateform.Disposing)
 				this.updateform.Close();
 			Process myprocess=new Process();
