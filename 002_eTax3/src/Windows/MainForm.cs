@@ -367,7 +367,7 @@ namespace eTax3.Windows
 
 			if(total==-1 || this.updateform==null || this.updateform.IsDisposed || this.updateform.Disposing)
 				return;
-			decimal percent=System.Math.Round((decimal)done*100/(decimal)total,2);
+			decimal percent=System.Math.Round((decimal)done*100/total,2);
 			this.updateform.SetProgress("下载进度:"+percent.ToString("##0.00")+StringResources.NativeMemory.VfhxylqfQP(39142),total,done,total,done);
 		}
 
