@@ -48,15 +48,15 @@ namespace eTax3.Windows
 			InitializeComponent();
 			m_BrowserConnectionKey = -1;
 			baseURL = webURL;
-			string result1;
-			result1 = webURL.Substring("http://".Length, webURL.Length - "http://".Length);
-			string result234;
+			string hostAndPath;
+			hostAndPath = webURL.Substring("http://".Length, webURL.Length - "http://".Length);
+			string host;
 			// Throws if ":7777" is absent, because IndexOf then returns -1 and Substring rejects a
 			// negative length.
-			result234 = result1.Substring(0, result1.IndexOf(@":7777"));
+			host = hostAndPath.Substring(0, hostAndPath.IndexOf(@":7777"));
 			// Every page comparison in DocumentComplete is built on this host and port, so it
 			// replaces the field default.
-			destURL = "http://" + result234 + ":7777";
+			destURL = "http://" + host + ":7777";
 			// Connecting to the ActiveX connection point directly makes this form receive the full
 			// DWebBrowserEvents2 set, including NewWindow3 and DocumentComplete.
 			UCOMIConnectionPointContainer ConnectionPointContainer = (UCOMIConnectionPointContainer)browser.GetOcx();
@@ -194,13 +194,13 @@ namespace eTax3.Windows
 				return;
 			}
 
-			string p = "";
+			string query = "";
 			// The query string is split off so pages match on path alone and their mode is tested
-			// separately in p.
+			// separately in query.
 			int i = loc.LastIndexOf("?");
 			if (i != -1)
 			{
-				p = loc.Substring(i + 1, loc.Length - i - 1);
+				query = loc.Substring(i + 1, loc.Length - i - 1);
 				loc = loc.Substring(0, i);
 			}
 
@@ -215,25 +215,25 @@ namespace eTax3.Windows
 			// Only these two exact query strings lock the add result, including the one posted
 			// with the first row checkbox on.
 			if (loc == destURL + @"/FormRV/TAX_SS2_Add_Result.jsp")
-				if (p == "mode=2" || p == "mode=1&TaxTypeFileList:TableData:TableData:CheckBoxLine:0:CheckBoxLine=on")
+				if (query == "mode=2" || query == "mode=1&TaxTypeFileList:TableData:TableData:CheckBoxLine:0:CheckBoxLine=on")
 				{
 					mshtml.HTMLDocumentClass doc = (mshtml.HTMLDocumentClass)browser.Document;
-					mshtml.IHTMLElementCollection collLinks = doc.getElementsByTagName("Table");
-					for (int i1 = 0; i1 < collLinks.length; i1++)
+					mshtml.IHTMLElementCollection tables = doc.getElementsByTagName("Table");
+					for (int i1 = 0; i1 < tables.length; i1++)
 					{
-						mshtml.HTMLTable oLink = (mshtml.HTMLTable)collLinks.item(i1, i1);
+						mshtml.HTMLTable linkTable = (mshtml.HTMLTable)tables.item(i1, i1);
 
 						// list of all links
-						mshtml.IHTMLElementCollection collLinks2 = oLink.getElementsByTagName("A");
-						for (int ii = 0; ii < collLinks2.length; ii++)
+						mshtml.IHTMLElementCollection links = linkTable.getElementsByTagName("A");
+						for (int ii = 0; ii < links.length; ii++)
 						{
-							mshtml.HTMLAnchorElement hln = (mshtml.HTMLAnchorElement)collLinks2.item(ii, ii);
+							mshtml.HTMLAnchorElement link = (mshtml.HTMLAnchorElement)links.item(ii, ii);
 							try
 							{
 								// Only an href whose stored value is exactly the relative name is
 								// rewritten. Absolute or differently cased values stay as they
 								// are.
-								mshtml.IHTMLDOMAttribute nativeHREF = hln.getAttributeNode("href");
+								mshtml.IHTMLDOMAttribute nativeHREF = link.getAttributeNode("href");
 
 								if (nativeHREF.nodeValue.ToString() == "GET_DATA_RECORD.jsp")
 									nativeHREF.nodeValue = "GET_SS2_DATA_RECORD.jsp";
@@ -248,16 +248,13 @@ namespace eTax3.Windows
 					}
 					mshtml.HTMLTable table = ((mshtml.HTMLTable)doc.getElementById("TaxTypeFileList:TableData"));
 
-					mshtml.IHTMLElementCollection vCol = table.getElementsByTagName("INPUT");
-					int vColCount = vCol.length;
-					int line = 0;
-					for (int z_z = 0; z_z < vCol.length; z_z++)
+					mshtml.IHTMLElementCollection inputs = table.getElementsByTagName("INPUT");
+					for (int z_z = 0; z_z < inputs.length; z_z++)
 					{
-						mshtml.HTMLInputElement input = (mshtml.HTMLInputElement)vCol.item(z_z, z_z);
+						mshtml.HTMLInputElement input = (mshtml.HTMLInputElement)inputs.item(z_z, z_z);
 						// Every input inside the result table is disabled so the shown outcome
 						// cannot be edited or resubmitted.
 						input.setAttribute("disabled", true, 0);
-						line++;
 						// Submit inputs are also marked checked after disabling them.
 						if (input.type == "submit")
 						{
@@ -270,8 +267,8 @@ namespace eTax3.Windows
 			if (loc == destURL + @"/FormRV/TAX_SS2_Remove.jsp")
 			{
 				// Split('&')[0] takes the first query pair, so "TaxTypeRpt3=on&x=1" matches. An
-				// empty p gives "" and does not match.
-				if ((p == "mode=&mode2=2") || (p == "mode=2&mode2=2") || p.Split('&')[0] == "TaxTypeRpt3=on")
+				// empty query gives "" and does not match.
+				if ((query == "mode=&mode2=2") || (query == "mode=2&mode2=2") || query.Split('&')[0] == "TaxTypeRpt3=on")
 				{
 					//Disable element
 					mshtml.HTMLDocumentClass doc = (mshtml.HTMLDocumentClass)this.browser.Document;
@@ -281,7 +278,6 @@ namespace eTax3.Windows
 					table.setAttribute("disabled", true, 0);
 
 					mshtml.IHTMLElementCollection eleCol = table.getElementsByTagName("INPUT");
-					int colCount = eleCol.length;
 
 					for (int z = 0; z < eleCol.length; z++)
 					{
@@ -295,7 +291,7 @@ namespace eTax3.Windows
 
 			// The save bar appears on the add page or on any page whose query matches the
 			// remove-result patterns. It is hidden everywhere else.
-			if ((loc == destURL + @"/FormRV/TAX_SS2_Add.jsp") || (p == "mode=&mode2=2") || p.Split('&')[0] == "TaxTypeRpt3=on")
+			if ((loc == destURL + @"/FormRV/TAX_SS2_Add.jsp") || (query == "mode=&mode2=2") || query.Split('&')[0] == "TaxTypeRpt3=on")
 			{
 				this.panel2.Dock = DockStyle.Top;
 				this.panel2.Visible = true;
@@ -304,25 +300,24 @@ namespace eTax3.Windows
 				this.panel2.Visible = false;
 		}
 
-		public void NewWindow3(ref object Application, ref bool Cancel,
+		public void NewWindow3(ref object ppDisp, ref bool Cancel,
 			uint dwFlags, string bstrUrlContext, string bstrUrl)
 		{
 			// A pop-up opens in a new instance of this form built from the same baseURL, so it
 			// gets the same destURL checks.
-			object app = browser.Application;
-			Application = app;
+			ppDisp = browser.Application;
 
 
-			DJZ_SB_FileForm f = new DJZ_SB_FileForm(baseURL);
+			DJZ_SB_FileForm popUp = new DJZ_SB_FileForm(baseURL);
 
 			// RegisterAsBrowser lets the new control be targeted by name, and it is registered
 			// before it navigates.
-			f.browser.RegisterAsBrowser = true;
-			f.Show();
-			f.browser.Navigate(bstrUrl, ref this.missing, ref this.missing, ref this.missing, ref this.missing);
+			popUp.browser.RegisterAsBrowser = true;
+			popUp.Show();
+			popUp.browser.Navigate(bstrUrl, ref this.missing, ref this.missing, ref this.missing, ref this.missing);
 			// Returning the new control's Application makes the page treat that control as the
 			// opened window.
-			Application = f.browser.Application;
+			ppDisp = popUp.browser.Application;
 		}
 
 		public void NavigateComplete2(object pDisp, ref object URL)
@@ -560,13 +555,13 @@ namespace eTax3.Windows
 				int cellCounts = row.cells.length;
 				for (int j = 0; j < cellCounts; j++)
 				{
-					mshtml.HTMLTableCellClass o = (mshtml.HTMLTableCellClass)row.cells.item(j, j);
+					mshtml.HTMLTableCellClass cell = (mshtml.HTMLTableCellClass)row.cells.item(j, j);
 					// From the second row on, the first cell holds an input named LabelLine, and
 					// its value is saved instead of the cell text.
 					if (j == 0 && nRow >= 1)
 					{
-						mshtml.HTMLInputElementClass p = (mshtml.HTMLInputElementClass)o.getElementsByTagName("INPUT").item("LabelLine", 0);
-						ws.Cells[nRow, j].Value = p.value;
+						mshtml.HTMLInputElementClass input = (mshtml.HTMLInputElementClass)cell.getElementsByTagName("INPUT").item("LabelLine", 0);
+						ws.Cells[nRow, j].Value = input.value;
 						ws.Cells[nRow, j].Style.Borders.SetBorders(MultipleBorders.Outline, Color.Black, LineStyle.Thin);
 						continue;
 					}
@@ -574,18 +569,18 @@ namespace eTax3.Windows
 					// Row 0 is the header and keeps plain text.
 					if (j == cellCounts - 1 && nRow >= 1)
 					{
-						mshtml.HTMLInputElementClass p = (mshtml.HTMLInputElementClass)o.getElementsByTagName("INPUT").item("CheckBoxLine", 0);
-						ws.Cells[nRow, j].Value = p.value;
+						mshtml.HTMLInputElementClass input = (mshtml.HTMLInputElementClass)cell.getElementsByTagName("INPUT").item("CheckBoxLine", 0);
+						ws.Cells[nRow, j].Value = input.value;
 						ws.Cells[nRow, j].Style.Borders.SetBorders(MultipleBorders.Outline, Color.Black, LineStyle.Thin);
 						continue;
 					}
-					if (o != null)
+					if (cell != null)
 					{
-						string strValue = o.innerText == null ? "" : o.innerText;
+						string strValue = cell.innerText == null ? "" : cell.innerText;
 						ws.Cells[nRow, j].Value = strValue;
 						ws.Cells[nRow, j].Style.Borders.SetBorders(MultipleBorders.Outline, Color.Black, LineStyle.Thin);
 
-						object objectColor = o.bgColor;
+						object objectColor = cell.bgColor;
 						// A cell with the #CCCCCC background in the page gets a solid fill in the
 						// sheet. The comparison is case-insensitive because of ToUpper.
 						if (objectColor != null && objectColor.ToString().ToUpper() == "#CCCCCC")

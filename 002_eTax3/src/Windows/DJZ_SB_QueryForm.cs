@@ -71,7 +71,7 @@ namespace eTax3.Windows
             // This registers the form as the COM sink for the browser's DWebBrowserEvents2, so the
             // interface methods below are called directly by the control. The cookie is kept only
             // so Dispose can unadvise; -1 means not advised.
-            connectionPoint.Advise((DWebBrowserEvents2)this, out cookie);
+            connectionPoint.Advise(this, out cookie);
             loginLabel.Tag = baseUrl + "sb/queryExecute.action";
             selectSbhLabel.Tag = baseUrl + "sb/queryExecute.action?actionFlag=QueryExecute&message=selectsbh";
             browser.VisibleChanged += new EventHandler(Browser_VisibleChanged);
@@ -147,7 +147,7 @@ namespace eTax3.Windows
             this.browser.Dock = System.Windows.Forms.DockStyle.Fill;
             this.browser.Enabled = true;
             this.browser.Location = new System.Drawing.Point(164, 0);
-            this.browser.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("VRK8jeoAny.OcxState")));
+            this.browser.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("browser.OcxState")));
             this.browser.Size = new System.Drawing.Size(772, 680);
             this.browser.TabIndex = 40;
             this.browser.VisibleChanged += new System.EventHandler(this.Browser_VisibleChanged);
@@ -551,14 +551,14 @@ namespace eTax3.Windows
             if (location == baseUrl + "queryExecute.action" && query == "actionFlag=SaveXml")
             {
                 HTMLDocumentClass document = (HTMLDocumentClass)browser.Document;
-                string r = System.Windows.Forms.Application.StartupPath + "\\queryResult.jsp";
+                string path = System.Windows.Forms.Application.StartupPath + "\\queryResult.jsp";
                 // The file is overwritten each time and written as UTF-8 in the startup folder,
                 // then loaded into the browser.
-                System.IO.StreamWriter writer = new System.IO.StreamWriter(r, false, System.Text.Encoding.UTF8);
+                System.IO.StreamWriter writer = new System.IO.StreamWriter(path, false, System.Text.Encoding.UTF8);
                 writer.Write("InvokeUSBKey('queryReturnFileToClient','请插入USBKey','')");
                 writer.Flush();
                 writer.Close();
-                browser.Navigate(r, ref missing, ref missing, ref missing, ref missing);
+                browser.Navigate(path, ref missing, ref missing, ref missing, ref missing);
                 // After this the step menu stays locked and only the query menu is usable.
                 stepPanel.Enabled = false;
                 queryPanel.Enabled = true;
@@ -578,8 +578,7 @@ namespace eTax3.Windows
             // Assigning pDisp hands the new window to a browser this code controls. The final
             // value is the child form's browser, so the popup opens there instead of in a separate
             // browser window.
-            object application = browser.Application;
-            pDisp = application;
+            pDisp = browser.Application;
             DJZ_SB_FileForm fileForm = new DJZ_SB_FileForm(startUrl);
             // RegisterAsBrowser is set before navigating so the child can act as the target of the
             // new-window request.

@@ -94,10 +94,10 @@ namespace eTax3.Windows
 		private string returnState;
 		private bool UpdateSuccess;
 		private UpdateForm updateform;
-		private string currenturl;
+		private string commandParams;
 		private int redirecttimes;
-		private string myOCX;
-		private string myHardDiskInfo;
+		private string commandReportCode;
+		private string commandContent;
 
 		[DllImport("ProcessorInfo.dll", EntryPoint="GetHDiskSN")]
 		private static extern  string GetHDiskSN();		
@@ -113,10 +113,10 @@ namespace eTax3.Windows
 			this.returnState="";
 			this.UpdateSuccess=true;
 			this.updateform=null;
-			this.currenturl="";
+			this.commandParams="";
 			this.redirecttimes=0;
-			this.myOCX="";
-			this.myHardDiskInfo="";
+			this.commandReportCode="";
+			this.commandContent="";
 		}
 		/// <summary>
 		/// 清理所有正在使用的资源。
@@ -316,24 +316,24 @@ namespace eTax3.Windows
 			else this.menuItem13.Enabled=true;
 			string webUrl=new SystemArgsManager().GetServerAddr()+StringResources.NativeMemory.VfhxylqfQP(39072);
 			SystemArgsManager.ViewType view=new SystemArgsManager().GetLastView();
-			object u=System.Reflection.Missing.Value;
+			object missing=System.Reflection.Missing.Value;
 			if(view==SystemArgsManager.ViewType.Web版本)
 			{
 				this.menuItem12.Checked=true;
 				this.menuItem13.Checked=false;
-				this.webBrowser.Navigate(webUrl,ref u,ref u,ref u,ref u);
+				this.webBrowser.Navigate(webUrl,ref missing,ref missing,ref missing,ref missing);
 			}
 			else if(view==SystemArgsManager.ViewType.虚拟场景版 && this.menuItem13.Enabled)
 			{
 				this.menuItem13.Checked=true;
 				this.menuItem12.Checked=false;
-				this.webBrowser.Navigate(localUrl,ref u,ref u,ref u,ref u);
+				this.webBrowser.Navigate(localUrl,ref missing,ref missing,ref missing,ref missing);
 			}
 			else
 			{
 				this.menuItem12.Checked=true;
 				this.menuItem13.Checked=false;
-				this.webBrowser.Navigate(webUrl,ref u,ref u,ref u,ref u);
+				this.webBrowser.Navigate(webUrl,ref missing,ref missing,ref missing,ref missing);
 			}
 		}
 
@@ -345,10 +345,10 @@ namespace eTax3.Windows
 			FileName=FileName.Replace("/","\\");
 			
 			if(File.Exists(FileName))File.Delete(FileName);
-			FileStream F=new FileStream(FileName,FileMode.OpenOrCreate,FileAccess.ReadWrite,FileShare.ReadWrite);
-			F.Write(Content,0,Content.Length);
-			F.Flush();
-			F.Close();
+			FileStream stream=new FileStream(FileName,FileMode.OpenOrCreate,FileAccess.ReadWrite,FileShare.ReadWrite);
+			stream.Write(Content,0,Content.Length);
+			stream.Flush();
+			stream.Close();
 			if(this.updateform!=null && !this.updateform.IsDisposed && ! this.updateform.Disposing)
 				this.updateform.Close();
 			Process myprocess=new Process();
@@ -367,8 +367,8 @@ namespace eTax3.Windows
 
 			if(total==-1 || this.updateform==null || this.updateform.IsDisposed || this.updateform.Disposing)
 				return;
-			decimal percent=System.Math.Round((decimal)done*100/(decimal)total,2);
-			this.updateform.SetCustomerInfo("下载进度:"+percent.ToString("##0.00")+StringResources.NativeMemory.VfhxylqfQP(39142),total,done,total,done);
+			decimal percent=System.Math.Round((decimal)done*100/total,2);
+			this.updateform.SetProgress("下载进度:"+percent.ToString("##0.00")+StringResources.NativeMemory.VfhxylqfQP(39142),total,done,total,done);
 		}
 
 		private void timer1_Tick(object sender, System.EventArgs e)
@@ -388,22 +388,22 @@ namespace eTax3.Windows
 			this.EnterpriseUserInfos.Tables[0].Rows.Clear();
 
 			string sConn="Provider=Microsoft.Jet.OLEDB.4.0;Data Source=";
-			string DBName="";
+			string connStr="";
 			string [] myDirs=Directory.GetDirectories(Application.StartupPath+"\\EnterpriseData");
 			for(int i=0;i<myDirs.Length;i++)
 			{
 
 				try
 				{
-					string tpath=myDirs[i]+"\\EnterpriseInfo.mdb";
-					string tDBName=myDirs[i].Substring(myDirs[i].LastIndexOf("\\")+1,myDirs[i].Length-(myDirs[i].LastIndexOf("\\")+1));
-					if(File.Exists(tpath))
+					string dbPath=myDirs[i]+"\\EnterpriseInfo.mdb";
+					string dirName=myDirs[i].Substring(myDirs[i].LastIndexOf("\\")+1,myDirs[i].Length-(myDirs[i].LastIndexOf("\\")+1));
+					if(File.Exists(dbPath))
 					{
-						DBName=string.Concat(StringResources.NativeMemory.VfhxylqfQP(39242),sConn,StringResources.NativeMemory.VfhxylqfQP(39302),myDirs[i],StringResources.NativeMemory.VfhxylqfQP(39332));
+						connStr=string.Concat(StringResources.NativeMemory.VfhxylqfQP(39242),sConn,StringResources.NativeMemory.VfhxylqfQP(39302),myDirs[i],StringResources.NativeMemory.VfhxylqfQP(39332));
 						string strSql="Select * from BasicTable";
 						DataSet myDataSet=new DataSet();
 							
-						OleDbDataAdapter myAdapter=new OleDbDataAdapter(strSql,DBName);
+						OleDbDataAdapter myAdapter=new OleDbDataAdapter(strSql,connStr);
 						myAdapter.Fill(myDataSet);
 						
 						string NSRBM=myDataSet.Tables[0].Rows[0]["纳税人识别号"].ToString().Trim();
@@ -411,7 +411,7 @@ namespace eTax3.Windows
 						string NSRMC=myDataSet.Tables[0].Rows[0]["纳税人名称"].ToString();
 						string UPURL=myDirs[i];
 						string DataType=StringResources.NativeMemory.VfhxylqfQP(39516);
-						this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{tDBName,NSRBM,NSRMC,UPURL,DataType,password});
+						this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{dirName,NSRBM,NSRMC,UPURL,DataType,password});
 					}
 					//再判断是不是已经创建了Update数据文件夹
 					string UpdateDataFilePath=myDirs[i]+"\\UpdateData.xml";
@@ -430,7 +430,7 @@ namespace eTax3.Windows
 
 						DataRow[] myRow=this.EnterpriseUserInfos.Tables[0].Select("NSRBM='"+NSRBM+"'");
 						if(myRow.Length==0)
-							this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{tDBName,NSRBM,NSRMC,UPURL,DataType});
+							this.EnterpriseUserInfos.Tables[0].Rows.Add(new object[]{dirName,NSRBM,NSRMC,UPURL,DataType});
 						else if(myRow[0]["Type"].ToString()=="更新")
 							myRow[0]["Type"]="下载";
 					}
@@ -502,17 +502,17 @@ namespace eTax3.Windows
 
 		private void CallScript(mshtml.HTMLDocumentClass doc,string method,string state,string message,string data)
 		{
-			object[] args={this.myOCX,this.redirecttimes,this.currenturl,state,message,data};
+			object[] args={this.commandReportCode,this.redirecttimes,this.commandParams,state,message,data};
 			doc.Script.GetType().InvokeMember(method,System.Reflection.BindingFlags.InvokeMethod,null,doc.Script,args);
 		}
 
 		private void OnSetStorageMode(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string state=StringResources.NativeMemory.VfhxylqfQP(39926);
 			string message="";
 			string data="";
-			string storeMode=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(39934));
+			string storeMode=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(39934));
 			this.storeRecord=!(storeMode=="") && bool.Parse(storeMode);
 			data=IsFrameworkInstalled().ToString();
 			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(39952),state,message,data);
@@ -520,7 +520,7 @@ namespace eTax3.Windows
 
 		private void OnGetClientInfo(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			System.Reflection.Assembly assembly=System.Reflection.Assembly.LoadFrom(Application.ExecutablePath);
 			string version=assembly.GetName().Version.ToString();
 			string diskSN=GetHDiskSN();
@@ -547,14 +547,14 @@ namespace eTax3.Windows
 
 		private void OnAddEnterprise(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string NSRBM=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40096));
-			string NSRMC=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40110));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40124));
-			string param4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40132));
-			string param5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40144));
-			string param6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40156));
-			string param7=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40168));
+			InitializeParams(doc);
+			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40096));
+			string NSRMC=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40110));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40124));
+			string legalRepresentative=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40132));
+			string address=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40144));
+			string phone=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40156));
+			string password=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40168));
 			string state=StringResources.NativeMemory.VfhxylqfQP(40176);
 			string message="";
 			string data="";
@@ -582,7 +582,7 @@ namespace eTax3.Windows
 				}
 			}
 			bool ok;
-			SaveEnterprise(dirName,new EnterpriseUserInfo(NSRBM,NSRMC,param7,param5,param6,param4),out ok,out message);
+			SaveEnterprise(dirName,new EnterpriseUserInfo(NSRBM,NSRMC,password,address,phone,legalRepresentative),out ok,out message);
 			state=ok?StringResources.NativeMemory.VfhxylqfQP(40258):StringResources.NativeMemory.VfhxylqfQP(40250);
 			if(ok)
 			{
@@ -596,13 +596,13 @@ namespace eTax3.Windows
 
 		private void OnDeleteReport(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40314));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40328));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40342));
-			string nextQh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40350));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40362));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40314));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40328));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40342));
+			string nextQh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40350));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40362));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(40374);
 			string message="";
 			string data="";
@@ -621,24 +621,24 @@ namespace eTax3.Windows
 
 		private void OnCreateReport(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40434));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40448));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40462));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40470));
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40482));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40494));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40506));
-			string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40518));
-			string p5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40530));
-			string p6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40542));
-			string p7=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40554));
-			string p8=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40566));
-			string content=this.myHardDiskInfo;
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40434));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40448));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40462));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40470));
+			string version=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40482));
+			string startDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40494));
+			string endDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40506));
+			string declareState=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40518));
+			string dataPath=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40530));
+			string hash=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40542));
+			string taxType=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40554));
+			string memo=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40566));
+			string content=this.commandContent;
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(40574);
 			string message="";
-			string data=this.myHardDiskInfo;
+			string data=this.commandContent;
 			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(40582) || reportCode==StringResources.NativeMemory.VfhxylqfQP(40602) || reportCode==StringResources.NativeMemory.VfhxylqfQP(40622) || reportCode==StringResources.NativeMemory.VfhxylqfQP(40642))
 			{
 				DataSet schema=null;
@@ -654,7 +654,7 @@ namespace eTax3.Windows
 				content=schema.GetXmlSchema();
 			}
 			bool ok;
-			SaveReportProperties(dirName,new ReportProperties(reportCode,p1,qh,p2,p3,p4,p5,p6,p7,p8),out ok,out message);
+			SaveReportProperties(dirName,new ReportProperties(reportCode,version,qh,startDate,endDate,declareState,dataPath,hash,taxType,memo),out ok,out message);
 			state=ok?StringResources.NativeMemory.VfhxylqfQP(40820):StringResources.NativeMemory.VfhxylqfQP(40812);
 			if(ok)
 			{
@@ -667,21 +667,21 @@ namespace eTax3.Windows
 
 		private void OnCopyReport(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40864));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40878));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40892));
-			string sourceQh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40900));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40912));
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40924));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40936));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40948));
-			string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40960));
-			string p5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40972));
-			string p6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40984));
-			string p7=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(40996));
-			string p8=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41008));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40864));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40878));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40892));
+			string sourceQh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40900));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40912));
+			string version=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40924));
+			string startDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40936));
+			string endDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40948));
+			string declareState=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40960));
+			string dataPath=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40972));
+			string hash=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40984));
+			string taxType=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(40996));
+			string memo=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41008));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(41016);
 			string message="";
 			string data="";
@@ -703,15 +703,15 @@ namespace eTax3.Windows
 					source.ReadXml(reader);
 					foreach(DataRow row in source.Tables[0].Rows)
 					{
-						row[StringResources.NativeMemory.VfhxylqfQP(41160)]=p2;
-						row[StringResources.NativeMemory.VfhxylqfQP(41174)]=p3;
+						row[StringResources.NativeMemory.VfhxylqfQP(41160)]=startDate;
+						row[StringResources.NativeMemory.VfhxylqfQP(41174)]=endDate;
 					}
 					target.Merge(source.Tables[0],true,MissingSchemaAction.Ignore);
 					StringWriter writer=new StringWriter();
 					target.WriteXml(writer,XmlWriteMode.WriteSchema);
 					merged=writer.GetStringBuilder().ToString();
 				}
-				SaveReportProperties(dirName,new ReportProperties(reportCode,p1,qh,p2,p3,p4,p5,p6,p7,p8),out ok,out message);
+				SaveReportProperties(dirName,new ReportProperties(reportCode,version,qh,startDate,endDate,declareState,dataPath,hash,taxType,memo),out ok,out message);
 				state=ok?StringResources.NativeMemory.VfhxylqfQP(41196):StringResources.NativeMemory.VfhxylqfQP(41188);
 				if(ok)
 				{
@@ -728,16 +728,16 @@ namespace eTax3.Windows
 
 		private void OnSaveReportData(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41320));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41334));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41348));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41356));
-			string declareState=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41368));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41320));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41334));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41348));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41356));
+			string declareState=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41368));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(41380);
 			string message="";
-			string content=this.myHardDiskInfo;
+			string content=this.commandContent;
 			string data="";
 			bool ok=true;
 			if(declareState!="")UpdateDeclareState(dirName,reportCode,qh,declareState,out ok,out message);
@@ -748,16 +748,16 @@ namespace eTax3.Windows
 
 		private void OnSaveAndReloadReport(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41424));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41438));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41452));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41460));
-			string nextQh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41472));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41424));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41438));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41452));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41460));
+			string nextQh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41472));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(41484);
 			string message="";
-			string content=this.myHardDiskInfo;
+			string content=this.commandContent;
 			string data="";
 			bool ok;
 			WriteReportData(dirName,reportCode,qh,content,out ok,out message);
@@ -772,11 +772,11 @@ namespace eTax3.Windows
 
 		private void OnImportExcel(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41544));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41558));
-			string param3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41572));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41544));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41558));
+			string param3=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41572));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(41588);
 			string message="";
 			string data="";
@@ -816,16 +816,16 @@ namespace eTax3.Windows
 
 		private void OnExportExcel(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41962));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41976));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41990));
-			string namePrefix=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(41998));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41962));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41976));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41990));
+			string namePrefix=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(41998));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(42018);
 			string message="";
 			string data="";
-			string content=this.myHardDiskInfo;
+			string content=this.commandContent;
 			SaveFileDialog dialog=new SaveFileDialog();
 			dialog.Filter=StringResources.NativeMemory.VfhxylqfQP(42026);
 			dialog.Title=StringResources.NativeMemory.VfhxylqfQP(42070);
@@ -870,28 +870,28 @@ namespace eTax3.Windows
 
 		private void PrintReport(mshtml.HTMLDocumentClass doc,bool print)
 		{
-			initialale_paras(doc);
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42320));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42334));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42348));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42356));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42320));
+			string NSRMC=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42334));
+			string FR=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42348));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42356));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(42372);
 			string message="";
 			string data="";
-			string content=this.myHardDiskInfo;
+			string content=this.commandContent;
 			FlexPrinter.FlexDoc flexDoc=null;
-			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42380))flexDoc=new LocalRegiestReport().GetPrintDocument(p1,p2,content,qh);
-			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42400) || reportCode==StringResources.NativeMemory.VfhxylqfQP(42420))flexDoc=new LocalPersonalTax(qh).GetPrintDocument(p1,p2,content,qh);
-			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42440))flexDoc=new ForeingRegeistReport().GetPrintDocument(p1,p2,content,qh);
-			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42460) || reportCode==StringResources.NativeMemory.VfhxylqfQP(42480))flexDoc=new ForeignPersonalTax().GetPrintDocument(p1,p2,content,qh);
+			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42380))flexDoc=new LocalRegiestReport().GetPrintDocument(NSRBM,NSRMC,content,qh);
+			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42400) || reportCode==StringResources.NativeMemory.VfhxylqfQP(42420))flexDoc=new LocalPersonalTax(qh).GetPrintDocument(NSRBM,NSRMC,content,qh);
+			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42440))flexDoc=new ForeingRegeistReport().GetPrintDocument(NSRBM,NSRMC,content,qh);
+			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42460) || reportCode==StringResources.NativeMemory.VfhxylqfQP(42480))flexDoc=new ForeignPersonalTax().GetPrintDocument(NSRBM,NSRMC,content,qh);
 			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42500))
 			{
-				string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42520));
-				flexDoc=new Insurance().GetPrintDocument(content,p1,p2,p4,p3,qh);
+				string DWSBH=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42520));
+				flexDoc=new Insurance().GetPrintDocument(content,NSRBM,NSRMC,DWSBH,FR,qh);
 			}
-			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42534))flexDoc=new PersonalTotalReport().GetPrintDocument(true,content,p1,p2,p3,qh);
-			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42554))flexDoc=new PersonalTotalReport().GetPrintDocument(false,content,p1,p2,p3,qh);
+			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42534))flexDoc=new PersonalTotalReport().GetPrintDocument(true,content,NSRBM,NSRMC,FR,qh);
+			if(reportCode==StringResources.NativeMemory.VfhxylqfQP(42554))flexDoc=new PersonalTotalReport().GetPrintDocument(false,content,NSRBM,NSRMC,FR,qh);
 			if(flexDoc!=null)
 			{
 				if(!print)new eTax3.Controls.PreviewForm(flexDoc).Show();
@@ -902,19 +902,19 @@ namespace eTax3.Windows
 
 		private void OnUploadDeclaration(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42594));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42608));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42622));
-			string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42630));
-			string p5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42638));
-			string p6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42648));
-			string firstXml=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42662));
-			string secondXml=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42678));
-			string n1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42694));
-			string n2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42706));
-			string n3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42722));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42594));
+			string p2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42608));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42622));
+			string NSRMC=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42630));
+			string url=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42638));
+			string password=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42648));
+			string firstXml=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42662));
+			string secondXml=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42678));
+			string addCount=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42694));
+			string removeCount=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42706));
+			string modifyCount=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42722));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(42742);
 			string message="";
 			string data="";
@@ -925,48 +925,48 @@ namespace eTax3.Windows
 			DataSet secondSet=new DataSet();
 			secondSet.ReadXml(secondReader,XmlReadMode.InferSchema);
 			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(42750),state,message,data);
-			new DJZ_SB_UploadForm(firstSet,secondSet,p3,p1,p6,p4,p5,int.Parse(n1),int.Parse(n2),int.Parse(n3)).ShowDialog();
+			new DJZ_SB_UploadForm(firstSet,secondSet,qh,NSRBM,password,NSRMC,url,int.Parse(addCount),int.Parse(removeCount),int.Parse(modifyCount)).ShowDialog();
 		}
 
 		private void OnQueryUpload(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42770));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42784));
-			new DJZ_SB_QueryForm(p2,p1).ShowDialog();
+			InitializeParams(doc);
+			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42770));
+			string url=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42784));
+			new DJZ_SB_QueryForm(url,NSRBM).ShowDialog();
 		}
 
 		private void OnSetSaveState(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string name=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42794));
-			string saved=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42806));
+			InitializeParams(doc);
+			string name=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42794));
+			string saved=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42806));
 			this.returnState=name;
 			this.UpdateSuccess=saved.ToLower()!=StringResources.NativeMemory.VfhxylqfQP(42816);
 		}
 
 		private void OnSaveReportProperties(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42830));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42844));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42858));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42866));
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42878));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42890));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42902));
-			string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42914));
-			string p5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42926));
-			string p6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42938));
-			string p7=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42950));
-			string p8=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(42962));
-			string content=this.myHardDiskInfo;
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42830));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42844));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42858));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42866));
+			string version=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42878));
+			string startDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42890));
+			string endDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42902));
+			string declareState=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42914));
+			string dataPath=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42926));
+			string hash=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42938));
+			string taxType=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42950));
+			string memo=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(42962));
+			string content=this.commandContent;
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(42970);
 			string message="";
-			string data=this.myHardDiskInfo;
+			string data=this.commandContent;
 			bool ok;
-			SaveReportProperties(dirName,new ReportProperties(reportCode,p1,qh,p2,p3,p4,p5,p6,p7,p8),out ok,out message);
+			SaveReportProperties(dirName,new ReportProperties(reportCode,version,qh,startDate,endDate,declareState,dataPath,hash,taxType,memo),out ok,out message);
 			state=ok?StringResources.NativeMemory.VfhxylqfQP(42986):StringResources.NativeMemory.VfhxylqfQP(42978);
 			if(ok)
 			{
@@ -986,13 +986,13 @@ namespace eTax3.Windows
 
 		private void OnCheckUpdate(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43074));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43084));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43096));
-			string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43108));
-			string content=this.myHardDiskInfo;
-			UpdateForm form=new UpdateForm(p1,p2,p3,content,p4);
+			InitializeParams(doc);
+			string url=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43074));
+			string version=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43084));
+			string description=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43096));
+			string title=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43108));
+			string content=this.commandContent;
+			UpdateForm form=new UpdateForm(url,version,description,content,title);
 			if(form.CheckIsUpdate())form.ShowDialog(this);
 			string state=StringResources.NativeMemory.VfhxylqfQP(43122);
 			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(43130),state,"","");
@@ -1005,10 +1005,10 @@ namespace eTax3.Windows
 
 		private void OnDeleteEnterprise(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43150));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43164));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43178));
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43150));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43164));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43178));
 			string state=StringResources.NativeMemory.VfhxylqfQP(43186);
 			string message="";
 			string data="";
@@ -1044,19 +1044,19 @@ namespace eTax3.Windows
 
 		private void OnUpdateEnterprise(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string NSRBM=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43308));
-			string NSRMC=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43322));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43336));
-			string param4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43344));
-			string param5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43356));
-			string param6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43368));
-			string param7=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(43380));
+			InitializeParams(doc);
+			string NSRBM=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43308));
+			string NSRMC=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43322));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43336));
+			string legalRepresentative=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43344));
+			string address=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43356));
+			string phone=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43368));
+			string password=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(43380));
 			string state=StringResources.NativeMemory.VfhxylqfQP(43388);
 			string message="";
 			string data="";
 			bool ok;
-			SaveEnterprise(dirName,new EnterpriseUserInfo(NSRBM,NSRMC,param7,param5,param6,param4),out ok,out message);
+			SaveEnterprise(dirName,new EnterpriseUserInfo(NSRBM,NSRMC,password,address,phone,legalRepresentative),out ok,out message);
 			state=ok?StringResources.NativeMemory.VfhxylqfQP(43404):StringResources.NativeMemory.VfhxylqfQP(43396);
 			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(43412),state,message,data);
 		}
@@ -1155,11 +1155,11 @@ namespace eTax3.Windows
 
 		private void OnQueryDeclareStates(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44178));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44192));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44206));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44178));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44192));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44206));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(44218);
 			string message="";
 			string data="";
@@ -1232,12 +1232,12 @@ namespace eTax3.Windows
 
 		private void OnDeleteDeclareState(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44884));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44898));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44912));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(44920));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44884));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44898));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44912));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(44920));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(44932);
 			string message="";
 			string data="";
@@ -1304,25 +1304,25 @@ namespace eTax3.Windows
 
 		private void OnSetReportProperties(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45644));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45658));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45672));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45680));
-			string p1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45692));
-			string p2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45704));
-			string p3=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45716));
-			string p4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45728));
-			string p5=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45740));
-			string p6=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45752));
-			string p7=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45764));
-			string p8=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(45776));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45644));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45658));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45672));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45680));
+			string version=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45692));
+			string startDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45704));
+			string endDate=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45716));
+			string declareState=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45728));
+			string dataPath=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45740));
+			string hash=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45752));
+			string taxType=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45764));
+			string memo=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(45776));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(45784);
 			string message="";
 			string data="";
 			bool ok;
-			SaveReportProperties(dirName,new ReportProperties(reportCode,p1,qh,p2,p3,p4,p5,p6,p7,p8),out ok,out message);
+			SaveReportProperties(dirName,new ReportProperties(reportCode,version,qh,startDate,endDate,declareState,dataPath,hash,taxType,memo),out ok,out message);
 			state=ok?StringResources.NativeMemory.VfhxylqfQP(45800):StringResources.NativeMemory.VfhxylqfQP(45792);
 			CallScript(doc,StringResources.NativeMemory.VfhxylqfQP(45808),state,message,data);
 		}
@@ -1458,12 +1458,12 @@ namespace eTax3.Windows
 
 		private void OnLoadReportData(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47290));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47304));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47318));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47326));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47290));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47304));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47318));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47326));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(47338);
 			string message="";
 			string data="";
@@ -1544,13 +1544,13 @@ namespace eTax3.Windows
 
 		private void OnRemoveDeclareState(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47758));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47772));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47786));
-			string param4=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47794));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(47806));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47758));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47772));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47786));
+			string param4=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47794));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(47806));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(47818);
 			string message="";
 			string data="";
@@ -1599,15 +1599,15 @@ namespace eTax3.Windows
 
 		private void OnSaveReportContent(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string param1=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(48106));
-			string param2=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(48120));
-			string qh=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(48134));
-			string dirName=GetParam(this.currenturl,StringResources.NativeMemory.VfhxylqfQP(48142));
-			string reportCode=this.myOCX;
+			InitializeParams(doc);
+			string param1=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(48106));
+			string param2=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(48120));
+			string qh=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(48134));
+			string dirName=GetParam(this.commandParams,StringResources.NativeMemory.VfhxylqfQP(48142));
+			string reportCode=this.commandReportCode;
 			string state=StringResources.NativeMemory.VfhxylqfQP(48154);
 			string message="";
-			string content=this.myHardDiskInfo;
+			string content=this.commandContent;
 			string data="";
 			bool ok;
 			WriteReportData(dirName,reportCode,qh,content,out ok,out message);
@@ -1768,7 +1768,7 @@ namespace eTax3.Windows
 
 		private void OnGetReaderPath(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
+			InitializeParams(doc);
 			string message="";
 			string data="";
 			try
@@ -1793,8 +1793,8 @@ namespace eTax3.Windows
 
 		private void OnOpenFile(mshtml.HTMLDocumentClass doc)
 		{
-			initialale_paras(doc);
-			string fileName=this.myHardDiskInfo;
+			InitializeParams(doc);
+			string fileName=this.commandContent;
 			string state=StringResources.NativeMemory.VfhxylqfQP(49512);
 			string message="";
 			try
@@ -1831,12 +1831,12 @@ namespace eTax3.Windows
 			return xml;
 		}
 
-		private void initialale_paras(mshtml.HTMLDocumentClass myDoc)
+		private void InitializeParams(mshtml.HTMLDocumentClass myDoc)
 		{
 			this.redirecttimes=int.Parse(myDoc.scripts.GetType().InvokeMember("DocCookie",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString());
-			this.currenturl=myDoc.scripts.GetType().InvokeMember("returnState",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString();
-			this.myOCX=myDoc.scripts.GetType().InvokeMember("currentURL",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString();
-			this.myHardDiskInfo=myDoc.scripts.GetType().InvokeMember("myTaxpayerCode",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString();
+			this.commandParams=myDoc.scripts.GetType().InvokeMember("returnState",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString();
+			this.commandReportCode=myDoc.scripts.GetType().InvokeMember("currentURL",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString();
+			this.commandContent=myDoc.scripts.GetType().InvokeMember("myTaxpayerCode",System.Reflection.BindingFlags.InvokeMethod,null,myDoc.Script,null).ToString();
 		}		
 
 		private string GetParam(string xml,string name)
@@ -1851,36 +1851,35 @@ namespace eTax3.Windows
 
 		private void menuItem6_Click(object sender, System.EventArgs e)
 		{
-			SaveFileDialog MyFile=new SaveFileDialog();
-			MyFile.Filter="备份文件*.bak|*.bak";
-			MyFile.FileName="电子申报系统数据备份("+DateTime.Today.ToString("yyyy-MM-dd")+")";
-			if(MyFile.ShowDialog(this)==DialogResult.OK)
+			SaveFileDialog dialog=new SaveFileDialog();
+			dialog.Filter="备份文件*.bak|*.bak";
+			dialog.FileName="电子申报系统数据备份("+DateTime.Today.ToString("yyyy-MM-dd")+")";
+			if(dialog.ShowDialog(this)==DialogResult.OK)
 			{
-				string FileName=MyFile.FileName;
-				string ComPath=Application.StartupPath+"\\Data";
-				new Backuper().ZipFile(ComPath,FileName);
+				string FileName=dialog.FileName;
+				string dataPath=Application.StartupPath+"\\Data";
+				new Backuper().ZipFile(dataPath,FileName);
 				MessageBox.Show("备份完成！");
 			}
 		}
 
 		private void menuItem7_Click(object sender, System.EventArgs e)
 		{
-			OpenFileDialog MyFile=new OpenFileDialog();
-			MyFile.Filter="备份文件*.bak|*.bak";
-			MyFile.Title="请选择需要恢复的备份文件";
-			if(MyFile.ShowDialog(this)==DialogResult.OK)
+			OpenFileDialog dialog=new OpenFileDialog();
+			dialog.Filter="备份文件*.bak|*.bak";
+			dialog.Title="请选择需要恢复的备份文件";
+			if(dialog.ShowDialog(this)==DialogResult.OK)
 			{
-				string FileName=MyFile.FileName;
-				string TaemPath=Application.StartupPath+"\\Data";
-				DirectoryInfo d1=new DirectoryInfo(TaemPath);
-				if(! Directory.Exists(TaemPath))
-					Directory.CreateDirectory(TaemPath);
-				new eTax3.Facade.Backuper().UnZipFile(FileName,TaemPath);
+				string FileName=dialog.FileName;
+				string dataPath=Application.StartupPath+"\\Data";
+				if(! Directory.Exists(dataPath))
+					Directory.CreateDirectory(dataPath);
+				new eTax3.Facade.Backuper().UnZipFile(FileName,dataPath);
 				MessageBox.Show("系统数据恢复成功!");
-				object u=System.Reflection.Missing.Value;
+				object missing=System.Reflection.Missing.Value;
 					
 				this.EnterpriseUserInfos.Tables[0].Rows.Clear();
-				this.webBrowser.Navigate(this.webBrowser.LocationURL,ref u,ref u,ref u,ref u);
+				this.webBrowser.Navigate(this.webBrowser.LocationURL,ref missing,ref missing,ref missing,ref missing);
 			}
 		}
 
@@ -1899,17 +1898,17 @@ namespace eTax3.Windows
 		}
 		private void SetViewWithLastTime()
 		{
-			object u=System.Reflection.Missing.Value;
+			object missing=System.Reflection.Missing.Value;
 			string url="";
 			if(this.menuItem13.Checked)
 			{
 				url=Application.StartupPath+@"\EnterpriseData\index.htm";
-				this.webBrowser.Navigate(url,ref u,ref u,ref u,ref u);
+				this.webBrowser.Navigate(url,ref missing,ref missing,ref missing,ref missing);
 			}
 			if(this.menuItem12.Checked)
 			{
 				url=new SystemArgsManager().GetServerAddr()+StringResources.NativeMemory.VfhxylqfQP(50204);
-				this.webBrowser.Navigate(url,ref u,ref u,ref u,ref u);
+				this.webBrowser.Navigate(url,ref missing,ref missing,ref missing,ref missing);
 			}
 		}		
 		private void menuItem12_Click(object sender, System.EventArgs e)
@@ -1918,8 +1917,8 @@ namespace eTax3.Windows
 			this.menuItem12.Checked=true;
 			new SystemArgsManager().SetView(SystemArgsManager.ViewType.Web版本);
 			string url=new SystemArgsManager().GetServerAddr()+StringResources.NativeMemory.VfhxylqfQP(49814);
-			object u=System.Reflection.Missing.Value;
-			this.webBrowser.Navigate(url,ref u,ref u,ref u,ref u);
+			object missing=System.Reflection.Missing.Value;
+			this.webBrowser.Navigate(url,ref missing,ref missing,ref missing,ref missing);
 		}
 
 		private void menuItem13_Click(object sender, System.EventArgs e)
@@ -1928,8 +1927,8 @@ namespace eTax3.Windows
 			this.menuItem13.Checked=true;
 			new SystemArgsManager().SetView(SystemArgsManager.ViewType.虚拟场景版);
 			string url=Application.StartupPath+@"\EnterpriseData\index.htm";
-			object u=System.Reflection.Missing.Value;
-			this.webBrowser.Navigate(url,ref u,ref u,ref u,ref u);
+			object missing=System.Reflection.Missing.Value;
+			this.webBrowser.Navigate(url,ref missing,ref missing,ref missing,ref missing);
 		}
 
 		private void MainForm_Closing(object sender, CancelEventArgs e)
