@@ -35,7 +35,7 @@ namespace eTax3.Facade
             style.Font.Name = "宋体";
             style.HorizontalAlignment = HorizontalAlignmentStyle.Center;
             style.VerticalAlignment = VerticalAlignmentStyle.Center;
-            style.Font.Weight = 700;
+            style.Font.Weight = ExcelFont.BoldWeight;
             style.Borders.SetBorders(MultipleBorders.Horizontal | MultipleBorders.Vertical, Color.Black, LineStyle.Thin);
             Color aa = Color.LightGray;
             style.FillPattern.SetSolid(aa);

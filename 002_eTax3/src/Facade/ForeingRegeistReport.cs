@@ -42,7 +42,7 @@ namespace eTax3.Facade
 			CellStyle aStyle = new CellStyle();
 			aStyle.HorizontalAlignment = HorizontalAlignmentStyle.Center; 
 			aStyle.VerticalAlignment = VerticalAlignmentStyle.Center; 
-			aStyle.Font.Weight = 700; 
+			aStyle.Font.Weight = ExcelFont.BoldWeight; 
 			//边框设置
 			aStyle.Borders.SetBorders(MultipleBorders.Top | MultipleBorders.Left | MultipleBorders.Bottom
 				| MultipleBorders.Right , System.Drawing.Color.Black, LineStyle.Thin); 

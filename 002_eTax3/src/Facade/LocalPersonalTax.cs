@@ -53,7 +53,7 @@ namespace eTax3.Facade
             titleStyle.Font.Name = "宋体";
             titleStyle.HorizontalAlignment = HorizontalAlignmentStyle.Center;
             titleStyle.VerticalAlignment = VerticalAlignmentStyle.Center;
-            titleStyle.Font.Weight = 700;
+            titleStyle.Font.Weight = ExcelFont.BoldWeight;
             titleStyle.Borders.SetBorders(MultipleBorders.All, Color.Black,
                     LineStyle.Thin);
             Color backColor1 = Color.LightGray;

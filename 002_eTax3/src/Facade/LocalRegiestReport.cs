@@ -40,7 +40,7 @@ namespace eTax3.Facade
             CellStyle csTitleStyle = new CellStyle();
             csTitleStyle.HorizontalAlignment = HorizontalAlignmentStyle.Center;
             csTitleStyle.VerticalAlignment = VerticalAlignmentStyle.Center;
-            csTitleStyle.Font.Weight = 700;
+            csTitleStyle.Font.Weight = ExcelFont.BoldWeight;
             csTitleStyle.Borders.SetBorders(MultipleBorders.Outside, Color.Black, LineStyle.Thin);
             Color gray = Color.LightGray;
             csTitleStyle.FillPattern.SetSolid(gray);

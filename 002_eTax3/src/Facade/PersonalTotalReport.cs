@@ -159,7 +159,7 @@ namespace eTax3.Facade
 
             titleStyle.HorizontalAlignment = HorizontalAlignmentStyle.Center;
             titleStyle.VerticalAlignment = VerticalAlignmentStyle.Center;
-            titleStyle.Font.Weight = 700;
+            titleStyle.Font.Weight = ExcelFont.BoldWeight;
             titleStyle.Borders.SetBorders(MultipleBorders.Left | MultipleBorders.Top | MultipleBorders.Right | MultipleBorders.Bottom, Color.Black, LineStyle.Thin);
             Color color = Color.LightGray;
             titleStyle.FillPattern.SetSolid(color);
