@@ -38,17 +38,17 @@ namespace eTax3.Facade
 
 			ExcelFile		excelfile = new ExcelFile();
 			ExcelWorksheetCollection worksheets	=	excelfile.Worksheets;
-			ExcelWorksheet	ws1		= worksheets.Add("境外注册人员信息报告表");
-			CellStyle aStyle = new CellStyle();
-			aStyle.HorizontalAlignment = HorizontalAlignmentStyle.Center; 
-			aStyle.VerticalAlignment = VerticalAlignmentStyle.Center; 
-			aStyle.Font.Weight = ExcelFont.BoldWeight; 
+			ExcelWorksheet	worksheet		= worksheets.Add("境外注册人员信息报告表");
+			CellStyle titleStyle = new CellStyle();
+			titleStyle.HorizontalAlignment = HorizontalAlignmentStyle.Center; 
+			titleStyle.VerticalAlignment = VerticalAlignmentStyle.Center; 
+			titleStyle.Font.Weight = ExcelFont.BoldWeight; 
 			//边框设置
-			aStyle.Borders.SetBorders(MultipleBorders.Top | MultipleBorders.Left | MultipleBorders.Bottom
+			titleStyle.Borders.SetBorders(MultipleBorders.Top | MultipleBorders.Left | MultipleBorders.Bottom
 				| MultipleBorders.Right , System.Drawing.Color.Black, LineStyle.Thin); 
 			Color aColor = Color.LightGray;
-			aStyle.FillPattern.SetSolid(aColor);
-			aStyle.WrapText = true;
+			titleStyle.FillPattern.SetSolid(aColor);
+			titleStyle.WrapText = true;
 			
 			//写标题
 			int iRow=0;
@@ -63,7 +63,7 @@ namespace eTax3.Facade
 			for (int i = 0; i < arrTitle.Length; i++) 
 			{
 				worksheets[0].Cells[0,i].Value = arrTitle[i];
-				worksheets[0].Cells[0,i].Style = aStyle;
+				worksheets[0].Cells[0,i].Style = titleStyle;
 			}
 
 			//设第1行为标题行
@@ -92,7 +92,7 @@ namespace eTax3.Facade
 							objValue = ( (DateTime)objValue ).ToString("yyyy-MM-dd");
 
 					worksheets[0].Cells[iRow,j].Value = objValue;
-					// Borders are set per data cell because only the header cells share aStyle.
+					// Borders are set per data cell because only the header cells share titleStyle.
 					worksheets[0].Cells[iRow,j].Style.Borders.SetBorders(MultipleBorders.Top | MultipleBorders.Left |
 						MultipleBorders.Bottom | MultipleBorders.Right , 
 						System.Drawing.Color.Black, LineStyle.Thin);
@@ -165,7 +165,7 @@ namespace eTax3.Facade
 			header.Add(GetPrintHeadTitle(QH));
 			header.Add(new BlankBand(8));
 			header.Add(GetPrintTaxpayer(nsrbm, nsrmc));
-			header.Add(GetPrintieldTitle());
+			header.Add(GetPrintFieldTitle());
 			doc.Header = header;
 
 			//日期及页数
@@ -173,7 +173,7 @@ namespace eTax3.Facade
 			doc.Footer = footer;
 
 			////打印明细数据
-			body.Add(GetPrintieldDetail(view));
+			body.Add(GetPrintFieldDetail(view));
 			doc.Body = body;
 
 			// Zero space keeps the column titles directly against the first detail row.
@@ -249,7 +249,7 @@ namespace eTax3.Facade
 		/// Has 21 titles, one fewer than the spreadsheet, so it lines up with the detail grid,
 		/// which also drops the last exported column.
 		/// </summary>
-		private FlexGrid GetPrintieldTitle()
+		private FlexGrid GetPrintFieldTitle()
 		{			
 			string[] arrTitle = new string[]{ 
                 "序号",	"注册地址",	"业户名称" ,	"姓名",	"有效证件名称",
@@ -339,7 +339,7 @@ namespace eTax3.Facade
 		
 		#region 创建打印明细项
 
-		private FlexGrid GetPrintieldDetail(DataView view)
+		private FlexGrid GetPrintFieldDetail(DataView view)
 		{
 			// Drops the last exported column, so only source columns 1 to 21 are printed.
 			DataColumn[] columns = new DataColumn[exportColumnIndex.Length-1];
