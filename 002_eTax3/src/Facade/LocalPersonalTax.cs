@@ -20,7 +20,7 @@ namespace eTax3.Facade
         private string nsyf;//所属月份
         private LocalPersonalTaxDataset localPersonalTaxDataSet;
 
-        private int currPage = 0;
+        private int pageStartRow = 0;
 
         /// <summary>
         /// 构造函数
@@ -28,7 +28,7 @@ namespace eTax3.Facade
         /// <param name="qh"></param>
         public LocalPersonalTax(string qh)
         {
-            currPage = 0;
+            pageStartRow = 0;
             this.nsyf = qh;//所属月份
         }
 
@@ -43,7 +43,7 @@ namespace eTax3.Facade
             // declares.
             dataSet.ReadXml(sr, System.Data.XmlReadMode.IgnoreSchema);
 
-            DataView viw = new DataView(dataSet.Tables[0]);
+            DataView view = new DataView(dataSet.Tables[0]);
             
             ExcelFile ef = new ExcelFile();
             ExcelWorksheetCollection wsc = ef.Worksheets;
@@ -64,7 +64,7 @@ namespace eTax3.Facade
             // two extra columns (28 and 29) for them, titled 财产租赁所得 and 其他所得. Otherwise it has 28
             // columns, which match the printed layout.
             bool flag = dataSet.Tables[0].Select("全年工作月份数 is not null or 入职日期 is not null").Length > 0;
-            // titleCount must agree with arrayCount and columnWidth below. All three are sized by
+            // titleCount must agree with exportColumnIndex and columnWidth below. All three are sized by
             // the same flag: 30 entries when it is set, 28 when it is not.
             int titleCount = flag ? 30 : 28;
             int currentRow = 0;
@@ -149,26 +149,26 @@ namespace eTax3.Facade
             // Data starts on row 2, directly below the two header rows.
             currentRow = 2;
             // 从w2列开始一直到w29列
-            int[] arrayCount;
+            int[] exportColumnIndex;
             // Each entry is the dataset column index written to sheet column j. Column 0 of the
             // table is never exported. Table column 27 is placed before 25 and 26, so from sheet
             // column 24 onward the order differs from the table order.
-            if (flag) arrayCount = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 27, 25, 26, 28, 29 ,30};
-            else arrayCount = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 27, 25, 26, 28 };
+            if (flag) exportColumnIndex = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 27, 25, 26, 28, 29 ,30};
+            else exportColumnIndex = new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 27, 25, 26, 28 };
            
 
             try
             {
                 // Each view row becomes one sheet row. An empty table produces a sheet with
                 // headers only.
-                foreach (DataRowView row in viw)
+                foreach (DataRowView row in view)
                 {
-                    for (int j = 0; j < arrayCount.Length; j++)
+                    for (int j = 0; j < exportColumnIndex.Length; j++)
                     {
-                        object objectValue = row[(int)arrayCount[j]];
+                        object objectValue = row[exportColumnIndex[j]];
                         // A null value's ToString() is "", so missing booleans stay blank. Set
                         // values become "Y" or "N".
-                        if (row.DataView.Table.Columns[arrayCount[j]].DataType == typeof(bool))
+                        if (row.DataView.Table.Columns[exportColumnIndex[j]].DataType == typeof(bool))
                         {
                             if (objectValue.ToString() == "")
                                 objectValue = "";
@@ -177,7 +177,7 @@ namespace eTax3.Facade
                         }
                         // Dates are written as text in yyyy-MM-dd form. Null dates are skipped and
                         // stay blank.
-                        if (row.DataView.Table.Columns[arrayCount[j]].DataType == typeof(DateTime) && objectValue.ToString() != "")
+                        if (row.DataView.Table.Columns[exportColumnIndex[j]].DataType == typeof(DateTime) && objectValue.ToString() != "")
                         {
                             objectValue = ((DateTime)objectValue).ToString("yyyy-MM-dd");
                         }
@@ -227,7 +227,7 @@ namespace eTax3.Facade
             // two extra widths are added for columns 28 and 29.
             double[] columnWidth = new double[] { 3.24, 8.00, 3.34, 3.54, 3.54, 3.00, 3.00, 2.71, 4.44, 3.44, 2.84, 3.5, 3.5, 3.00, 3.54, 3.54, 4.14, 2.94, 3.04, 3.16, 5.23, 2.41, 3.59, 3.39, 3.39, 3.39, 3.54, 3.61 };
             if (flag) columnWidth = new double[] { 3.24, 8.00, 3.34, 3.54, 3.54, 3.00, 3.00, 2.71, 4.44, 3.44, 2.84, 3.5, 3.5, 3.00, 3.54, 3.54, 4.14, 2.94, 3.04, 3.16, 5.23, 2.41, 3.59, 3.39, 3.39, 3.39, 3.54, 3.61,4.80,4.20 };
-            for (int col = 0; col < arrayCount.Length; col++)
+            for (int col = 0; col < exportColumnIndex.Length; col++)
                 ws1.Columns[col].Width = (int)Math.Ceiling((columnWidth[col] * 381.889) / 0.6);
 
             // The sheet prints landscape, scaled to one page wide, to match the "no page breaks,
@@ -260,34 +260,34 @@ namespace eTax3.Facade
             StringReader sr = new StringReader(dataSetXML);
             localPersonalTaxDataSet = new LocalPersonalTaxDataset();
             localPersonalTaxDataSet.ReadXml(sr, System.Data.XmlReadMode.IgnoreSchema);
-            DataView viw = new DataView(localPersonalTaxDataSet.Tables[0]);
+            DataView view = new DataView(localPersonalTaxDataSet.Tables[0]);
 
             FlexDoc doc = new FlexDoc(true, "个税打印");     // 普通模式
-            BodySection dt = new BodySection();
-            FooterSection ft = new FooterSection();
-            HeaderSection ht = new HeaderSection();
+            BodySection body = new BodySection();
+            FooterSection footer = new FooterSection();
+            HeaderSection header = new HeaderSection();
 
-            ht.Add(GetHeaderTitle(QH));
+            header.Add(GetHeaderTitle(QH));
 
-            ht.Add(GetFlexGrid(nsrbm, nsrmc, NSRSBH, XUGW, SWJGZZMC, SWDJZH, SKSSQQ, SKSSQZ));
-            ht.Add(GetFlexGrid());
+            header.Add(GetFlexGrid(nsrbm, nsrmc, NSRSBH, XUGW, SWJGZZMC, SWDJZH, SKSSQQ, SKSSQZ));
+            header.Add(GetFlexGrid());
 
-            ft.Add(GetPersonalTaxList(localPersonalTaxDataSet, TBRQ));
+            footer.Add(GetPersonalTaxList(localPersonalTaxDataSet, TBRQ));
 
-            doc.Header = ht;
-            doc.Footer = ft;
+            doc.Header = header;
+            doc.Footer = footer;
             //----------------样式一
 
-            dt.Add(GetFlexGrid(viw));
+            body.Add(GetFlexGrid(view));
 
-            doc.Body = dt;
+            doc.Body = body;
 
             doc.HeaderToBodySpace = 0;
             // This handler fills the footer's special cell on each page with the total for the
             // rows on that page.
             doc.DrawSpecialCell += new FlexPrinter.FlexDoc.OnDrawSpecialCellHandler(doc_DrawSpecialCell);
             // The page cursor restarts at row 0 for each new document.
-            this.currPage = 0;
+            this.pageStartRow = 0;
             return doc;
         }
 
@@ -607,7 +607,7 @@ namespace eTax3.Facade
         #endregion
 
         /// <summary>
-        /// Sums 应扣补退税额 over the rows printed on the current page. currPage holds the first table row
+        /// Sums 应扣补退税额 over the rows printed on the current page. pageStartRow holds the first table row
         /// of the page being drawn, and EndRowIndex gives the last row. The sum assumes the body
         /// grid shows rows in table order, one per table row.
         /// </summary>
@@ -621,22 +621,22 @@ namespace eTax3.Facade
                 // counted.
                 if (dr.IsEnd)
                     endRowIndex = localPersonalTaxDataSet.个人所得税表.Rows.Count - 1;
-                decimal fun_2 = 0;//本次申报总和
-                for (int i = currPage; i <= endRowIndex; i++)
+                decimal pageSum = 0;//本次申报总和
+                for (int i = pageStartRow; i <= endRowIndex; i++)
                 {
 
                     // Empty values count as 0. Other values must parse as decimal, or this throws
                     // while the page renders.
-                    decimal fun_1 = (localPersonalTaxDataSet.个人所得税表.Rows[i]["应扣补退税额"].ToString() == "") ? 0 : decimal.Parse(localPersonalTaxDataSet.个人所得税表.Rows[i]["应扣补退税额"].ToString());
-                    fun_2 += fun_1;
+                    decimal rowAmount = (localPersonalTaxDataSet.个人所得税表.Rows[i]["应扣补退税额"].ToString() == "") ? 0 : decimal.Parse(localPersonalTaxDataSet.个人所得税表.Rows[i]["应扣补退税额"].ToString());
+                    pageSum += rowAmount;
                 }
-                e.Cell.Text = "本次申报金额：" + fun_2.ToString("n");
+                e.Cell.Text = "本次申报金额：" + pageSum.ToString("n");
                 // After the last page the cursor returns to 0, so a later print starts from the
                 // first row. On other pages it moves to the row after this page's last row.
                 if (dr.IsEnd)
-                    currPage = 0;
+                    pageStartRow = 0;
                 else
-                    currPage = endRowIndex + 1;
+                    pageStartRow = endRowIndex + 1;
             }
         }
     }
