@@ -344,7 +344,7 @@ namespace eTax3.Facade
             FlexGrid1.SetCell(0, 0, new Cell(FlexGrid1, "", 1, 1, HAlignFlag.HAlignCenter));
             FlexGrid1.SetCell(0, 1, new Cell(FlexGrid1, nsrbm, 1, 1, HAlignFlag.HAlignLeft));
             FlexGrid1.SetCell(0, 2, new Cell(FlexGrid1, "纳税人识别号", 1, 1, HAlignFlag.HAlignCenter));
-            FlexGrid1.SetCell(0, 3, new Cell(FlexGrid1, "", 1, 1, HAlignFlag.HAlignLeft));//#3
+            FlexGrid1.SetCell(0, 3, new Cell(FlexGrid1, "", 1, 1, HAlignFlag.HAlignLeft));
             FlexGrid1.SetCell(0, 4, new Cell(FlexGrid1, "登记注册类型", 1, 1, HAlignFlag.HAlignCenter));
             FlexGrid1.SetCell(0, 5, new Cell(FlexGrid1, nsrmc, 1, 1, HAlignFlag.HAlignLeft));
             FlexGrid1.SetCell(0, 6, new Cell(FlexGrid1, "主管所属分局", 1, 1, HAlignFlag.HAlignCenter));
