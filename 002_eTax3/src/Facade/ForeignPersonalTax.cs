@@ -42,7 +42,7 @@ namespace eTax3.Facade
             style.WrapText = true;
 
             int n = 0;
-            // One caption a column, in the export order of legalNumber below.
+            // One caption a column, in the export order of exportColumnIndex below.
             string[] bt = new string[] {"填报时间","税款所属时间起","税款所属时间止","第五行序号","国家（地区）","境外所得源泉扣缴的所得税额合计","不予抵免的所得税额=（4.2列)+（4.3列/5.2列）","可抵免境外所得税额=4.1列-4.4列","境外一次总所得额合计",
 	    "证券代码","纳税人名称","投资者分类码","纳税人识别号","征收机构","纳税人手机号","纳税人邮箱",
 	    "纳税人固定电话","纳税人固定电话分机","纳税人固定电话区号","联系人姓名","受益所有人权利行使情况","证件名称","证件编码","弥补以前年度亏损额合计",
@@ -86,27 +86,27 @@ namespace eTax3.Facade
 
             // Data starts at row 2, below the two header rows.
             n = 2;
-            // Maps export column i to source column legalNumber[i]; columns 33–38 are placed right
+            // Maps export column i to source column exportColumnIndex[i]; columns 33–38 are placed right
             // after 1–3 and column 39 after 17. Its length (39) also sets how many width entries
-            // are read, so legalWidth must be at least this long.
-            int[] legalNumber = new int[] {1, 2, 3, 33, 34, 35, 36, 37, 38,  
+            // are read, so columnWidth must be at least this long.
+            int[] exportColumnIndex = new int[] {1, 2, 3, 33, 34, 35, 36, 37, 38,  
 	    4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17,  39, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32 };
             foreach (DataRowView drv in dv)
             {
-                for (int i = 0; i < legalNumber.Length; i++)
+                for (int i = 0; i < exportColumnIndex.Length; i++)
                 {
                     // A row value of DBNull gives "" from ToString, which the checks below rely on
                     // to leave empty cells blank.
-                    object value = drv[legalNumber[i]];
+                    object value = drv[exportColumnIndex[i]];
 
                     // Boolean columns print as 是/否, and an empty value stays blank rather than
                     // being cast to bool.
-                    if (drv.DataView.Table.Columns[legalNumber[i]].DataType == typeof(System.Boolean))
+                    if (drv.DataView.Table.Columns[exportColumnIndex[i]].DataType == typeof(System.Boolean))
                         if (value.ToString() == "") value = "";
                         else value = (bool)value ? "是" : "否";
                     // Dates are written as text in yyyy-MM-dd, so the sheet gets no date cell
                     // type.
-                    if (drv.DataView.Table.Columns[legalNumber[i]].DataType == typeof(System.DateTime) && value.ToString() != "")
+                    if (drv.DataView.Table.Columns[exportColumnIndex[i]].DataType == typeof(System.DateTime) && value.ToString() != "")
                         value = ((DateTime)value).ToString("yyyy-MM-dd");
 
                     worksheet.Cells[n, i].Value = value;
@@ -130,14 +130,14 @@ namespace eTax3.Facade
                 }
                 n++;
             }
-            double[] legalWidth = new double[] { 3.38 , 4.13 , 4.33 , 4.33 , 4.13 , 4.33 , 4.33 , 4.33 , 2.5 , 2.5 , 4.33 , 2.3 , 1.82 , 
+            double[] columnWidth = new double[] { 3.38 , 4.13 , 4.33 , 4.33 , 4.13 , 4.33 , 4.33 , 4.33 , 2.5 , 2.5 , 4.33 , 2.3 , 1.82 , 
                                                  2.3 , 3.93 , 3 , 2.83 , 2.83 , 4.69 , 4.69 , 4.69 , 4.69 , 4.69 , 2.4 , 3 , 2.9 , 3.05 , 
                                                  2.55 , 2 , 3.23 , 3.23 , 3.53 , 1.43 , 3.08 , 3.58 , 2.85 , 2.7 , 2.8 , 4.05 };
             // Widths are scaled by 338.92/0.6 and rounded up; e.g. 3.38 gives ceil(1909.25) =
             // 1910.
-            for (int i = 0; i < legalNumber.Length; i++)
+            for (int i = 0; i < exportColumnIndex.Length; i++)
                 worksheet.Columns[i].Width =
-                (int)Math.Ceiling(legalWidth[i] * 338.92 / 0.6);
+                (int)Math.Ceiling(columnWidth[i] * 338.92 / 0.6);
 
             // Landscape with the width fitted to one page keeps all 39 columns on a single printed
             // page width.
