@@ -37,8 +37,8 @@ namespace eTax3.Facade
             style.VerticalAlignment = VerticalAlignmentStyle.Center;
             style.Font.Weight = ExcelFont.BoldWeight;
             style.Borders.SetBorders(MultipleBorders.Horizontal | MultipleBorders.Vertical, Color.Black, LineStyle.Thin);
-            Color aa = Color.LightGray;
-            style.FillPattern.SetSolid(aa);
+            Color gray = Color.LightGray;
+            style.FillPattern.SetSolid(gray);
             style.WrapText = true;
 
             int n = 0;
@@ -113,7 +113,7 @@ namespace eTax3.Facade
                     worksheet.Cells[n, i].Style.Borders.SetBorders(MultipleBorders.Horizontal | MultipleBorders.Vertical, Color.Black, LineStyle.Thin);
                     worksheet.Cells[n, i].Style.Font.Name = "宋体";
 
-                    Color aa1 = Color.LightYellow;
+                    Color yellow = Color.LightYellow;
                     // Yellow fill marks export positions 32, 33, 37 and 38, which are positions
                     // after remapping, not source column numbers.
                     switch (i)
@@ -122,7 +122,7 @@ namespace eTax3.Facade
                         case 33:
                         case 37:
                         case 38:
-                            worksheet.Cells[n, i].Style.FillPattern.SetSolid(aa1);
+                            worksheet.Cells[n, i].Style.FillPattern.SetSolid(yellow);
                             break;
                         default:
                             break;
@@ -302,25 +302,25 @@ namespace eTax3.Facade
             g.SetCell(1, 5, new Cell(g, nsrbm, 1, 1, HAlignFlag.Left));
             g.SetCell(1, 6, new Cell(g, "货币单位", 1, 1, HAlignFlag.Center));
             g.SetCell(1, 7, new Cell(g, StatisticsK, 1, 5, HAlignFlag.Left));
-            Color bb = Color.White;
-            g.GetCell(0, 0).BackColor = bb;
-            g.GetCell(0, 1).BackColor = bb;
-            g.GetCell(0, 2).BackColor = bb;
-            g.GetCell(0, 3).BackColor = bb;
-            g.GetCell(0, 4).BackColor = bb;
-            g.GetCell(0, 5).BackColor = bb;
-            g.GetCell(0, 6).BackColor = bb;
-            g.GetCell(0, 7).BackColor = bb;
-            g.GetCell(0, 8).BackColor = bb;
-            g.GetCell(0, 9).BackColor = bb;
-            g.GetCell(0, 10).BackColor = bb;
-            g.GetCell(0, 11).BackColor = bb;
-            g.GetCell(1, 0).BackColor = bb;
-            g.GetCell(1, 1).BackColor = bb;
-            g.GetCell(1, 4).BackColor = bb;
-            g.GetCell(1, 5).BackColor = bb;
-            g.GetCell(1, 6).BackColor = bb;
-            g.GetCell(1, 7).BackColor = bb;
+            Color white = Color.White;
+            g.GetCell(0, 0).BackColor = white;
+            g.GetCell(0, 1).BackColor = white;
+            g.GetCell(0, 2).BackColor = white;
+            g.GetCell(0, 3).BackColor = white;
+            g.GetCell(0, 4).BackColor = white;
+            g.GetCell(0, 5).BackColor = white;
+            g.GetCell(0, 6).BackColor = white;
+            g.GetCell(0, 7).BackColor = white;
+            g.GetCell(0, 8).BackColor = white;
+            g.GetCell(0, 9).BackColor = white;
+            g.GetCell(0, 10).BackColor = white;
+            g.GetCell(0, 11).BackColor = white;
+            g.GetCell(1, 0).BackColor = white;
+            g.GetCell(1, 1).BackColor = white;
+            g.GetCell(1, 4).BackColor = white;
+            g.GetCell(1, 5).BackColor = white;
+            g.GetCell(1, 6).BackColor = white;
+            g.GetCell(1, 7).BackColor = white;
 
             // Twelve widths, one per grid column, adding up to 100.
             g.Columns.SetPercent(8.28M, 11.52M, 9.19M, 12.73M, 8.58M, 14.08M, 6.48M, 5.65M, 7.17M, 5.78M, 4.39M, 6.15M);
@@ -339,7 +339,7 @@ namespace eTax3.Facade
             // The grid has one column per caption, so the list of 33 entries, including the blank
             // ones, fixes the header width at 33 columns.
             FlexGrid g = new FlexGrid(2, carr.Length);
-            Color aa = Color.White;
+            Color white = Color.White;
             // Columns 12–15 get one-row cells in row 1 only, leaving row 0 for the two merged
             // captions set at 12 and 14; all others span both rows.
             for (int i = 0; i < carr.Length; i++)
@@ -347,22 +347,22 @@ namespace eTax3.Facade
                 {
                     Cell c = new Cell(g, carr[i], 2, 1, HAlignFlag.Center);
                     c.VAlign = VAlignFlag.Center;
-                    c.BackColor = aa;
+                    c.BackColor = white;
                     g.SetCell(0, i, c);
                 }
                 else
                 {
                     Cell c = new Cell(g, carr[i], 1, 1, HAlignFlag.Center);
                     c.VAlign = VAlignFlag.Center;
-                    c.BackColor = aa;
+                    c.BackColor = white;
                     g.SetCell(1, i, c);
                 }
             // c11 and c12 each span two columns, covering 12–13 and 14–15 over the single-row
             // cells below.
             Cell c11 = new Cell(g, "『符合抵免条件的『间接抵免』境外所得可抵免税额或者超限额抵免额计算』", 1, 2, HAlignFlag.Center);
             Cell c12 = new Cell(g, "第十条第二项第（二）至（四）目", 1, 2, HAlignFlag.Center);
-            c11.BackColor = aa;
-            c12.BackColor = aa;
+            c11.BackColor = white;
+            c12.BackColor = white;
             g.SetCell(0, 12, c11);
             g.SetCell(0, 14, c12);
             g.Columns.SetPercent(3.28M, 4.03M, 4.23M, 1.7M, 2.2M, 2.2M, 1.72M, 2.2M, 3.83M, 3M, 2.73M, 2.73M, 3.1M,
@@ -504,11 +504,11 @@ namespace eTax3.Facade
             g.SetColumnFormat(31, "N2");
             g.SetColumnFormat(32, "N2");
 
-            Color aa = Color.White;
-            g.SetColumnBackColor(25, aa);
-            g.SetColumnBackColor(26, aa);
-            g.SetColumnBackColor(27, aa);
-            g.SetColumnBackColor(28, aa);
+            Color white = Color.White;
+            g.SetColumnBackColor(25, white);
+            g.SetColumnBackColor(26, white);
+            g.SetColumnBackColor(27, white);
+            g.SetColumnBackColor(28, white);
 
             g.SetColumnAlign(0, HAlignFlag.Center, VAlignFlag.Center);
             g.SetColumnAlign(8, HAlignFlag.Center, VAlignFlag.Center);
