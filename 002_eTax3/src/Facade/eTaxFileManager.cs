@@ -17,8 +17,7 @@ namespace eTax3.Facade
         public static void Write(string path, string fileString)
         {
             eTaxXorCrypt crypt = new eTaxXorCrypt("36a421190129eb872389e88");
-            byte[] tmpArray = new byte[0];
-            tmpArray = crypt.Encrypt(Encoding.Unicode.GetBytes(fileString));
+            byte[] tmpArray = crypt.Encrypt(Encoding.Unicode.GetBytes(fileString));
             if (System.IO.File.Exists(path))
             {
                 System.IO.File.Delete(path);
@@ -41,28 +40,28 @@ namespace eTax3.Facade
             System.IO.FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
             int iLength = 1024;  //可根据需求改成8*1024或者更大都可以。因为是读文件其实1024就够用了。  
             long fsLength = fs.Length;
-            int m_BLengGth = iLength;
-            if (fsLength < m_BLengGth)
-                m_BLengGth = int.Parse(fsLength.ToString());
+            int blockLength = iLength;
+            if (fsLength < blockLength)
+                blockLength = int.Parse(fsLength.ToString());
             byte[] tmpArray = new byte[fsLength];
             try
             {
                 int startPoint = 0;
-                fs.Read(tmpArray, 0, m_BLengGth);
-                while (m_BLengGth != 0)
+                fs.Read(tmpArray, 0, blockLength);
+                while (blockLength != 0)
                 {
-                    startPoint = startPoint + m_BLengGth;
+                    startPoint = startPoint + blockLength;
                     long surplusLength = fsLength - startPoint;
                     if (surplusLength == 0)
                         break;
 
                     if (surplusLength < iLength)
                     {
-                        m_BLengGth = (int)surplusLength;
-                        fs.Read(tmpArray, startPoint, m_BLengGth);
+                        blockLength = (int)surplusLength;
+                        fs.Read(tmpArray, startPoint, blockLength);
                         break;
                     }
-                    fs.Read(tmpArray, startPoint, m_BLengGth);
+                    fs.Read(tmpArray, startPoint, blockLength);
                 }
                 fs.Flush();
             }
@@ -72,8 +71,7 @@ namespace eTax3.Facade
             }
 
             eTaxXorCrypt crypt = new eTaxXorCrypt("36a421190129eb872389e88");
-            byte[] tmpEntity = new byte[0];
-            tmpEntity = crypt.Decrypt(tmpArray);
+            byte[] tmpEntity = crypt.Decrypt(tmpArray);
             return Encoding.Unicode.GetString(tmpEntity);
         }
     }
