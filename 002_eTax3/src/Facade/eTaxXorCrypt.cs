@@ -85,10 +85,8 @@ namespace eTax3.Facade
             workStream.Flush();
 
             // 出力ストリーム（暗号化したコンテンツ）
-            MemoryStream modifiedStream = new MemoryStream();
-
             // 暗号化処理
-            modifiedStream = XorStream(workStream);
+            MemoryStream modifiedStream = XorStream(workStream);
             targetByte = modifiedStream.ToArray();
 
             // ストリーム・クローズ
