@@ -25,16 +25,13 @@ namespace eTax3.Facade
 			//存储由哈希算法计算出来的数据
 			tmpHashValue = sha.ComputeHash(buffer);
 
-			String hashValue = System.Convert.ToBase64String(tmpHashValue);
-
 			//返回哈希值
-			return hashValue;
+			return System.Convert.ToBase64String(tmpHashValue);
 		}
 
 		private static byte[] GetBuffer(String a_strFileName)
 		{	//根据指定文件获取字节数组
 			FileStream stream = null;
-			byte[] filebuffer = new byte[0];
 			try
 			{
 				stream = new FileStream(a_strFileName,FileMode.Open,FileAccess.Read);
@@ -42,9 +39,7 @@ namespace eTax3.Facade
 				//文件指针归0
 				br.BaseStream.Seek(0,SeekOrigin.Begin);
 				//读入指定文件的字节流
-				filebuffer = br.ReadBytes((int)br.BaseStream.Length);
-
-				return filebuffer;
+				return br.ReadBytes((int)br.BaseStream.Length);
 			}
 			catch
 			{
