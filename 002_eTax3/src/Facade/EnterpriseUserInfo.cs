@@ -13,7 +13,7 @@ namespace eTax3.Facade
         public EnterpriseUserInfo(string nsrbm, string nsrmc, string mm, string dz, string lxdh,string fr)
         {
             
-            taxpayerNo = ""; taxpayerNo = nsrbm; taxpayerName = nsrmc; password = mm; address = dz; phone = lxdh; legalRepresentative = fr;
+            taxpayerNo = nsrbm; taxpayerName = nsrmc; password = mm; address = dz; phone = lxdh; legalRepresentative = fr;
 
         }
 
