@@ -114,18 +114,18 @@ namespace eTax3.Facade
             DataSet ds = new DataSet();
             ds.ReadXml(reader, XmlReadMode.Auto);
 
-            bool isNew = false;
+            bool found = false;
             foreach (DataRow row in ds.Tables[0].Rows)
             {
                 if (row["env"].ToString() == env)
                 {
                     row["value"] = value;
                     // The flag is set when an existing row was found, so no new row is added.
-                    isNew = true;
+                    found = true;
                     break;
                 }
             }
-            if (!isNew)
+            if (!found)
                 ds.Tables[0].Rows.Add(env, value);
 
             eTaxFileManager.Write(settingFileAddr, ds.GetXml());
