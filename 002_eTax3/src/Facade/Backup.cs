@@ -29,7 +29,7 @@ namespace eTax3.Facade
                 /// </summary>
             全部备份文件 = 1,
         }
-        ZipOutputStream s;
+        ZipOutputStream zipOutput;
         string Folder;
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace eTax3.Facade
         public void UnZipFile(string unzipFileName, string unzipFolderName)
         {
             ZIPType zipType = GetFileSatus(unzipFileName);
-            string engteFolderName = unzipFolderName;
+            string targetFolderName = unzipFolderName;
             if (zipType == ZIPType.单用户备份文件)
             {
                 unzipFolderName = Application.StartupPath + @"\u";
@@ -69,14 +69,14 @@ namespace eTax3.Facade
                 
 
             }
-            ZipInputStream s = new ZipInputStream(File.OpenRead(unzipFileName));
+            ZipInputStream zipInput = new ZipInputStream(File.OpenRead(unzipFileName));
             ZipEntry theEntry;
             string path;
             string directoryName,
               fileName;
             try
             {
-                while ((theEntry = s.GetNextEntry()) != null)
+                while ((theEntry = zipInput.GetNextEntry()) != null)
                 {
 
                     directoryName = Path.GetDirectoryName(theEntry.Name);
@@ -97,7 +97,7 @@ namespace eTax3.Facade
                             byte[] data = new byte[2048];
                             while (true)
                             {
-                                size = s.Read(data, 0, data.Length);
+                                size = zipInput.Read(data, 0, data.Length);
                                 if (size > 0)
                                 {
                                     streamWriter.Write(data, 0, size);
@@ -117,27 +117,27 @@ namespace eTax3.Facade
             }
             finally
             {
-                s.Close();
+                zipInput.Close();
             }
             if (zipType == ZIPType.单用户备份文件)
             {
-                string startPath = @"Backup";
+                string databasePassword = @"Backup";
                 string databaseFile = unzipFolderName + @"\ledger.mdb";
                 if (File.Exists(databaseFile))
                 {
-                    string connString = "Provider=Microsoft.Jet.OLEDB.4.0;Jet OLEDB:Database Password=" + startPath + ";Data Source=" + databaseFile + ";";
+                    string connString = "Provider=Microsoft.Jet.OLEDB.4.0;Jet OLEDB:Database Password=" + databasePassword + ";Data Source=" + databaseFile + ";";
                     string sql = "Select code,fileName From ledger";
                     DataSet ds = new DataSet();
-                    OleDbDataAdapter adp2 = new OleDbDataAdapter(sql, connString);
-                    adp2.Fill(ds);
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(sql, connString);
+                    adapter.Fill(ds);
                     string nsrbm = ds.Tables[0].Rows [0]["code"].ToString().Trim();
                     string timestamp = ds.Tables[0].Rows[0]["fileName"].ToString();
-                    string backupPath = engteFolderName + nsrbm + @"\" + timestamp + @"\";
+                    string backupPath = targetFolderName + nsrbm + @"\" + timestamp + @"\";
                     if (!Directory.Exists(backupPath))
                         Directory.CreateDirectory(backupPath);
 
-                    DirectoryInfo direction = new DirectoryInfo(unzipFolderName);
-                    FileInfo[] files = direction.GetFiles();
+                    DirectoryInfo directory = new DirectoryInfo(unzipFolderName);
+                    FileInfo[] files = directory.GetFiles();
 
                     foreach (FileInfo file in files)
                         file.CopyTo(backupPath + @"\" + file.Name, true);
@@ -158,12 +158,12 @@ namespace eTax3.Facade
 
         private void ZipDirectory(string startPath)
         {
-            DirectoryInfo starDirectory = new DirectoryInfo(startPath);
-            foreach (DirectoryInfo d in starDirectory.GetDirectories())
+            DirectoryInfo startDirectory = new DirectoryInfo(startPath);
+            foreach (DirectoryInfo d in startDirectory.GetDirectories())
             {
                 ZipDirectory(d.FullName);
             }
-            foreach (FileInfo file in starDirectory.GetFiles())
+            foreach (FileInfo file in startDirectory.GetFiles())
             {
                 FileStream fs = File.OpenRead(file.FullName);
                 try
@@ -172,8 +172,8 @@ namespace eTax3.Facade
                     fs.Read(data, 0, data.Length);
                     string entryName = file.FullName.Replace(Folder, "");
                     ZipEntry entry = new ZipEntry(entryName);
-                    s.PutNextEntry(entry);
-                    s.Write(data, 0, data.Length);
+                    zipOutput.PutNextEntry(entry);
+                    zipOutput.Write(data, 0, data.Length);
                 }
                 finally
                 {
@@ -185,21 +185,21 @@ namespace eTax3.Facade
         {
             
             Folder = startPath.Replace('\\', Path.DirectorySeparatorChar);
-            s = new ZipOutputStream(File.Create(zipFileName));
+            zipOutput = new ZipOutputStream(File.Create(zipFileName));
             try
             {
                 ZipDirectory(Folder);
-                s.Flush();
+                zipOutput.Flush();
             }
             finally
             {
-                s.Close();
+                zipOutput.Close();
             }
         }
 
         public void ZipFile(string[] fileNames, string zipFileName)
         {
-            s = new ZipOutputStream(File.Create(zipFileName));
+            zipOutput = new ZipOutputStream(File.Create(zipFileName));
             try
             {
                 for (int i = 0; i < fileNames.Length; i++)
@@ -211,8 +211,8 @@ namespace eTax3.Facade
                         fs.Read(data, 0, data.Length);
                         string entryName = fileNames[i].Substring(fileNames[i].LastIndexOf('\\') + 1);
                         ZipEntry entry = new ZipEntry(entryName);
-                        s.PutNextEntry(entry);
-                        s.Write(data, 0, data.Length);
+                        zipOutput.PutNextEntry(entry);
+                        zipOutput.Write(data, 0, data.Length);
                     }
                     finally
                     {
@@ -220,11 +220,11 @@ namespace eTax3.Facade
                     }
 
                 }
-                s.Flush();
+                zipOutput.Flush();
             }
             finally
             {
-                s.Close();
+                zipOutput.Close();
             }
         }
         /// <summary>
