@@ -246,8 +246,7 @@ namespace eTax3.Facade
             compressionStream.Finish();
             compressionStream.Flush();
             compressionStream.Close();
-            byte[] compressedByteArray = memoryStream.ToArray();
-            return compressedByteArray;
+            return memoryStream.ToArray();
 
         }
         /// <summary>
@@ -276,9 +275,7 @@ namespace eTax3.Facade
                     break;
                 }
             }
-            byte[] outputBytes = disStream.ToArray();
-
-            return outputBytes;
+            return disStream.ToArray();
         }
         public static void ChangeBackupPath(string path)
         {
@@ -316,7 +313,7 @@ namespace eTax3.Facade
             info.weeksIndex = (int)localKey.GetValue("weeksIndex", (int)DateTime.Now.DayOfWeek);
             info.hour = (int)localKey.GetValue("hour", 12);
             info.minute = (int)localKey.GetValue("minute", 0);
-            info.backupPath = (string)localKey.GetValue("backupPath", (string)null);
+            info.backupPath = (string)localKey.GetValue("backupPath", null);
             localKey.Close();
             return info;
         }
