@@ -147,7 +147,7 @@ namespace eTax3.Facade
             bool needUpdate = false;//记录是否需要更新
             try
             {
-                needUpdate = CheckingIsNecessaryUpdate_Three();
+                needUpdate = CheckingIsNecessaryUpdate();
             }
             catch (Exception ex)
             {
@@ -199,7 +199,7 @@ namespace eTax3.Facade
         /// <summary>
         /// IO中配置表字段：检查是否可以进行更新
         /// </summary>
-        private bool CheckingIsNecessaryUpdate_Three()
+        private bool CheckingIsNecessaryUpdate()
         { 
             //如果 已经检查过，就不必再检查了
             if (_hasChecked) 
@@ -250,7 +250,7 @@ namespace eTax3.Facade
         /// <returns>需要更新时返回true</returns>
         public bool CheckIsUpdate()
         {
-            return CheckingIsNecessaryUpdate_Three();
+            return CheckingIsNecessaryUpdate();
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace eTax3.Facade
             {
                 //修改
                 _DownloadState.CurrentMax = max;
-                _DownloadState.CurrentValue = (int)current;
+                _DownloadState.CurrentValue = current;
                 if (_DownloadState.TotalValue + current < _DownloadState.TotalMax)
                 {
                     _DownloadState.TotalValue += current;
@@ -439,8 +439,7 @@ namespace eTax3.Facade
             OnDownLoadProgressChanged(_DownloadState);
             _isDownLoading = false;
             DialogResult dr = MessageBox.Show(MesgsConst.Msg_DownloadComplete, "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            ProcessStartInfo startInfo = new ProcessStartInfo(Path.Combine(Application.StartupPath, MainDownLoadArgument.Updater5StaxDownName));
-            ProcessStartInfo updateStartInfo = startInfo;
+            ProcessStartInfo updateStartInfo = new ProcessStartInfo(Path.Combine(Application.StartupPath, MainDownLoadArgument.Updater5StaxDownName));
             //将下载目录、组件数量及版本号通过参数传给Updater
             updateStartInfo.Arguments = @"UPDATE_FROM " + guidFullDir + " " + dsComponentList.Tables[0].Rows.Count.ToString() + " " + CurrentVersionNo;
             //启动Updater
