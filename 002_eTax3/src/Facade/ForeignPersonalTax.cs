@@ -11,11 +11,11 @@ namespace eTax3.Facade
     public class ForeignPersonalTax
     {
         private eTax3.Windows.Schema.ForeignPersonalTaxDataset ds;
-        private int __position;
+        private int pageStartRow;
 
         public ForeignPersonalTax()
         {
-            __position = 0;
+            pageStartRow = 0;
         }
 
         public void ExportToExcel(string dataSetXML, string excelFilePath)
@@ -213,12 +213,12 @@ namespace eTax3.Facade
                         iEndRow = ds.个人所得税表.Rows.Count - 1;
 
                     decimal sum = 0;
-                    // __position carries the first row of the current page between DrawSpecialCell
+                    // pageStartRow carries the first row of the current page between DrawSpecialCell
                     // calls, so pages must be drawn in order; e.g. page 1 ends at row 9, so page 2
                     // sums from row 10.
-                    for (int i = __position; i <= iEndRow; i++)
+                    for (int i = pageStartRow; i <= iEndRow; i++)
                     {
-                        // Per-page sum of column "应扣补退税额" over rows __position..iEndRow; an empty
+                        // Per-page sum of column "应扣补退税额" over rows pageStartRow..iEndRow; an empty
                         // cell counts as 0, but any non-numeric text makes decimal.Parse throw
                         // during printing.
                         decimal price = ds.个人所得税表.Rows[i]["应扣补退税额"].ToString() == "" ? 0 : decimal.Parse(ds.个人所得税表.Rows[i]["应扣补退税额"].ToString());
@@ -229,15 +229,15 @@ namespace eTax3.Facade
                     // Resetting to 0 after the last page lets the same document be printed again
                     // from row 0.
                     if (dr.IsEnd)
-                        __position = 0;
+                        pageStartRow = 0;
                     else
-                        __position = iEndRow + 1;
+                        pageStartRow = iEndRow + 1;
                 }
             };
 
             // Reset here as well because the handler runs only when the document is drawn, not
             // while it is built.
-            __position = 0;
+            pageStartRow = 0;
             return doc;
         }
 
