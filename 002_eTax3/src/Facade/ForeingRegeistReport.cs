@@ -46,8 +46,8 @@ namespace eTax3.Facade
 			//边框设置
 			titleStyle.Borders.SetBorders(MultipleBorders.Top | MultipleBorders.Left | MultipleBorders.Bottom
 				| MultipleBorders.Right , System.Drawing.Color.Black, LineStyle.Thin); 
-			Color aColor = Color.LightGray;
-			titleStyle.FillPattern.SetSolid(aColor);
+			Color gray = Color.LightGray;
+			titleStyle.FillPattern.SetSolid(gray);
 			titleStyle.WrapText = true;
 			
 			//写标题
