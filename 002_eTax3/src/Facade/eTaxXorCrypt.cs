@@ -20,7 +20,6 @@ namespace eTax3.Facade
         //
         public eTaxXorCrypt(string passwd)
         {
-            XORKey = null;
             deriver = new PasswordDeriveBytes(passwd, SALT_KEY);
             XORKey = deriver.GetBytes(WORK_SIZE);
             keyIndx = 0;
