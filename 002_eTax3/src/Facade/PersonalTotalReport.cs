@@ -165,7 +165,7 @@ namespace eTax3.Facade
             titleStyle.FillPattern.SetSolid(color);
             titleStyle.WrapText=true;
             //设置表头标题
-            int count = 0;
+            int rowIndex = 0;
             string[] aryTitle = new string[13] { /*纳税人识别号*/EFilePortal.findCommonMeaningByFlag("report_colname_纳税人识别号"), 
                 /*所属时期起*/EFilePortal.findCommonMeaningByFlag("report_colname_所属时期起"),
                 /*所属时期止*/EFilePortal.findCommonMeaningByFlag("report_colname_所属时期止"), 
@@ -187,7 +187,7 @@ namespace eTax3.Facade
             }
 
             //添充数据
-            count = 1;
+            rowIndex = 1;
             foreach (DataRowView tmpDrv in myDataView)
             {
                 // Output column j takes its data from summary column Index[j], which matches the
@@ -206,12 +206,12 @@ namespace eTax3.Facade
                     // strings rather than Excel dates.
                     if (tmpDrv.DataView.Table.Columns[Index[j]].DataType == typeof(DateTime) && val.ToString() != "")
                         val = ((DateTime)val).ToString(EFilePortal.findCommonMeaningByFlag("flag_DateFormat"));
-                    xlsSheet.Cells[count, j].Value = val;
+                    xlsSheet.Cells[rowIndex, j].Value = val;
                     // Each data cell gets its own thin black border on all four sides, like the
                     // header cells, so the grid prints fully ruled.
-                    xlsSheet.Cells[count, j].Style.Borders.SetBorders(MultipleBorders.Left | MultipleBorders.Top | MultipleBorders.Bottom | MultipleBorders.Right, Color.Black, LineStyle.Thin);
+                    xlsSheet.Cells[rowIndex, j].Style.Borders.SetBorders(MultipleBorders.Left | MultipleBorders.Top | MultipleBorders.Bottom | MultipleBorders.Right, Color.Black, LineStyle.Thin);
                 }
-                count++;
+                rowIndex++;
             }
 
             //设置页面
