@@ -41,7 +41,7 @@ namespace eTax3.Facade
             style.FillPattern.SetSolid(gray);
             style.WrapText = true;
 
-            int n = 0;
+            int rowIndex = 0;
             // One caption a column, in the export order of exportColumnIndex below.
             string[] bt = new string[] {"填报时间","税款所属时间起","税款所属时间止","第五行序号","国家（地区）","境外所得源泉扣缴的所得税额合计","不予抵免的所得税额=（4.2列)+（4.3列/5.2列）","可抵免境外所得税额=4.1列-4.4列","境外一次总所得额合计",
 	    "证券代码","纳税人名称","投资者分类码","纳税人识别号","征收机构","纳税人手机号","纳税人邮箱",
@@ -85,7 +85,7 @@ namespace eTax3.Facade
             range.Value = "境外所得税收抵免情况";
 
             // Data starts at row 2, below the two header rows.
-            n = 2;
+            rowIndex = 2;
             // Maps export column i to source column exportColumnIndex[i]; columns 33–38 are placed right
             // after 1–3 and column 39 after 17. Its length (39) also sets how many width entries
             // are read, so columnWidth must be at least this long.
@@ -109,9 +109,9 @@ namespace eTax3.Facade
                     if (drv.DataView.Table.Columns[exportColumnIndex[i]].DataType == typeof(System.DateTime) && value.ToString() != "")
                         value = ((DateTime)value).ToString("yyyy-MM-dd");
 
-                    worksheet.Cells[n, i].Value = value;
-                    worksheet.Cells[n, i].Style.Borders.SetBorders(MultipleBorders.Horizontal | MultipleBorders.Vertical, Color.Black, LineStyle.Thin);
-                    worksheet.Cells[n, i].Style.Font.Name = "宋体";
+                    worksheet.Cells[rowIndex, i].Value = value;
+                    worksheet.Cells[rowIndex, i].Style.Borders.SetBorders(MultipleBorders.Horizontal | MultipleBorders.Vertical, Color.Black, LineStyle.Thin);
+                    worksheet.Cells[rowIndex, i].Style.Font.Name = "宋体";
 
                     Color yellow = Color.LightYellow;
                     // Yellow fill marks export positions 32, 33, 37 and 38, which are positions
@@ -122,13 +122,13 @@ namespace eTax3.Facade
                         case 33:
                         case 37:
                         case 38:
-                            worksheet.Cells[n, i].Style.FillPattern.SetSolid(yellow);
+                            worksheet.Cells[rowIndex, i].Style.FillPattern.SetSolid(yellow);
                             break;
                         default:
                             break;
                     }
                 }
-                n++;
+                rowIndex++;
             }
             double[] columnWidth = new double[] { 3.38 , 4.13 , 4.33 , 4.33 , 4.13 , 4.33 , 4.33 , 4.33 , 2.5 , 2.5 , 4.33 , 2.3 , 1.82 , 
                                                  2.3 , 3.93 , 3 , 2.83 , 2.83 , 4.69 , 4.69 , 4.69 , 4.69 , 4.69 , 2.4 , 3 , 2.9 , 3.05 , 
