@@ -11,11 +11,11 @@ namespace eTax3.Facade
     public class ForeignPersonalTax
     {
         private eTax3.Windows.Schema.ForeignPersonalTaxDataset ds;
-        private int __position;
+        private int pageStartRow;
 
         public ForeignPersonalTax()
         {
-            __position = 0;
+            pageStartRow = 0;
         }
 
         public void ExportToExcel(string dataSetXML, string excelFilePath)
@@ -35,14 +35,14 @@ namespace eTax3.Facade
             style.Font.Name = "宋体";
             style.HorizontalAlignment = HorizontalAlignmentStyle.Center;
             style.VerticalAlignment = VerticalAlignmentStyle.Center;
-            style.Font.Weight = 700;
+            style.Font.Weight = ExcelFont.BoldWeight;
             style.Borders.SetBorders(MultipleBorders.Horizontal | MultipleBorders.Vertical, Color.Black, LineStyle.Thin);
-            Color aa = Color.LightGray;
-            style.FillPattern.SetSolid(aa);
+            Color gray = Color.LightGray;
+            style.FillPattern.SetSolid(gray);
             style.WrapText = true;
 
-            int n = 0;
-            // One caption a column, in the export order of legalNumber below.
+            int rowIndex = 0;
+            // One caption a column, in the export order of exportColumnIndex below.
             string[] bt = new string[] {"填报时间","税款所属时间起","税款所属时间止","第五行序号","国家（地区）","境外所得源泉扣缴的所得税额合计","不予抵免的所得税额=（4.2列)+（4.3列/5.2列）","可抵免境外所得税额=4.1列-4.4列","境外一次总所得额合计",
 	    "证券代码","纳税人名称","投资者分类码","纳税人识别号","征收机构","纳税人手机号","纳税人邮箱",
 	    "纳税人固定电话","纳税人固定电话分机","纳税人固定电话区号","联系人姓名","受益所有人权利行使情况","证件名称","证件编码","弥补以前年度亏损额合计",
@@ -85,35 +85,35 @@ namespace eTax3.Facade
             range.Value = "境外所得税收抵免情况";
 
             // Data starts at row 2, below the two header rows.
-            n = 2;
-            // Maps export column i to source column legalNumber[i]; columns 33–38 are placed right
+            rowIndex = 2;
+            // Maps export column i to source column exportColumnIndex[i]; columns 33–38 are placed right
             // after 1–3 and column 39 after 17. Its length (39) also sets how many width entries
-            // are read, so legalWidth must be at least this long.
-            int[] legalNumber = new int[] {1, 2, 3, 33, 34, 35, 36, 37, 38,  
+            // are read, so columnWidth must be at least this long.
+            int[] exportColumnIndex = new int[] {1, 2, 3, 33, 34, 35, 36, 37, 38,  
 	    4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17,  39, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32 };
             foreach (DataRowView drv in dv)
             {
-                for (int i = 0; i < legalNumber.Length; i++)
+                for (int i = 0; i < exportColumnIndex.Length; i++)
                 {
                     // A row value of DBNull gives "" from ToString, which the checks below rely on
                     // to leave empty cells blank.
-                    object value = drv[legalNumber[i]];
+                    object value = drv[exportColumnIndex[i]];
 
                     // Boolean columns print as 是/否, and an empty value stays blank rather than
                     // being cast to bool.
-                    if (drv.DataView.Table.Columns[legalNumber[i]].DataType == typeof(System.Boolean))
+                    if (drv.DataView.Table.Columns[exportColumnIndex[i]].DataType == typeof(System.Boolean))
                         if (value.ToString() == "") value = "";
                         else value = (bool)value ? "是" : "否";
                     // Dates are written as text in yyyy-MM-dd, so the sheet gets no date cell
                     // type.
-                    if (drv.DataView.Table.Columns[legalNumber[i]].DataType == typeof(System.DateTime) && value.ToString() != "")
+                    if (drv.DataView.Table.Columns[exportColumnIndex[i]].DataType == typeof(System.DateTime) && value.ToString() != "")
                         value = ((DateTime)value).ToString("yyyy-MM-dd");
 
-                    worksheet.Cells[n, i].Value = value;
-                    worksheet.Cells[n, i].Style.Borders.SetBorders(MultipleBorders.Horizontal | MultipleBorders.Vertical, Color.Black, LineStyle.Thin);
-                    worksheet.Cells[n, i].Style.Font.Name = "宋体";
+                    worksheet.Cells[rowIndex, i].Value = value;
+                    worksheet.Cells[rowIndex, i].Style.Borders.SetBorders(MultipleBorders.Horizontal | MultipleBorders.Vertical, Color.Black, LineStyle.Thin);
+                    worksheet.Cells[rowIndex, i].Style.Font.Name = "宋体";
 
-                    Color aa1 = Color.LightYellow;
+                    Color yellow = Color.LightYellow;
                     // Yellow fill marks export positions 32, 33, 37 and 38, which are positions
                     // after remapping, not source column numbers.
                     switch (i)
@@ -122,22 +122,22 @@ namespace eTax3.Facade
                         case 33:
                         case 37:
                         case 38:
-                            worksheet.Cells[n, i].Style.FillPattern.SetSolid(aa1);
+                            worksheet.Cells[rowIndex, i].Style.FillPattern.SetSolid(yellow);
                             break;
                         default:
                             break;
                     }
                 }
-                n++;
+                rowIndex++;
             }
-            double[] legalWidth = new double[] { 3.38 , 4.13 , 4.33 , 4.33 , 4.13 , 4.33 , 4.33 , 4.33 , 2.5 , 2.5 , 4.33 , 2.3 , 1.82 , 
+            double[] columnWidth = new double[] { 3.38 , 4.13 , 4.33 , 4.33 , 4.13 , 4.33 , 4.33 , 4.33 , 2.5 , 2.5 , 4.33 , 2.3 , 1.82 , 
                                                  2.3 , 3.93 , 3 , 2.83 , 2.83 , 4.69 , 4.69 , 4.69 , 4.69 , 4.69 , 2.4 , 3 , 2.9 , 3.05 , 
                                                  2.55 , 2 , 3.23 , 3.23 , 3.53 , 1.43 , 3.08 , 3.58 , 2.85 , 2.7 , 2.8 , 4.05 };
             // Widths are scaled by 338.92/0.6 and rounded up; e.g. 3.38 gives ceil(1909.25) =
             // 1910.
-            for (int i = 0; i < legalNumber.Length; i++)
+            for (int i = 0; i < exportColumnIndex.Length; i++)
                 worksheet.Columns[i].Width =
-                (int)Math.Ceiling(legalWidth[i] * 338.92 / 0.6);
+                (int)Math.Ceiling(columnWidth[i] * 338.92 / 0.6);
 
             // Landscape with the width fitted to one page keeps all 39 columns on a single printed
             // page width.
@@ -213,12 +213,12 @@ namespace eTax3.Facade
                         iEndRow = ds.个人所得税表.Rows.Count - 1;
 
                     decimal sum = 0;
-                    // __position carries the first row of the current page between DrawSpecialCell
+                    // pageStartRow carries the first row of the current page between DrawSpecialCell
                     // calls, so pages must be drawn in order; e.g. page 1 ends at row 9, so page 2
                     // sums from row 10.
-                    for (int i = __position; i <= iEndRow; i++)
+                    for (int i = pageStartRow; i <= iEndRow; i++)
                     {
-                        // Per-page sum of column "应扣补退税额" over rows __position..iEndRow; an empty
+                        // Per-page sum of column "应扣补退税额" over rows pageStartRow..iEndRow; an empty
                         // cell counts as 0, but any non-numeric text makes decimal.Parse throw
                         // during printing.
                         decimal price = ds.个人所得税表.Rows[i]["应扣补退税额"].ToString() == "" ? 0 : decimal.Parse(ds.个人所得税表.Rows[i]["应扣补退税额"].ToString());
@@ -229,15 +229,15 @@ namespace eTax3.Facade
                     // Resetting to 0 after the last page lets the same document be printed again
                     // from row 0.
                     if (dr.IsEnd)
-                        __position = 0;
+                        pageStartRow = 0;
                     else
-                        __position = iEndRow + 1;
+                        pageStartRow = iEndRow + 1;
                 }
             };
 
             // Reset here as well because the handler runs only when the document is drawn, not
             // while it is built.
-            __position = 0;
+            pageStartRow = 0;
             return doc;
         }
 
@@ -302,25 +302,25 @@ namespace eTax3.Facade
             g.SetCell(1, 5, new Cell(g, nsrbm, 1, 1, HAlignFlag.Left));
             g.SetCell(1, 6, new Cell(g, "货币单位", 1, 1, HAlignFlag.Center));
             g.SetCell(1, 7, new Cell(g, StatisticsK, 1, 5, HAlignFlag.Left));
-            Color bb = Color.White;
-            g.GetCell(0, 0).BackColor = bb;
-            g.GetCell(0, 1).BackColor = bb;
-            g.GetCell(0, 2).BackColor = bb;
-            g.GetCell(0, 3).BackColor = bb;
-            g.GetCell(0, 4).BackColor = bb;
-            g.GetCell(0, 5).BackColor = bb;
-            g.GetCell(0, 6).BackColor = bb;
-            g.GetCell(0, 7).BackColor = bb;
-            g.GetCell(0, 8).BackColor = bb;
-            g.GetCell(0, 9).BackColor = bb;
-            g.GetCell(0, 10).BackColor = bb;
-            g.GetCell(0, 11).BackColor = bb;
-            g.GetCell(1, 0).BackColor = bb;
-            g.GetCell(1, 1).BackColor = bb;
-            g.GetCell(1, 4).BackColor = bb;
-            g.GetCell(1, 5).BackColor = bb;
-            g.GetCell(1, 6).BackColor = bb;
-            g.GetCell(1, 7).BackColor = bb;
+            Color white = Color.White;
+            g.GetCell(0, 0).BackColor = white;
+            g.GetCell(0, 1).BackColor = white;
+            g.GetCell(0, 2).BackColor = white;
+            g.GetCell(0, 3).BackColor = white;
+            g.GetCell(0, 4).BackColor = white;
+            g.GetCell(0, 5).BackColor = white;
+            g.GetCell(0, 6).BackColor = white;
+            g.GetCell(0, 7).BackColor = white;
+            g.GetCell(0, 8).BackColor = white;
+            g.GetCell(0, 9).BackColor = white;
+            g.GetCell(0, 10).BackColor = white;
+            g.GetCell(0, 11).BackColor = white;
+            g.GetCell(1, 0).BackColor = white;
+            g.GetCell(1, 1).BackColor = white;
+            g.GetCell(1, 4).BackColor = white;
+            g.GetCell(1, 5).BackColor = white;
+            g.GetCell(1, 6).BackColor = white;
+            g.GetCell(1, 7).BackColor = white;
 
             // Twelve widths, one per grid column, adding up to 100.
             g.Columns.SetPercent(8.28M, 11.52M, 9.19M, 12.73M, 8.58M, 14.08M, 6.48M, 5.65M, 7.17M, 5.78M, 4.39M, 6.15M);
@@ -339,7 +339,7 @@ namespace eTax3.Facade
             // The grid has one column per caption, so the list of 33 entries, including the blank
             // ones, fixes the header width at 33 columns.
             FlexGrid g = new FlexGrid(2, carr.Length);
-            Color aa = Color.White;
+            Color white = Color.White;
             // Columns 12–15 get one-row cells in row 1 only, leaving row 0 for the two merged
             // captions set at 12 and 14; all others span both rows.
             for (int i = 0; i < carr.Length; i++)
@@ -347,22 +347,22 @@ namespace eTax3.Facade
                 {
                     Cell c = new Cell(g, carr[i], 2, 1, HAlignFlag.Center);
                     c.VAlign = VAlignFlag.Center;
-                    c.BackColor = aa;
+                    c.BackColor = white;
                     g.SetCell(0, i, c);
                 }
                 else
                 {
                     Cell c = new Cell(g, carr[i], 1, 1, HAlignFlag.Center);
                     c.VAlign = VAlignFlag.Center;
-                    c.BackColor = aa;
+                    c.BackColor = white;
                     g.SetCell(1, i, c);
                 }
             // c11 and c12 each span two columns, covering 12–13 and 14–15 over the single-row
             // cells below.
             Cell c11 = new Cell(g, "『符合抵免条件的『间接抵免』境外所得可抵免税额或者超限额抵免额计算』", 1, 2, HAlignFlag.Center);
             Cell c12 = new Cell(g, "第十条第二项第（二）至（四）目", 1, 2, HAlignFlag.Center);
-            c11.BackColor = aa;
-            c12.BackColor = aa;
+            c11.BackColor = white;
+            c12.BackColor = white;
             g.SetCell(0, 12, c11);
             g.SetCell(0, 14, c12);
             g.Columns.SetPercent(3.28M, 4.03M, 4.23M, 1.7M, 2.2M, 2.2M, 1.72M, 2.2M, 3.83M, 3M, 2.73M, 2.73M, 3.1M,
@@ -504,11 +504,11 @@ namespace eTax3.Facade
             g.SetColumnFormat(31, "N2");
             g.SetColumnFormat(32, "N2");
 
-            Color aa = Color.White;
-            g.SetColumnBackColor(25, aa);
-            g.SetColumnBackColor(26, aa);
-            g.SetColumnBackColor(27, aa);
-            g.SetColumnBackColor(28, aa);
+            Color white = Color.White;
+            g.SetColumnBackColor(25, white);
+            g.SetColumnBackColor(26, white);
+            g.SetColumnBackColor(27, white);
+            g.SetColumnBackColor(28, white);
 
             g.SetColumnAlign(0, HAlignFlag.Center, VAlignFlag.Center);
             g.SetColumnAlign(8, HAlignFlag.Center, VAlignFlag.Center);

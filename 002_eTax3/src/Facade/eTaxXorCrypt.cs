@@ -20,7 +20,6 @@ namespace eTax3.Facade
         //
         public eTaxXorCrypt(string passwd)
         {
-            XORKey = null;
             deriver = new PasswordDeriveBytes(passwd, SALT_KEY);
             XORKey = deriver.GetBytes(WORK_SIZE);
             keyIndx = 0;
@@ -85,10 +84,8 @@ namespace eTax3.Facade
             workStream.Flush();
 
             // 出力ストリーム（暗号化したコンテンツ）
-            MemoryStream modifiedStream = new MemoryStream();
-
             // 暗号化処理
-            modifiedStream = XorStream(workStream);
+            MemoryStream modifiedStream = XorStream(workStream);
             targetByte = modifiedStream.ToArray();
 
             // ストリーム・クローズ
