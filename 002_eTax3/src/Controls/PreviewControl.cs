@@ -74,7 +74,7 @@ namespace eTax3.Controls {
 
     private int DocumentCountForExport = 0;
 
-    private ProgressWindowRunner m_objSilent1Form = null;
+    private ProgressWindowRunner progressWindow = null;
 
     /// <summary>
     /// The number of pages in this PreviewControl that may be displayed indepedantly of
@@ -363,7 +363,7 @@ namespace eTax3.Controls {
         MessageBox.Show("no preview page was found.");
       else {
         int startpage = 0;
-        ProgressWindowRunner dialog2 = new ProgressWindowRunner();
+        ProgressWindowRunner exportProgress = new ProgressWindowRunner();
 
         for (int objindex = 0; objindex < objectlist.Length; objindex++) {
           // for PrintDocument to be printed
@@ -396,13 +396,13 @@ namespace eTax3.Controls {
                   height = tempval;
                 }
 
-                if (dialog2!=null && !dialog2.isCancelled) {
-                  dialog2.SetStatusText((string)fileName);
+                if (exportProgress!=null && !exportProgress.isCancelled) {
+                  exportProgress.SetStatusText((string)fileName);
                   if (metrafile != null)
                   exprot2Image(metrafile, myImageCodecInfo, width, height, path);
                   else using (Bitmap page = new Bitmap(info[startpage].Image, width, height))
                     saveBitmap(page, myImageCodecInfo, path);
-                  dialog2.RefreshStatusLabel();
+                  exportProgress.RefreshStatusLabel();
                 }
               }
             }
@@ -411,8 +411,8 @@ namespace eTax3.Controls {
           }
         }
 
-        if (dialog2!=null)
-          dialog2.CloseProgress();
+        if (exportProgress!=null)
+          exportProgress.CloseProgress();
       }
     }
 
@@ -636,7 +636,7 @@ namespace eTax3.Controls {
     /// </summary>
     private void createPageInfo()
     {
-      bool fLicenseChecked = false;
+      bool progressWindowCreated = false;
       if (documents == null || documents.Length == 0) {
         info = new PreviewPageInfo[0];
         objectlist = null;
@@ -652,17 +652,17 @@ namespace eTax3.Controls {
         if (doc != null) {
 
           // create the progress window once
-          if (!fLicenseChecked) {
+          if (!progressWindowCreated) {
             // The progress window exists only in an interactive session. Otherwise every
-            // m_objSilent1Form check below is skipped and nothing can cancel.
+            // progressWindow check below is skipped and nothing can cancel.
             if (SystemInformation.UserInteractive)
-              m_objSilent1Form = new ProgressWindowRunner();
+              progressWindow = new ProgressWindowRunner();
 
-            fLicenseChecked = true;
+            progressWindowCreated = true;
           }
 
           // Once cancelled, later documents are not printed, but pages already captured are kept.
-          if (m_objSilent1Form!=null && m_objSilent1Form.isCancelled) {
+          if (progressWindow!=null && progressWindow.isCancelled) {
             break;
           }
 
@@ -685,8 +685,8 @@ namespace eTax3.Controls {
           } catch {
             // A failed document gets its controller back and ends the progress window's thread.
             doc.PrintController = obc;
-            if (m_objSilent1Form!=null)
-              m_objSilent1Form.CloseProgress();
+            if (progressWindow!=null)
+              progressWindow.CloseProgress();
             throw;
           }
 
@@ -926,39 +926,39 @@ namespace eTax3.Controls {
 
     private void dpc_OnStartPrintEvent(object sender, PrintDocument doc, PrintEventArgs e)
     {
-      if (m_objSilent1Form!=null)
-        m_objSilent1Form.SetStatusText(doc.DocumentName);
+      if (progressWindow!=null)
+        progressWindow.SetStatusText(doc.DocumentName);
     }
 
     private void dpc_OnStartPageEvent(PrintDocument doc, int pageNumber, PrintPageEventArgs e)
     {
-      if (m_objSilent1Form!=null) {
-        m_objSilent1Form.SetStatusText(doc.DocumentName + " [ " + pageNumber.ToString() + " ]");
-        m_objSilent1Form.RefreshStatusLabel();
+      if (progressWindow!=null) {
+        progressWindow.SetStatusText(doc.DocumentName + " [ " + pageNumber.ToString() + " ]");
+        progressWindow.RefreshStatusLabel();
       }
 
       // Cancellation is tested after the status update, so the page being cancelled is still named
       // in the window.
-      if (m_objSilent1Form!=null && m_objSilent1Form.isCancelled)
+      if (progressWindow!=null && progressWindow.isCancelled)
         e.Cancel = true;
     }
 
     private void dpc_OnEndPageEvent(PrintDocument doc, PrintPageEventArgs e)
     {
-      if (m_objSilent1Form!=null && m_objSilent1Form.isCancelled)
+      if (progressWindow!=null && progressWindow.isCancelled)
         e.Cancel = true;
     }
 
     private void dpc_OnEndPrintEvent(PrintDocument doc, PrintEventArgs e, int documentIndex)
     {
-      if (m_objSilent1Form!=null && m_objSilent1Form.isCancelled)
+      if (progressWindow!=null && progressWindow.isCancelled)
         // stop printing when the cancel button was pushed
         e.Cancel = true;
 
       // documentIndex counts non-null documents from 0, so the last one equals
       // DocumentCountForExport - 1.
-      if (m_objSilent1Form!=null && documentIndex == DocumentCountForExport - 1)
-        m_objSilent1Form.CloseProgress();
+      if (progressWindow!=null && documentIndex == DocumentCountForExport - 1)
+        progressWindow.CloseProgress();
     }
 
     #endregion Progress events
@@ -974,7 +974,7 @@ namespace eTax3.Controls {
     {
         private bool m_bClosedFrame = false;
         internal bool isCancelled = false;
-        private ProgressForm m_objSilent1Form;
+        private ProgressForm m_objProgressForm;
         private System.Threading.Thread m_thread;
         private string m_strText;
 
@@ -1014,18 +1014,18 @@ namespace eTax3.Controls {
                     if (this.m_bClosedFrame)
                         return;
 
-                    this.m_objSilent1Form =
+                    this.m_objProgressForm =
                       new ProgressForm(this, "");
 
                     this.SetText();
 
-                    this.m_objSilent1Form.Visible = true;
+                    this.m_objProgressForm.Visible = true;
                 }
 
                 if (!this.m_bClosedFrame)
                     // shell for displaying a progress bar
                     System.Windows.Forms.Application.Run(
-                      this.m_objSilent1Form);
+                      this.m_objProgressForm);
             }
             finally
             {
@@ -1033,10 +1033,10 @@ namespace eTax3.Controls {
                 // torn down.
                 lock (this)
                 {
-                    if (this.m_objSilent1Form != null)
+                    if (this.m_objProgressForm != null)
                     {
-                        this.m_objSilent1Form.Dispose();
-                        this.m_objSilent1Form = null;
+                        this.m_objProgressForm.Dispose();
+                        this.m_objProgressForm = null;
                     }
                 }
             }
@@ -1050,11 +1050,11 @@ namespace eTax3.Controls {
         {
             lock (this)
             {
-                if (this.m_objSilent1Form != null &&
-                  this.m_objSilent1Form.IsHandleCreated)
-                    this.m_objSilent1Form.BeginInvoke(
+                if (this.m_objProgressForm != null &&
+                  this.m_objProgressForm.IsHandleCreated)
+                    this.m_objProgressForm.BeginInvoke(
                       new System.Windows.Forms.MethodInvoker(
-                      this.m_objSilent1Form.Close));
+                      this.m_objProgressForm.Close));
                 else
                     this.m_bClosedFrame = true;
             }
@@ -1062,7 +1062,7 @@ namespace eTax3.Controls {
 
         private void SetText()
         {
-            this.m_objSilent1Form.messageLabel.Text =
+            this.m_objProgressForm.messageLabel.Text =
               "Preparing..  " + this.m_strText;
         }
 
@@ -1072,9 +1072,9 @@ namespace eTax3.Controls {
         /// </summary>
         internal void RefreshStatusLabel()
         {
-            if (this.m_objSilent1Form != null &&
-              this.m_objSilent1Form.IsHandleCreated)
-                this.m_objSilent1Form.BeginInvoke(
+            if (this.m_objProgressForm != null &&
+              this.m_objProgressForm.IsHandleCreated)
+                this.m_objProgressForm.BeginInvoke(
                   new System.Windows.Forms.MethodInvoker(this.SetText));
         }
     }
