@@ -72,7 +72,7 @@ namespace eTax3.Controls {
     private bool mouseDownState = false;
     private Metafile mfile = null;
 
-    private int DocumentCountForExport = 0;
+    private int documentCount = 0;
 
     private ProgressWindowRunner progressWindow = null;
 
@@ -149,11 +149,11 @@ namespace eTax3.Controls {
       set {
         documents = value;
         // Only non-null entries are counted, the same ones createPageInfo numbers.
-        DocumentCountForExport = 0;
+        documentCount = 0;
         if (value != null)
           foreach (var document in value)
             if (document != null)
-              DocumentCountForExport++;
+              documentCount++;
         
         InvalidatePreview();
       }
@@ -671,7 +671,7 @@ namespace eTax3.Controls {
           PrintController obc = doc.PrintController;
           PreviewPrintController ppc = new PreviewPrintController();
           ppc.UseAntiAlias = UseAntiAlias;
-          // documentIndex counts only non-null documents, matching DocumentCountForExport, which
+          // documentIndex counts only non-null documents, matching documentCount, which
           // dpc_OnEndPrintEvent uses to spot the last document.
           PrintControlerWithOutDialog dpc = new PrintControlerWithOutDialog(ppc, documentIndex);
           dpc.StartPrintEvent += new OnStartPrintEventHandler(dpc_OnStartPrintEvent);
@@ -956,8 +956,8 @@ namespace eTax3.Controls {
         e.Cancel = true;
 
       // documentIndex counts non-null documents from 0, so the last one equals
-      // DocumentCountForExport - 1.
-      if (progressWindow!=null && documentIndex == DocumentCountForExport - 1)
+      // documentCount - 1.
+      if (progressWindow!=null && documentIndex == documentCount - 1)
         progressWindow.CloseProgress();
     }
 
