@@ -173,7 +173,7 @@ namespace eTax3.Controls {
     /// <summary>
     /// Plays each record of the metafile being exported (mfile) onto the bitmap's Graphics.
     /// </summary>
-    private bool ImageMeasureStringCallbackFirst(EmfPlusRecordType recordType, int flags, int dataSize, IntPtr data, PlayRecordCallback callbackData) {
+    private bool MetafileCallback(EmfPlusRecordType recordType, int flags, int dataSize, IntPtr data, PlayRecordCallback callbackData) {
       byte[] dataArray = null;
       if (data != IntPtr.Zero) {
         dataArray = new byte[dataSize];

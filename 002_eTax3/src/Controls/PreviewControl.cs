@@ -371,7 +371,7 @@ namespace eTax3.Controls {
             string fileName = objectlist[objindex].Document.DocumentName + "_" + (startpage + 1).ToString();
             if (info[startpage] != null) {
               // Mono gives the pages as Bitmaps, which are scaled instead of played.
-              Metafile metrafile = info[startpage].Image as Metafile;
+              Metafile metafile = info[startpage].Image as Metafile;
               // GDI+ writes the file itself, past MONO_IOMAP, so the path is joined for the platform.
               string path = System.IO.Path.Combine(folder, fileName + ".png");
               if (isExtra) {
@@ -398,8 +398,8 @@ namespace eTax3.Controls {
 
                 if (exportProgress!=null && !exportProgress.isCancelled) {
                   exportProgress.SetStatusText((string)fileName);
-                  if (metrafile != null)
-                  exprot2Image(metrafile, myImageCodecInfo, width, height, path);
+                  if (metafile != null)
+                  exportMetafileImage(metafile, myImageCodecInfo, width, height, path);
                   else using (Bitmap page = new Bitmap(info[startpage].Image, width, height))
                     saveBitmap(page, myImageCodecInfo, path);
                   exportProgress.RefreshStatusLabel();
@@ -417,7 +417,7 @@ namespace eTax3.Controls {
     }
 
 
-    private void exprot2Image(Metafile metrafile, ImageCodecInfo myImageCodecInfo, int width, int height, string path) {
+    private void exportMetafileImage(Metafile metafile, ImageCodecInfo myImageCodecInfo, int width, int height, string path) {
       // A new bitmap starts transparent, so it is cleared to white before the metafile records are
       // played onto it.
       using (Bitmap bitmap = new Bitmap(width, height)) {
@@ -428,10 +428,10 @@ namespace eTax3.Controls {
           Point destPoint = new Point(0, 0);
 
           // The metafile is kept in a field so the enumeration callback can reach it.
-          mfile = metrafile;
+          mfile = metafile;
 
-          Graphics.EnumerateMetafileProc metaCallBack = new Graphics.EnumerateMetafileProc(this.ImageMeasureStringCallbackFirst);
-          graphics.EnumerateMetafile(metrafile, destPoint, metaCallBack);
+          Graphics.EnumerateMetafileProc metaCallBack = new Graphics.EnumerateMetafileProc(this.MetafileCallback);
+          graphics.EnumerateMetafile(metafile, destPoint, metaCallBack);
 
           saveBitmap(bitmap, myImageCodecInfo, path);
         }
