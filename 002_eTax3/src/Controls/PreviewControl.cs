@@ -668,7 +668,7 @@ namespace eTax3.Controls {
 
           // The document's own controller is saved and put back after Print, so the preview
           // capture leaves later printing unchanged.
-          PrintController obc = doc.PrintController;
+          PrintController savedController = doc.PrintController;
           PreviewPrintController ppc = new PreviewPrintController();
           ppc.UseAntiAlias = UseAntiAlias;
           // documentIndex counts only non-null documents, matching documentCount, which
@@ -684,14 +684,14 @@ namespace eTax3.Controls {
             doc.Print();
           } catch {
             // A failed document gets its controller back and ends the progress window's thread.
-            doc.PrintController = obc;
+            doc.PrintController = savedController;
             if (progressWindow!=null)
               progressWindow.CloseProgress();
             throw;
           }
 
           PreviewPageInfo[] capture = ppc.GetPreviewPageInfo();
-          doc.PrintController = obc;
+          doc.PrintController = savedController;
 
           objlist.Add(new PreviewObject(capture, doc, documentIndex));
           totalPageCount += capture.Length;
