@@ -303,7 +303,7 @@ namespace eTax3.Controls {
         Rows = 1;
         Columns = 1;
         // The field is written directly, so AutoZoom keeps its value, unlike with the Zoom setter.
-        zoom = (double)1;
+        zoom = 1;
         Refresh();
       }
 
@@ -397,7 +397,7 @@ namespace eTax3.Controls {
                 }
 
                 if (exportProgress!=null && !exportProgress.isCancelled) {
-                  exportProgress.SetStatusText((string)fileName);
+                  exportProgress.SetStatusText(fileName);
                   if (metafile != null)
                   exportMetafileImage(metafile, myImageCodecInfo, width, height, path);
                   else using (Bitmap page = new Bitmap(info[startpage].Image, width, height))
@@ -746,7 +746,7 @@ namespace eTax3.Controls {
       switch (nowkey) {
 
       case Keys.PageUp: // page Up
-        if ((int)(keyData) == ((int)(Keys.PageUp | Keys.Control))) {
+        if (keyData == (Keys.PageUp | Keys.Control)) {
           // scroll left by 100 pixels
           val = oldPosition.X;
           if (val <= 100)
@@ -768,7 +768,7 @@ namespace eTax3.Controls {
         break;
 
       case Keys.PageDown: // page down
-        if ((int)(keyData) == ((int)(Keys.PageDown | Keys.Control))) {
+        if (keyData == (Keys.PageDown | Keys.Control)) {
           // scroll right by 100 pixels
           val = oldPosition.X;
           max = Math.Max(Width, totalSize.Width);
@@ -790,7 +790,7 @@ namespace eTax3.Controls {
       case Keys.End:
         // info.Length is above any valid start. The StartPage getter reports the start of the last
         // full grid instead.
-        if ((int)(keyData) == ((int)(Keys.End | Keys.Control))) {
+        if (keyData == (Keys.End | Keys.Control)) {
           // go to the last page
           StartPage = info.Length;
         }
@@ -798,7 +798,7 @@ namespace eTax3.Controls {
         break;
 
       case Keys.Home:
-        if ((int)(keyData) == ((int)(Keys.Home | Keys.Control))) {
+        if (keyData == (Keys.Home | Keys.Control)) {
           // go to the first page
           StartPage = 0;
         }
