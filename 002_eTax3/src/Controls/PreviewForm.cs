@@ -28,8 +28,8 @@ namespace eTax3.Controls
 		private System.Windows.Forms.ToolBarButton toolBarButton7;
 		private System.Windows.Forms.ToolBarButton ExportButton;
 		private System.Windows.Forms.ToolBarButton FirstButton;
-		private System.Windows.Forms.ToolBarButton NextButton;
 		private System.Windows.Forms.ToolBarButton PreviousButton;
+		private System.Windows.Forms.ToolBarButton NextButton;
 		private System.Windows.Forms.ToolBarButton LastButton;
 		private System.Windows.Forms.ToolBarButton toolBarButton8;
 		private System.Windows.Forms.ToolBarButton CloseButton;
@@ -187,8 +187,8 @@ namespace eTax3.Controls
 			this.Percent200 = new System.Windows.Forms.MenuItem();
 			this.toolBarButton7 = new System.Windows.Forms.ToolBarButton();
 			this.FirstButton = new System.Windows.Forms.ToolBarButton();
-			this.NextButton = new System.Windows.Forms.ToolBarButton();
 			this.PreviousButton = new System.Windows.Forms.ToolBarButton();
+			this.NextButton = new System.Windows.Forms.ToolBarButton();
 			this.LastButton = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButton8 = new System.Windows.Forms.ToolBarButton();
 			this.CloseButton = new System.Windows.Forms.ToolBarButton();
@@ -300,8 +300,8 @@ namespace eTax3.Controls
 																						this.ZoomOutButton,
 																						this.toolBarButton7,
 																						this.FirstButton,
-																						this.NextButton,
 																						this.PreviousButton,
+																						this.NextButton,
 																						this.LastButton,
 																						this.toolBarButton8,
 																						this.CloseButton});
@@ -484,17 +484,17 @@ namespace eTax3.Controls
 			this.FirstButton.Text = "首頁";
 			this.FirstButton.ToolTipText = "顯示第一頁";
 			// 
-			// NextButton
-			// 
-			this.NextButton.ImageIndex = 11;
-			this.NextButton.Text = "之前";
-			this.NextButton.ToolTipText = "顯示前一版";
-			// 
 			// PreviousButton
 			// 
-			this.PreviousButton.ImageIndex = 12;
-			this.PreviousButton.Text = "後面";
-			this.PreviousButton.ToolTipText = "顯示後一版";
+			this.PreviousButton.ImageIndex = 11;
+			this.PreviousButton.Text = "之前";
+			this.PreviousButton.ToolTipText = "顯示前一版";
+			// 
+			// NextButton
+			// 
+			this.NextButton.ImageIndex = 12;
+			this.NextButton.Text = "後面";
+			this.NextButton.ToolTipText = "顯示後一版";
 			// 
 			// LastButton
 			// 
