@@ -33,7 +33,7 @@ namespace eTax3.Controls
 		private System.Windows.Forms.ToolBarButton LastButton;
 		private System.Windows.Forms.ToolBarButton toolBarButton8;
 		private System.Windows.Forms.ToolBarButton CloseButton;
-		private System.Windows.Forms.ContextMenu ListButton_ContextMenu;
+		private System.Windows.Forms.ContextMenu ZoomOutButton_ContextMenu;
 		private System.Windows.Forms.MenuItem ShowToFit;
 		private System.Windows.Forms.MenuItem Percent10;
 		private System.Windows.Forms.MenuItem Percent50;
@@ -52,9 +52,9 @@ namespace eTax3.Controls
 		private System.Windows.Forms.ImageList imageList2;
 		private System.Windows.Forms.ImageList imageList1;
 		private System.Windows.Forms.TreeView treeView;
-		private System.Windows.Forms.ContextMenu FolderButton_ContextMenu;
+		private System.Windows.Forms.ContextMenu ExportButton_ContextMenu;
 		private System.Windows.Forms.MenuItem menuItem_FullScreen_Save;
-		private System.Windows.Forms.MenuItem menuItem_1;
+		private System.Windows.Forms.MenuItem menuItem_Thumbnail_Save;
 		private System.Windows.Forms.TabControl tabControl1;
 		private bool bPrintDocumentMode = false;
 		public event AfterPageSettingEventHandler AfterPageSetting;
@@ -163,9 +163,9 @@ namespace eTax3.Controls
 			this.PrintSetupButton = new System.Windows.Forms.ToolBarButton();
 			this.tb_Print = new System.Windows.Forms.ToolBarButton();
 			this.ExportButton = new System.Windows.Forms.ToolBarButton();
-			this.FolderButton_ContextMenu = new System.Windows.Forms.ContextMenu();
+			this.ExportButton_ContextMenu = new System.Windows.Forms.ContextMenu();
 			this.menuItem_FullScreen_Save = new System.Windows.Forms.MenuItem();
-			this.menuItem_1 = new System.Windows.Forms.MenuItem();
+			this.menuItem_Thumbnail_Save = new System.Windows.Forms.MenuItem();
 			this.toolBarButton3 = new System.Windows.Forms.ToolBarButton();
 			this.SinglePageButton = new System.Windows.Forms.ToolBarButton();
 			this.tb_Continue = new System.Windows.Forms.ToolBarButton();
@@ -175,7 +175,7 @@ namespace eTax3.Controls
 			this.BackButton = new System.Windows.Forms.ToolBarButton();
 			this.FowardButton = new System.Windows.Forms.ToolBarButton();
 			this.ZoomOutButton = new System.Windows.Forms.ToolBarButton();
-			this.ListButton_ContextMenu = new System.Windows.Forms.ContextMenu();
+			this.ZoomOutButton_ContextMenu = new System.Windows.Forms.ContextMenu();
 			this.ShowToFit = new System.Windows.Forms.MenuItem();
 			this.ByX_NCol = new System.Windows.Forms.MenuItem();
 			this.Percent100Width = new System.Windows.Forms.MenuItem();
@@ -330,18 +330,18 @@ namespace eTax3.Controls
 			// 
 			// ExportButton
 			// 
-			this.ExportButton.DropDownMenu = this.FolderButton_ContextMenu;
+			this.ExportButton.DropDownMenu = this.ExportButton_ContextMenu;
 			this.ExportButton.ImageIndex = 2;
 			this.ExportButton.Style = System.Windows.Forms.ToolBarButtonStyle.DropDownButton;
 			this.ExportButton.Tag = "Export";
 			this.ExportButton.Text = "存成影像檔";
 			this.ExportButton.ToolTipText = "存成影像檔選單.(第一頁/頁面/縮圖)";
 			// 
-			// FolderButton_ContextMenu
+			// ExportButton_ContextMenu
 			// 
-			this.FolderButton_ContextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.ExportButton_ContextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																									  this.menuItem_FullScreen_Save,
-																									  this.menuItem_1});
+																									  this.menuItem_Thumbnail_Save});
 			// 
 			// menuItem_FullScreen_Save
 			// 
@@ -349,11 +349,11 @@ namespace eTax3.Controls
 			this.menuItem_FullScreen_Save.Text = "存成圖檔";
 			this.menuItem_FullScreen_Save.Click += new System.EventHandler(this.btnExport2Image_Click);
 			// 
-			// menuItem_1
+			// menuItem_Thumbnail_Save
 			// 
-			this.menuItem_1.Index = 1;
-			this.menuItem_1.Text = "縮圖存成圖檔";
-			this.menuItem_1.Click += new System.EventHandler(this.btnExport2ImageThumbs_Click);
+			this.menuItem_Thumbnail_Save.Index = 1;
+			this.menuItem_Thumbnail_Save.Text = "縮圖存成圖檔";
+			this.menuItem_Thumbnail_Save.Click += new System.EventHandler(this.btnExport2ImageThumbs_Click);
 			// 
 			// toolBarButton3
 			// 
@@ -401,15 +401,15 @@ namespace eTax3.Controls
 			// 
 			// ZoomOutButton
 			// 
-			this.ZoomOutButton.DropDownMenu = this.ListButton_ContextMenu;
+			this.ZoomOutButton.DropDownMenu = this.ZoomOutButton_ContextMenu;
 			this.ZoomOutButton.ImageIndex = 9;
 			this.ZoomOutButton.Style = System.Windows.Forms.ToolBarButtonStyle.DropDownButton;
 			this.ZoomOutButton.Text = "縮小顯示";
 			this.ZoomOutButton.ToolTipText = "縮小顯示畫面";
 			// 
-			// ListButton_ContextMenu
+			// ZoomOutButton_ContextMenu
 			// 
-			this.ListButton_ContextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.ZoomOutButton_ContextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																									this.ShowToFit,
 																									this.ByX_NCol,
 																									this.Percent100Width,
@@ -776,7 +776,7 @@ namespace eTax3.Controls
                     break;
                 case "存成影像檔":
                     // The export menu opens directly under the Export button.
-                    FolderButton_ContextMenu.Show(this.ExportButton.Parent, new System.Drawing.Point(this.ExportButton.Rectangle.Location.X, this.ExportButton.Rectangle.Location.Y + ExportButton.Rectangle.Height));
+                    ExportButton_ContextMenu.Show(this.ExportButton.Parent, new System.Drawing.Point(this.ExportButton.Rectangle.Location.X, this.ExportButton.Rectangle.Location.Y + ExportButton.Rectangle.Height));
                     break;
                 case "顯示單頁":
                     m_PreviewControl.Rows = 1;
@@ -818,7 +818,7 @@ namespace eTax3.Controls
                     break;
                 case "縮小顯示":
                     // The zoom menu opens directly under the zoom button.
-                    ListButton_ContextMenu.Show(ZoomOutButton.Parent, new System.Drawing.Point(ZoomOutButton.Rectangle.Location.X, ZoomOutButton.Rectangle.Location.Y + ZoomOutButton.Rectangle.Height));
+                    ZoomOutButton_ContextMenu.Show(ZoomOutButton.Parent, new System.Drawing.Point(ZoomOutButton.Rectangle.Location.X, ZoomOutButton.Rectangle.Location.Y + ZoomOutButton.Rectangle.Height));
                     break;
                 case "首頁":
                     m_PreviewControl.StartPage = 0;
