@@ -68,7 +68,7 @@ namespace eTax3.Controls
 			iIndex = 0;
 			InitializeComponent();
 			m_documents = documents;
-			_TPreviewForm(documents);
+			AddPreviewControl(documents);
 			bPrintDocumentMode = false;
 		}
 
@@ -84,10 +84,10 @@ namespace eTax3.Controls
 			DocumentsManager dm = new DocumentsManager();
 			dm.Add(doc);
 			m_documents = dm;
-			_TPreviewForm(dm);
+			AddPreviewControl(dm);
 		}
 
-		private void _TPreviewForm (DocumentsManager dm)
+		private void AddPreviewControl (DocumentsManager dm)
 		{
 			m_PreviewControl = new PreviewControl();
 			m_PreviewControl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -591,8 +591,8 @@ namespace eTax3.Controls
 
         private void toolBar1_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
         {
-            string oToolBar1ClikedFunName = e.Button.Text;
-            switch (oToolBar1ClikedFunName)
+            string buttonText = e.Button.Text;
+            switch (buttonText)
             {
                 case "列印設定":
                     {
@@ -841,15 +841,15 @@ namespace eTax3.Controls
 
         private void SelectZoomMenu_Click(object sender, System.EventArgs e)
         {
-            string iClickName = ((MenuItem)sender).Text;
-            if (iClickName == "按照版面寬" || iClickName == "自動縮放")
+            string itemText = ((MenuItem)sender).Text;
+            if (itemText == "按照版面寬" || itemText == "自動縮放")
                 m_PreviewControl.AutoZoom = true;
             // A percentage label becomes a zoom factor. For example, "150%" becomes 150 * 0.01 =
             // 1.5. Labels without "%" leave Zoom unchanged.
-            if (iClickName.IndexOf("%") != -1)
+            if (itemText.IndexOf("%") != -1)
             {				// 是百分比，進行 %/100 處理
-                iClickName = iClickName.Substring(0, iClickName.Length - 1);
-                m_PreviewControl.Zoom = (double.Parse(iClickName) * 0.01);
+                itemText = itemText.Substring(0, itemText.Length - 1);
+                m_PreviewControl.Zoom = (double.Parse(itemText) * 0.01);
             }
         }
 
