@@ -603,7 +603,6 @@ namespace eTax3.Controls
                             // With no documents, the dialog is not shown and nothing prints.
                             if (m_documents.Count != 0)
                             {
-                                PrinterSettings setting = new PrinterSettings();
                                 PrintDialog printDialog = new PrintDialog();
 
                                 printDialog.AllowSomePages = true;
@@ -611,7 +610,7 @@ namespace eTax3.Controls
                                 System.Windows.Forms.DialogResult dr = printDialog.ShowDialog();
                                 if (dr == System.Windows.Forms.DialogResult.OK)
                                 {
-                                    setting = printDialog.PrinterSettings;		// 傳入部份列印頁面
+                                    PrinterSettings setting = printDialog.PrinterSettings;		// 傳入部份列印頁面
                                     // Toolbar clicks are dispatched by button Text, so renaming a
                                     // button's Text in the designer silently disconnects it from
                                     // its case here. The dialog's From/To are used as zero-based
@@ -665,14 +664,12 @@ namespace eTax3.Controls
                         }
                         else
                         {
-                            PrinterSettings setting = new PrinterSettings();
                             PrintDialog printDialog = new PrintDialog();
                             printDialog.AllowSomePages = true;
                             printDialog.Document = m_PreviewControl.Document[0];
                             System.Windows.Forms.DialogResult dr = printDialog.ShowDialog();
                             if (dr == System.Windows.Forms.DialogResult.OK)
                             {
-                                setting = printDialog.PrinterSettings;
                                 System.Drawing.Printing.PrintController aController = new System.Drawing.Printing.StandardPrintController();
                                 m_PreviewControl.UseAntiAlias = false;
 
@@ -713,9 +710,8 @@ namespace eTax3.Controls
                         else
                         {
                             // 複製 .Net 裡的標準輸出程序供 Print UI 使用的修改版
-                            PageSettings ps = new PageSettings();
                             PageSetupDialog pd = new PageSetupDialog();
-                            ps = m_PreviewControl.Document[0].DefaultPageSettings;
+                            PageSettings ps = m_PreviewControl.Document[0].DefaultPageSettings;
                             try
                             {
                                 pd.Document = m_PreviewControl.Document[0];
