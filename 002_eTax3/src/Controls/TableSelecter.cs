@@ -51,7 +51,7 @@ namespace eTax3.Controls
         private int columns = 3;
 
         private int rows = 3;
-        private Brush brush2;
+        private Brush p_brushCell;
 
 
         public bool Cancel
@@ -90,7 +90,7 @@ namespace eTax3.Controls
             p_brushSelectedRec = Brushes.Beige;
             brush7 = Brushes.Gray;
             p_brushRec = Brushes.Black;
-            brush2 = Brushes.White;
+            p_brushCell = Brushes.White;
             p_penRecEdge = new Pen(SystemColors.ControlDark);
             p_penFormEdge = new Pen(Color.SlateGray, 1f);
             Text_Print = "1x1";
@@ -238,7 +238,7 @@ namespace eTax3.Controls
             {
                 for (int j = 0; j < rows; j++)
                 {
-                    g.FillRectangle(brush2, i * cellWidth + 3, j * cellHeight + 3, cellWidth - 2, cellHeight - 2);
+                    g.FillRectangle(p_brushCell, i * cellWidth + 3, j * cellHeight + 3, cellWidth - 2, cellHeight - 2);
                     g.DrawRectangle(p_penRecEdge, i * cellWidth + 3, j * cellHeight + 3, cellWidth - 2, cellHeight - 2);
                 }
             }
