@@ -72,9 +72,9 @@ namespace eTax3.Controls {
     private bool mouseDownState = false;
     private Metafile mfile = null;
 
-    private int DocumentCountForExport = 0;
+    private int documentCount = 0;
 
-    private ProgressWindowRunner m_objSilent1Form = null;
+    private ProgressWindowRunner progressWindow = null;
 
     /// <summary>
     /// The number of pages in this PreviewControl that may be displayed indepedantly of
@@ -149,11 +149,11 @@ namespace eTax3.Controls {
       set {
         documents = value;
         // Only non-null entries are counted, the same ones createPageInfo numbers.
-        DocumentCountForExport = 0;
+        documentCount = 0;
         if (value != null)
           foreach (var document in value)
             if (document != null)
-              DocumentCountForExport++;
+              documentCount++;
         
         InvalidatePreview();
       }
@@ -303,7 +303,7 @@ namespace eTax3.Controls {
         Rows = 1;
         Columns = 1;
         // The field is written directly, so AutoZoom keeps its value, unlike with the Zoom setter.
-        zoom = (double)1;
+        zoom = 1;
         Refresh();
       }
 
@@ -363,7 +363,7 @@ namespace eTax3.Controls {
         MessageBox.Show("no preview page was found.");
       else {
         int startpage = 0;
-        ProgressWindowRunner dialog2 = new ProgressWindowRunner();
+        ProgressWindowRunner exportProgress = new ProgressWindowRunner();
 
         for (int objindex = 0; objindex < objectlist.Length; objindex++) {
           // for PrintDocument to be printed
@@ -371,7 +371,7 @@ namespace eTax3.Controls {
             string fileName = objectlist[objindex].Document.DocumentName + "_" + (startpage + 1).ToString();
             if (info[startpage] != null) {
               // Mono gives the pages as Bitmaps, which are scaled instead of played.
-              Metafile metrafile = info[startpage].Image as Metafile;
+              Metafile metafile = info[startpage].Image as Metafile;
               // GDI+ writes the file itself, past MONO_IOMAP, so the path is joined for the platform.
               string path = System.IO.Path.Combine(folder, fileName + ".png");
               if (isExtra) {
@@ -396,13 +396,13 @@ namespace eTax3.Controls {
                   height = tempval;
                 }
 
-                if (dialog2!=null && !dialog2.isCancelled) {
-                  dialog2.SetStatusText((string)fileName);
-                  if (metrafile != null)
-                  exprot2Image(metrafile, myImageCodecInfo, width, height, path);
+                if (exportProgress!=null && !exportProgress.isCancelled) {
+                  exportProgress.SetStatusText(fileName);
+                  if (metafile != null)
+                  exportMetafileImage(metafile, myImageCodecInfo, width, height, path);
                   else using (Bitmap page = new Bitmap(info[startpage].Image, width, height))
                     saveBitmap(page, myImageCodecInfo, path);
-                  dialog2.RefreshStatusLabel();
+                  exportProgress.RefreshStatusLabel();
                 }
               }
             }
@@ -411,13 +411,13 @@ namespace eTax3.Controls {
           }
         }
 
-        if (dialog2!=null)
-          dialog2.CloseProgress();
+        if (exportProgress!=null)
+          exportProgress.CloseProgress();
       }
     }
 
 
-    private void exprot2Image(Metafile metrafile, ImageCodecInfo myImageCodecInfo, int width, int height, string path) {
+    private void exportMetafileImage(Metafile metafile, ImageCodecInfo myImageCodecInfo, int width, int height, string path) {
       // A new bitmap starts transparent, so it is cleared to white before the metafile records are
       // played onto it.
       using (Bitmap bitmap = new Bitmap(width, height)) {
@@ -428,10 +428,10 @@ namespace eTax3.Controls {
           Point destPoint = new Point(0, 0);
 
           // The metafile is kept in a field so the enumeration callback can reach it.
-          mfile = metrafile;
+          mfile = metafile;
 
-          Graphics.EnumerateMetafileProc metaCallBack = new Graphics.EnumerateMetafileProc(this.ImageMeasureStringCallbackFirst);
-          graphics.EnumerateMetafile(metrafile, destPoint, metaCallBack);
+          Graphics.EnumerateMetafileProc metaCallBack = new Graphics.EnumerateMetafileProc(this.MetafileCallback);
+          graphics.EnumerateMetafile(metafile, destPoint, metaCallBack);
 
           saveBitmap(bitmap, myImageCodecInfo, path);
         }
@@ -636,7 +636,7 @@ namespace eTax3.Controls {
     /// </summary>
     private void createPageInfo()
     {
-      bool fLicenseChecked = false;
+      bool progressWindowCreated = false;
       if (documents == null || documents.Length == 0) {
         info = new PreviewPageInfo[0];
         objectlist = null;
@@ -652,26 +652,26 @@ namespace eTax3.Controls {
         if (doc != null) {
 
           // create the progress window once
-          if (!fLicenseChecked) {
+          if (!progressWindowCreated) {
             // The progress window exists only in an interactive session. Otherwise every
-            // m_objSilent1Form check below is skipped and nothing can cancel.
+            // progressWindow check below is skipped and nothing can cancel.
             if (SystemInformation.UserInteractive)
-              m_objSilent1Form = new ProgressWindowRunner();
+              progressWindow = new ProgressWindowRunner();
 
-            fLicenseChecked = true;
+            progressWindowCreated = true;
           }
 
           // Once cancelled, later documents are not printed, but pages already captured are kept.
-          if (m_objSilent1Form!=null && m_objSilent1Form.isCancelled) {
+          if (progressWindow!=null && progressWindow.isCancelled) {
             break;
           }
 
           // The document's own controller is saved and put back after Print, so the preview
           // capture leaves later printing unchanged.
-          PrintController obc = doc.PrintController;
+          PrintController savedController = doc.PrintController;
           PreviewPrintController ppc = new PreviewPrintController();
           ppc.UseAntiAlias = UseAntiAlias;
-          // documentIndex counts only non-null documents, matching DocumentCountForExport, which
+          // documentIndex counts only non-null documents, matching documentCount, which
           // dpc_OnEndPrintEvent uses to spot the last document.
           PrintControlerWithOutDialog dpc = new PrintControlerWithOutDialog(ppc, documentIndex);
           dpc.StartPrintEvent += new OnStartPrintEventHandler(dpc_OnStartPrintEvent);
@@ -684,14 +684,14 @@ namespace eTax3.Controls {
             doc.Print();
           } catch {
             // A failed document gets its controller back and ends the progress window's thread.
-            doc.PrintController = obc;
-            if (m_objSilent1Form!=null)
-              m_objSilent1Form.CloseProgress();
+            doc.PrintController = savedController;
+            if (progressWindow!=null)
+              progressWindow.CloseProgress();
             throw;
           }
 
           PreviewPageInfo[] capture = ppc.GetPreviewPageInfo();
-          doc.PrintController = obc;
+          doc.PrintController = savedController;
 
           objlist.Add(new PreviewObject(capture, doc, documentIndex));
           totalPageCount += capture.Length;
@@ -746,7 +746,7 @@ namespace eTax3.Controls {
       switch (nowkey) {
 
       case Keys.PageUp: // page Up
-        if ((int)(keyData) == ((int)(Keys.PageUp | Keys.Control))) {
+        if (keyData == (Keys.PageUp | Keys.Control)) {
           // scroll left by 100 pixels
           val = oldPosition.X;
           if (val <= 100)
@@ -768,7 +768,7 @@ namespace eTax3.Controls {
         break;
 
       case Keys.PageDown: // page down
-        if ((int)(keyData) == ((int)(Keys.PageDown | Keys.Control))) {
+        if (keyData == (Keys.PageDown | Keys.Control)) {
           // scroll right by 100 pixels
           val = oldPosition.X;
           max = Math.Max(Width, totalSize.Width);
@@ -790,7 +790,7 @@ namespace eTax3.Controls {
       case Keys.End:
         // info.Length is above any valid start. The StartPage getter reports the start of the last
         // full grid instead.
-        if ((int)(keyData) == ((int)(Keys.End | Keys.Control))) {
+        if (keyData == (Keys.End | Keys.Control)) {
           // go to the last page
           StartPage = info.Length;
         }
@@ -798,7 +798,7 @@ namespace eTax3.Controls {
         break;
 
       case Keys.Home:
-        if ((int)(keyData) == ((int)(Keys.Home | Keys.Control))) {
+        if (keyData == (Keys.Home | Keys.Control)) {
           // go to the first page
           StartPage = 0;
         }
@@ -926,39 +926,39 @@ namespace eTax3.Controls {
 
     private void dpc_OnStartPrintEvent(object sender, PrintDocument doc, PrintEventArgs e)
     {
-      if (m_objSilent1Form!=null)
-        m_objSilent1Form.SetStatusText(doc.DocumentName);
+      if (progressWindow!=null)
+        progressWindow.SetStatusText(doc.DocumentName);
     }
 
     private void dpc_OnStartPageEvent(PrintDocument doc, int pageNumber, PrintPageEventArgs e)
     {
-      if (m_objSilent1Form!=null) {
-        m_objSilent1Form.SetStatusText(doc.DocumentName + " [ " + pageNumber.ToString() + " ]");
-        m_objSilent1Form.RefreshStatusLabel();
+      if (progressWindow!=null) {
+        progressWindow.SetStatusText(doc.DocumentName + " [ " + pageNumber.ToString() + " ]");
+        progressWindow.RefreshStatusLabel();
       }
 
       // Cancellation is tested after the status update, so the page being cancelled is still named
       // in the window.
-      if (m_objSilent1Form!=null && m_objSilent1Form.isCancelled)
+      if (progressWindow!=null && progressWindow.isCancelled)
         e.Cancel = true;
     }
 
     private void dpc_OnEndPageEvent(PrintDocument doc, PrintPageEventArgs e)
     {
-      if (m_objSilent1Form!=null && m_objSilent1Form.isCancelled)
+      if (progressWindow!=null && progressWindow.isCancelled)
         e.Cancel = true;
     }
 
     private void dpc_OnEndPrintEvent(PrintDocument doc, PrintEventArgs e, int documentIndex)
     {
-      if (m_objSilent1Form!=null && m_objSilent1Form.isCancelled)
+      if (progressWindow!=null && progressWindow.isCancelled)
         // stop printing when the cancel button was pushed
         e.Cancel = true;
 
       // documentIndex counts non-null documents from 0, so the last one equals
-      // DocumentCountForExport - 1.
-      if (m_objSilent1Form!=null && documentIndex == DocumentCountForExport - 1)
-        m_objSilent1Form.CloseProgress();
+      // documentCount - 1.
+      if (progressWindow!=null && documentIndex == documentCount - 1)
+        progressWindow.CloseProgress();
     }
 
     #endregion Progress events
@@ -974,7 +974,7 @@ namespace eTax3.Controls {
     {
         private bool m_bClosedFrame = false;
         internal bool isCancelled = false;
-        private ProgressForm m_objSilent1Form;
+        private ProgressForm m_objProgressForm;
         private System.Threading.Thread m_thread;
         private string m_strText;
 
@@ -1014,18 +1014,18 @@ namespace eTax3.Controls {
                     if (this.m_bClosedFrame)
                         return;
 
-                    this.m_objSilent1Form =
+                    this.m_objProgressForm =
                       new ProgressForm(this, "");
 
                     this.SetText();
 
-                    this.m_objSilent1Form.Visible = true;
+                    this.m_objProgressForm.Visible = true;
                 }
 
                 if (!this.m_bClosedFrame)
                     // shell for displaying a progress bar
                     System.Windows.Forms.Application.Run(
-                      this.m_objSilent1Form);
+                      this.m_objProgressForm);
             }
             finally
             {
@@ -1033,10 +1033,10 @@ namespace eTax3.Controls {
                 // torn down.
                 lock (this)
                 {
-                    if (this.m_objSilent1Form != null)
+                    if (this.m_objProgressForm != null)
                     {
-                        this.m_objSilent1Form.Dispose();
-                        this.m_objSilent1Form = null;
+                        this.m_objProgressForm.Dispose();
+                        this.m_objProgressForm = null;
                     }
                 }
             }
@@ -1050,11 +1050,11 @@ namespace eTax3.Controls {
         {
             lock (this)
             {
-                if (this.m_objSilent1Form != null &&
-                  this.m_objSilent1Form.IsHandleCreated)
-                    this.m_objSilent1Form.BeginInvoke(
+                if (this.m_objProgressForm != null &&
+                  this.m_objProgressForm.IsHandleCreated)
+                    this.m_objProgressForm.BeginInvoke(
                       new System.Windows.Forms.MethodInvoker(
-                      this.m_objSilent1Form.Close));
+                      this.m_objProgressForm.Close));
                 else
                     this.m_bClosedFrame = true;
             }
@@ -1062,7 +1062,7 @@ namespace eTax3.Controls {
 
         private void SetText()
         {
-            this.m_objSilent1Form.messageLabel.Text =
+            this.m_objProgressForm.messageLabel.Text =
               "Preparing..  " + this.m_strText;
         }
 
@@ -1072,9 +1072,9 @@ namespace eTax3.Controls {
         /// </summary>
         internal void RefreshStatusLabel()
         {
-            if (this.m_objSilent1Form != null &&
-              this.m_objSilent1Form.IsHandleCreated)
-                this.m_objSilent1Form.BeginInvoke(
+            if (this.m_objProgressForm != null &&
+              this.m_objProgressForm.IsHandleCreated)
+                this.m_objProgressForm.BeginInvoke(
                   new System.Windows.Forms.MethodInvoker(this.SetText));
         }
     }

@@ -28,12 +28,12 @@ namespace eTax3.Controls
 		private System.Windows.Forms.ToolBarButton toolBarButton7;
 		private System.Windows.Forms.ToolBarButton ExportButton;
 		private System.Windows.Forms.ToolBarButton FirstButton;
-		private System.Windows.Forms.ToolBarButton NextButton;
 		private System.Windows.Forms.ToolBarButton PreviousButton;
+		private System.Windows.Forms.ToolBarButton NextButton;
 		private System.Windows.Forms.ToolBarButton LastButton;
 		private System.Windows.Forms.ToolBarButton toolBarButton8;
 		private System.Windows.Forms.ToolBarButton CloseButton;
-		private System.Windows.Forms.ContextMenu ListButton_ContextMenu;
+		private System.Windows.Forms.ContextMenu ZoomOutButton_ContextMenu;
 		private System.Windows.Forms.MenuItem ShowToFit;
 		private System.Windows.Forms.MenuItem Percent10;
 		private System.Windows.Forms.MenuItem Percent50;
@@ -52,9 +52,9 @@ namespace eTax3.Controls
 		private System.Windows.Forms.ImageList imageList2;
 		private System.Windows.Forms.ImageList imageList1;
 		private System.Windows.Forms.TreeView treeView;
-		private System.Windows.Forms.ContextMenu FolderButton_ContextMenu;
+		private System.Windows.Forms.ContextMenu ExportButton_ContextMenu;
 		private System.Windows.Forms.MenuItem menuItem_FullScreen_Save;
-		private System.Windows.Forms.MenuItem menuItem_1;
+		private System.Windows.Forms.MenuItem menuItem_Thumbnail_Save;
 		private System.Windows.Forms.TabControl tabControl1;
 		private bool bPrintDocumentMode = false;
 		public event AfterPageSettingEventHandler AfterPageSetting;
@@ -68,7 +68,7 @@ namespace eTax3.Controls
 			iIndex = 0;
 			InitializeComponent();
 			m_documents = documents;
-			_TPreviewForm(documents);
+			AddPreviewControl(documents);
 			bPrintDocumentMode = false;
 		}
 
@@ -84,10 +84,10 @@ namespace eTax3.Controls
 			DocumentsManager dm = new DocumentsManager();
 			dm.Add(doc);
 			m_documents = dm;
-			_TPreviewForm(dm);
+			AddPreviewControl(dm);
 		}
 
-		private void _TPreviewForm (DocumentsManager dm)
+		private void AddPreviewControl (DocumentsManager dm)
 		{
 			m_PreviewControl = new PreviewControl();
 			m_PreviewControl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -163,9 +163,9 @@ namespace eTax3.Controls
 			this.PrintSetupButton = new System.Windows.Forms.ToolBarButton();
 			this.tb_Print = new System.Windows.Forms.ToolBarButton();
 			this.ExportButton = new System.Windows.Forms.ToolBarButton();
-			this.FolderButton_ContextMenu = new System.Windows.Forms.ContextMenu();
+			this.ExportButton_ContextMenu = new System.Windows.Forms.ContextMenu();
 			this.menuItem_FullScreen_Save = new System.Windows.Forms.MenuItem();
-			this.menuItem_1 = new System.Windows.Forms.MenuItem();
+			this.menuItem_Thumbnail_Save = new System.Windows.Forms.MenuItem();
 			this.toolBarButton3 = new System.Windows.Forms.ToolBarButton();
 			this.SinglePageButton = new System.Windows.Forms.ToolBarButton();
 			this.tb_Continue = new System.Windows.Forms.ToolBarButton();
@@ -175,7 +175,7 @@ namespace eTax3.Controls
 			this.BackButton = new System.Windows.Forms.ToolBarButton();
 			this.FowardButton = new System.Windows.Forms.ToolBarButton();
 			this.ZoomOutButton = new System.Windows.Forms.ToolBarButton();
-			this.ListButton_ContextMenu = new System.Windows.Forms.ContextMenu();
+			this.ZoomOutButton_ContextMenu = new System.Windows.Forms.ContextMenu();
 			this.ShowToFit = new System.Windows.Forms.MenuItem();
 			this.ByX_NCol = new System.Windows.Forms.MenuItem();
 			this.Percent100Width = new System.Windows.Forms.MenuItem();
@@ -187,8 +187,8 @@ namespace eTax3.Controls
 			this.Percent200 = new System.Windows.Forms.MenuItem();
 			this.toolBarButton7 = new System.Windows.Forms.ToolBarButton();
 			this.FirstButton = new System.Windows.Forms.ToolBarButton();
-			this.NextButton = new System.Windows.Forms.ToolBarButton();
 			this.PreviousButton = new System.Windows.Forms.ToolBarButton();
+			this.NextButton = new System.Windows.Forms.ToolBarButton();
 			this.LastButton = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButton8 = new System.Windows.Forms.ToolBarButton();
 			this.CloseButton = new System.Windows.Forms.ToolBarButton();
@@ -300,8 +300,8 @@ namespace eTax3.Controls
 																						this.ZoomOutButton,
 																						this.toolBarButton7,
 																						this.FirstButton,
-																						this.NextButton,
 																						this.PreviousButton,
+																						this.NextButton,
 																						this.LastButton,
 																						this.toolBarButton8,
 																						this.CloseButton});
@@ -330,18 +330,18 @@ namespace eTax3.Controls
 			// 
 			// ExportButton
 			// 
-			this.ExportButton.DropDownMenu = this.FolderButton_ContextMenu;
+			this.ExportButton.DropDownMenu = this.ExportButton_ContextMenu;
 			this.ExportButton.ImageIndex = 2;
 			this.ExportButton.Style = System.Windows.Forms.ToolBarButtonStyle.DropDownButton;
 			this.ExportButton.Tag = "Export";
 			this.ExportButton.Text = "存成影像檔";
 			this.ExportButton.ToolTipText = "存成影像檔選單.(第一頁/頁面/縮圖)";
 			// 
-			// FolderButton_ContextMenu
+			// ExportButton_ContextMenu
 			// 
-			this.FolderButton_ContextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.ExportButton_ContextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																									  this.menuItem_FullScreen_Save,
-																									  this.menuItem_1});
+																									  this.menuItem_Thumbnail_Save});
 			// 
 			// menuItem_FullScreen_Save
 			// 
@@ -349,11 +349,11 @@ namespace eTax3.Controls
 			this.menuItem_FullScreen_Save.Text = "存成圖檔";
 			this.menuItem_FullScreen_Save.Click += new System.EventHandler(this.btnExport2Image_Click);
 			// 
-			// menuItem_1
+			// menuItem_Thumbnail_Save
 			// 
-			this.menuItem_1.Index = 1;
-			this.menuItem_1.Text = "縮圖存成圖檔";
-			this.menuItem_1.Click += new System.EventHandler(this.btnExport2ImageThumbs_Click);
+			this.menuItem_Thumbnail_Save.Index = 1;
+			this.menuItem_Thumbnail_Save.Text = "縮圖存成圖檔";
+			this.menuItem_Thumbnail_Save.Click += new System.EventHandler(this.btnExport2ImageThumbs_Click);
 			// 
 			// toolBarButton3
 			// 
@@ -401,15 +401,15 @@ namespace eTax3.Controls
 			// 
 			// ZoomOutButton
 			// 
-			this.ZoomOutButton.DropDownMenu = this.ListButton_ContextMenu;
+			this.ZoomOutButton.DropDownMenu = this.ZoomOutButton_ContextMenu;
 			this.ZoomOutButton.ImageIndex = 9;
 			this.ZoomOutButton.Style = System.Windows.Forms.ToolBarButtonStyle.DropDownButton;
 			this.ZoomOutButton.Text = "縮小顯示";
 			this.ZoomOutButton.ToolTipText = "縮小顯示畫面";
 			// 
-			// ListButton_ContextMenu
+			// ZoomOutButton_ContextMenu
 			// 
-			this.ListButton_ContextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.ZoomOutButton_ContextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																									this.ShowToFit,
 																									this.ByX_NCol,
 																									this.Percent100Width,
@@ -484,17 +484,17 @@ namespace eTax3.Controls
 			this.FirstButton.Text = "首頁";
 			this.FirstButton.ToolTipText = "顯示第一頁";
 			// 
-			// NextButton
-			// 
-			this.NextButton.ImageIndex = 11;
-			this.NextButton.Text = "之前";
-			this.NextButton.ToolTipText = "顯示前一版";
-			// 
 			// PreviousButton
 			// 
-			this.PreviousButton.ImageIndex = 12;
-			this.PreviousButton.Text = "後面";
-			this.PreviousButton.ToolTipText = "顯示後一版";
+			this.PreviousButton.ImageIndex = 11;
+			this.PreviousButton.Text = "之前";
+			this.PreviousButton.ToolTipText = "顯示前一版";
+			// 
+			// NextButton
+			// 
+			this.NextButton.ImageIndex = 12;
+			this.NextButton.Text = "後面";
+			this.NextButton.ToolTipText = "顯示後一版";
 			// 
 			// LastButton
 			// 
@@ -591,8 +591,8 @@ namespace eTax3.Controls
 
         private void toolBar1_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
         {
-            string oToolBar1ClikedFunName = e.Button.Text;
-            switch (oToolBar1ClikedFunName)
+            string buttonText = e.Button.Text;
+            switch (buttonText)
             {
                 case "列印設定":
                     {
@@ -603,7 +603,6 @@ namespace eTax3.Controls
                             // With no documents, the dialog is not shown and nothing prints.
                             if (m_documents.Count != 0)
                             {
-                                PrinterSettings setting = new PrinterSettings();
                                 PrintDialog printDialog = new PrintDialog();
 
                                 printDialog.AllowSomePages = true;
@@ -611,7 +610,7 @@ namespace eTax3.Controls
                                 System.Windows.Forms.DialogResult dr = printDialog.ShowDialog();
                                 if (dr == System.Windows.Forms.DialogResult.OK)
                                 {
-                                    setting = printDialog.PrinterSettings;		// 傳入部份列印頁面
+                                    PrinterSettings setting = printDialog.PrinterSettings;		// 傳入部份列印頁面
                                     // Toolbar clicks are dispatched by button Text, so renaming a
                                     // button's Text in the designer silently disconnects it from
                                     // its case here. The dialog's From/To are used as zero-based
@@ -665,14 +664,12 @@ namespace eTax3.Controls
                         }
                         else
                         {
-                            PrinterSettings setting = new PrinterSettings();
                             PrintDialog printDialog = new PrintDialog();
                             printDialog.AllowSomePages = true;
                             printDialog.Document = m_PreviewControl.Document[0];
                             System.Windows.Forms.DialogResult dr = printDialog.ShowDialog();
                             if (dr == System.Windows.Forms.DialogResult.OK)
                             {
-                                setting = printDialog.PrinterSettings;
                                 System.Drawing.Printing.PrintController aController = new System.Drawing.Printing.StandardPrintController();
                                 m_PreviewControl.UseAntiAlias = false;
 
@@ -713,9 +710,8 @@ namespace eTax3.Controls
                         else
                         {
                             // 複製 .Net 裡的標準輸出程序供 Print UI 使用的修改版
-                            PageSettings ps = new PageSettings();
                             PageSetupDialog pd = new PageSetupDialog();
-                            ps = m_PreviewControl.Document[0].DefaultPageSettings;
+                            PageSettings ps = m_PreviewControl.Document[0].DefaultPageSettings;
                             try
                             {
                                 pd.Document = m_PreviewControl.Document[0];
@@ -776,7 +772,7 @@ namespace eTax3.Controls
                     break;
                 case "存成影像檔":
                     // The export menu opens directly under the Export button.
-                    FolderButton_ContextMenu.Show(this.ExportButton.Parent, new System.Drawing.Point(this.ExportButton.Rectangle.Location.X, this.ExportButton.Rectangle.Location.Y + ExportButton.Rectangle.Height));
+                    ExportButton_ContextMenu.Show(this.ExportButton.Parent, new System.Drawing.Point(this.ExportButton.Rectangle.Location.X, this.ExportButton.Rectangle.Location.Y + ExportButton.Rectangle.Height));
                     break;
                 case "顯示單頁":
                     m_PreviewControl.Rows = 1;
@@ -818,7 +814,7 @@ namespace eTax3.Controls
                     break;
                 case "縮小顯示":
                     // The zoom menu opens directly under the zoom button.
-                    ListButton_ContextMenu.Show(ZoomOutButton.Parent, new System.Drawing.Point(ZoomOutButton.Rectangle.Location.X, ZoomOutButton.Rectangle.Location.Y + ZoomOutButton.Rectangle.Height));
+                    ZoomOutButton_ContextMenu.Show(ZoomOutButton.Parent, new System.Drawing.Point(ZoomOutButton.Rectangle.Location.X, ZoomOutButton.Rectangle.Location.Y + ZoomOutButton.Rectangle.Height));
                     break;
                 case "首頁":
                     m_PreviewControl.StartPage = 0;
@@ -841,15 +837,15 @@ namespace eTax3.Controls
 
         private void SelectZoomMenu_Click(object sender, System.EventArgs e)
         {
-            string iClickName = ((MenuItem)sender).Text;
-            if (iClickName == "按照版面寬" || iClickName == "自動縮放")
+            string itemText = ((MenuItem)sender).Text;
+            if (itemText == "按照版面寬" || itemText == "自動縮放")
                 m_PreviewControl.AutoZoom = true;
             // A percentage label becomes a zoom factor. For example, "150%" becomes 150 * 0.01 =
             // 1.5. Labels without "%" leave Zoom unchanged.
-            if (iClickName.IndexOf("%") != -1)
+            if (itemText.IndexOf("%") != -1)
             {				// 是百分比，進行 %/100 處理
-                iClickName = iClickName.Substring(0, iClickName.Length - 1);
-                m_PreviewControl.Zoom = (double.Parse(iClickName) * 0.01);
+                itemText = itemText.Substring(0, itemText.Length - 1);
+                m_PreviewControl.Zoom = (double.Parse(itemText) * 0.01);
             }
         }
 
