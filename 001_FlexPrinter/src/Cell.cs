@@ -9,7 +9,7 @@ namespace FlexPrinter
 	{
 		private FlexGrid flexGrid;
 		private Font  cellFont;
-		private BordersEdgeFlag borders=BordersEdgeFlag.FourEdge;
+		private BordersEdgeFlag borders=BordersEdgeFlag.All;
 		private VAlignFlag vAlign=VAlignFlag.Center;
 		private HAlignFlag hAlign=HAlignFlag.Left;
 		private VAlignFlag imageVAlign= VAlignFlag.Center;

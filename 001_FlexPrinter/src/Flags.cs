@@ -9,40 +9,25 @@ namespace FlexPrinter
 	public enum BordersEdgeFlag
 	{
 		None = 0,
-		TopEdge = 1,
-		BottomEdge = 2,
-		LeftEdge = 4,
-		RightEdge = 8,
-		FourEdge = TopEdge | BottomEdge | LeftEdge | RightEdge,
-		All = FourEdge,
-		Top = TopEdge,
-		Bottom = BottomEdge,
-		BOTTOM = BottomEdge,
-		Left = LeftEdge,
-		Right = RightEdge
+		Top = 1,
+		Bottom = 2,
+		Left = 4,
+		Right = 8,
+		All = Top | Bottom | Left | Right
 	}
 
 	public enum HAlignFlag
 	{
 		Left,
 		Right,
-		Center,
-		LEFT = Left,
-		RIGHT = Right,
-		CENTER = Center,
-		HAlignLeft = Left,
-		HAlignRight = Right,
-		HAlignCenter = Center
+		Center
 	}
 
 	public enum VAlignFlag
 	{
 		Top,
 		Center,
-		Bottom,
-		Middle = Center,
-		MIDDLE = Center,
-		VAlignCenter = Center
+		Bottom
 	}
 
 	public enum ImageHAlignFlag
@@ -64,9 +49,6 @@ namespace FlexPrinter
 		SpecialCell,
 		TABLET,
 		FanWen,
-		Hr,
-		PageNo = PageNoCell,
-		PageNumber = PageNoCell,
-		Special = SpecialCell
+		Hr
 	}
 }

@@ -353,24 +353,24 @@ namespace FlexPrinter
             {
                 // The full-rectangle flag is tested as a bit mask, so any flag value that contains
                 // all its bits also draws the whole box.
-                if ((BordersEdgeFlag.FourEdge & borderFlag) == BordersEdgeFlag.FourEdge)
+                if ((BordersEdgeFlag.All & borderFlag) == BordersEdgeFlag.All)
                 {
                     //画边框
                     g.DrawRectangle(pen, cellArea);
                 }
-                if ((BordersEdgeFlag.TopEdge & borderFlag) == BordersEdgeFlag.TopEdge)
+                if ((BordersEdgeFlag.Top & borderFlag) == BordersEdgeFlag.Top)
                 {
                     g.DrawLine(pen, cellArea.Location, new Point(cellArea.Location.X + cellArea.Width, cellArea.Location.Y));
                 }
-                if ((BordersEdgeFlag.BottomEdge & borderFlag) == BordersEdgeFlag.BottomEdge)
+                if ((BordersEdgeFlag.Bottom & borderFlag) == BordersEdgeFlag.Bottom)
                 {
                     g.DrawLine(pen, new Point(cellArea.Location.X, cellArea.Location.Y + cellArea.Height), new Point(cellArea.Location.X + cellArea.Width, cellArea.Location.Y + cellArea.Height));
                 }
-                if ((BordersEdgeFlag.LeftEdge & borderFlag) == BordersEdgeFlag.LeftEdge)
+                if ((BordersEdgeFlag.Left & borderFlag) == BordersEdgeFlag.Left)
                 {
                     g.DrawLine(pen, new Point(cellArea.Location.X, cellArea.Location.Y), new Point(cellArea.Location.X, cellArea.Location.Y + cellArea.Height));
                 }
-                if ((BordersEdgeFlag.RightEdge & borderFlag) == BordersEdgeFlag.RightEdge)
+                if ((BordersEdgeFlag.Right & borderFlag) == BordersEdgeFlag.Right)
                 {
                     g.DrawLine(pen, new Point(cellArea.Location.X + cellArea.Width, cellArea.Location.Y), new Point(cellArea.Location.X + cellArea.Width, cellArea.Location.Y + cellArea.Height));
                 }

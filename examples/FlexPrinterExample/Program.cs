@@ -41,14 +41,14 @@ class Program
         rows.Columns.SetPercent(40m, 30m, 30m);
         rows.SetColumnFormat(1, "yyyy年MM月dd日");
         rows.SetColumnFormat(2, "n2");
-        rows.SetColumnAlign(2, HAlignFlag.Right, VAlignFlag.Middle);
+        rows.SetColumnAlign(2, HAlignFlag.Right, VAlignFlag.Center);
         body.Add(rows);
 
         FooterSection footer = new FooterSection();
         FlexGrid footerGrid = new FlexGrid(1, 2);
         footerGrid.SetCell(0, 0, new Cell(footerGrid, "打印时间：" + DateTime.Now.ToLongDateString(), 1, 1, HAlignFlag.Left));
         Cell pageCell = new Cell(footerGrid, "", 1, 1, HAlignFlag.Right);
-        pageCell.CellType = CellType.PageNumber;
+        pageCell.CellType = CellType.PageNoCell;
         footerGrid.SetCell(0, 1, pageCell);
         footerGrid.Columns.SetPercent(50m, 50m);
         footer.Add(footerGrid);

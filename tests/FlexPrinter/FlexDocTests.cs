@@ -29,9 +29,9 @@ namespace Tests.FlexPrinterTests
             FooterSection footer = new FooterSection();
             FlexGrid footerGrid = new FlexGrid(1, 2);
             Cell special = new Cell(footerGrid, "", 1, 1, HAlignFlag.Left);
-            special.CellType = CellType.Special;
+            special.CellType = CellType.SpecialCell;
             Cell pageNo = new Cell(footerGrid, "", 1, 1, HAlignFlag.Right);
-            pageNo.CellType = CellType.PageNumber;
+            pageNo.CellType = CellType.PageNoCell;
             footerGrid.SetCell(0, 0, special);
             footerGrid.SetCell(0, 1, pageNo);
             footerGrid.Columns.SetPercent(50m, 50m);
@@ -174,7 +174,7 @@ namespace Tests.FlexPrinterTests
             grid.SetColumnFormat(0, "yyyy年MM月dd日");
             grid.SetColumnFormat(1, "n2");
             grid.SetColumnBackColor(1, Color.Blue);
-            grid.SetColumnAlign(1, HAlignFlag.HAlignRight, VAlignFlag.VAlignCenter);
+            grid.SetColumnAlign(1, HAlignFlag.Right, VAlignFlag.Center);
             doc.Body = new BodySection();
             doc.Body.Add(grid);
 

@@ -382,7 +382,7 @@ namespace eTax3.Facade
             Cell c7 = new Cell(g, "审核意见", 1, 7, HAlignFlag.Center);
             // Special type makes this cell's text come from the DrawSpecialCell handler on each
             // page, so the page's own sum replaces "审核意见".
-            c7.CellType = CellType.Special;
+            c7.CellType = CellType.SpecialCell;
             // This cell holds the total across the whole table, shown on every page next to the
             // per-page sum.
             Cell c8 = new Cell(g, "合计：" + decSum.ToString("#,##0.00"), 1, 7, HAlignFlag.Center);
@@ -419,7 +419,7 @@ namespace eTax3.Facade
             Cell c30 = new Cell(g, "", 1, 1, HAlignFlag.Right);
             // PageNumber type has the printer fill in the page number, so the empty text is
             // replaced.
-            c30.CellType = CellType.PageNumber;
+            c30.CellType = CellType.PageNoCell;
             c26.Border = BordersEdgeFlag.Left | BordersEdgeFlag.Bottom;
             c27.Border = BordersEdgeFlag.Bottom;
             c28.Border = BordersEdgeFlag.Bottom;

@@ -306,7 +306,7 @@ namespace eTax3.Facade
 			Cell cell11	= new Cell(grid,"",1, 5, HAlignFlag.Right);
 			// The text is left empty because the page number is filled in when each page is laid
 			// out.
-			cell11.CellType = CellType.PageNo;
+			cell11.CellType = CellType.PageNoCell;
 
 			cell1.Border = BordersEdgeFlag.Left | BordersEdgeFlag.Top;
 			cell2.Border = BordersEdgeFlag.Right | BordersEdgeFlag.Top;

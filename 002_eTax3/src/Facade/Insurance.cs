@@ -181,17 +181,17 @@ namespace eTax3.Facade
         {
             FlexGrid myGrid = new FlexGrid(2, 3);
 
-            Cell myCell = new Cell(myGrid, "单位五险信息修改申报表", new Font("宋体", 9, FontStyle.Bold), 1, 3, HAlignFlag.CENTER);
+            Cell myCell = new Cell(myGrid, "单位五险信息修改申报表", new Font("宋体", 9, FontStyle.Bold), 1, 3, HAlignFlag.Center);
 
-            Cell myCell5 = new Cell(myGrid, nsrmc + "    税务代码:" + nsrbm + "    申报号:" + dwsbh, new Font("宋体", 6, FontStyle.Bold), 1, 1, HAlignFlag.LEFT);
+            Cell myCell5 = new Cell(myGrid, nsrmc + "    税务代码:" + nsrbm + "    申报号:" + dwsbh, new Font("宋体", 6, FontStyle.Bold), 1, 1, HAlignFlag.Left);
             DateTime datatime = DateTime.Parse(qh.Substring(0, 7) + "-01");
-            Cell myCell1 = new Cell(myGrid, "所属期间自" + datatime.ToString("yyyyMMdd") + "至" + datatime.AddMonths(1).AddDays(-1).ToString("yyyyMMdd"), new Font("宋体", 6, FontStyle.Bold), 1, 1, HAlignFlag.CENTER);
-            Cell myCell3 = new Cell(myGrid, "填报日期:" + qh, new Font("宋体", 6, FontStyle.Bold), 1, 1, HAlignFlag.RIGHT);
+            Cell myCell1 = new Cell(myGrid, "所属期间自" + datatime.ToString("yyyyMMdd") + "至" + datatime.AddMonths(1).AddDays(-1).ToString("yyyyMMdd"), new Font("宋体", 6, FontStyle.Bold), 1, 1, HAlignFlag.Center);
+            Cell myCell3 = new Cell(myGrid, "填报日期:" + qh, new Font("宋体", 6, FontStyle.Bold), 1, 1, HAlignFlag.Right);
 
-            myCell.Border = BordersEdgeFlag.BOTTOM;
-            myCell5.Border = BordersEdgeFlag.BOTTOM;
-            myCell1.Border = BordersEdgeFlag.BOTTOM;
-            myCell3.Border = BordersEdgeFlag.BOTTOM;
+            myCell.Border = BordersEdgeFlag.Bottom;
+            myCell5.Border = BordersEdgeFlag.Bottom;
+            myCell1.Border = BordersEdgeFlag.Bottom;
+            myCell3.Border = BordersEdgeFlag.Bottom;
 
             myGrid.SetCell(0, 0, myCell);
             myGrid.SetCell(1, 0, myCell5);
@@ -216,23 +216,23 @@ namespace eTax3.Facade
                     case 10:
                     case 11:
                         {
-                            Cell aCell1 = new Cell(heads, head[i], 1, 1, HAlignFlag.CENTER);
-                            aCell1.VAlign = VAlignFlag.MIDDLE;
+                            Cell aCell1 = new Cell(heads, head[i], 1, 1, HAlignFlag.Center);
+                            aCell1.VAlign = VAlignFlag.Center;
                             aCell1.BackColor = flxBackColor;
                             heads.SetCell(1, i, aCell1);
                             break;
                         }
                     default:
                         {
-                            Cell aCell = new Cell(heads, head[i], 2, 1, HAlignFlag.CENTER);
-                            aCell.VAlign = VAlignFlag.MIDDLE;
+                            Cell aCell = new Cell(heads, head[i], 2, 1, HAlignFlag.Center);
+                            aCell.VAlign = VAlignFlag.Center;
                             aCell.BackColor = flxBackColor;
                             heads.SetCell(0, i, aCell);
                             break;
                         }
                 }
             }
-            Cell aCell2 = new Cell(heads, "补缴/转移", 1, 2, HAlignFlag.CENTER);
+            Cell aCell2 = new Cell(heads, "补缴/转移", 1, 2, HAlignFlag.Center);
             aCell2.BackColor = flxBackColor;
             heads.SetCell(0, 10, aCell2);
 
@@ -246,21 +246,21 @@ namespace eTax3.Facade
             FlexGrid Footer = new FlexGrid(2, 4);
 
             float size = 8f;
-            Cell aCell1 = new Cell(Footer, "经办人：", new Font("宋体", size), 1, 1, HAlignFlag.LEFT);
-            Cell aCell2 = new Cell(Footer, "填报日期：" + System.DateTime.Now.ToLongDateString(), new Font("宋体", size), 1, 1, HAlignFlag.CENTER);
-            Cell aCell3 = new Cell(Footer, "法定代表人：", new Font("宋体", size), 1, 1, HAlignFlag.RIGHT);
+            Cell aCell1 = new Cell(Footer, "经办人：", new Font("宋体", size), 1, 1, HAlignFlag.Left);
+            Cell aCell2 = new Cell(Footer, "填报日期：" + System.DateTime.Now.ToLongDateString(), new Font("宋体", size), 1, 1, HAlignFlag.Center);
+            Cell aCell3 = new Cell(Footer, "法定代表人：", new Font("宋体", size), 1, 1, HAlignFlag.Right);
 
-            Cell aCell4 = new Cell(Footer, "填报人：" + fr, new Font("宋体", size), 1, 1, HAlignFlag.LEFT);
-            Cell aCell5 = new Cell(Footer, "联系电话：", new Font("宋体", size), 1, 1, HAlignFlag.CENTER);
-            Cell aCell6 = new Cell(Footer, "代理机构公章：", new Font("宋体", size), 1, 1, HAlignFlag.RIGHT);
+            Cell aCell4 = new Cell(Footer, "填报人：" + fr, new Font("宋体", size), 1, 1, HAlignFlag.Left);
+            Cell aCell5 = new Cell(Footer, "联系电话：", new Font("宋体", size), 1, 1, HAlignFlag.Center);
+            Cell aCell6 = new Cell(Footer, "代理机构公章：", new Font("宋体", size), 1, 1, HAlignFlag.Right);
 
             aCell3.CellType = CellType.TABLET;
-            aCell1.Border = BordersEdgeFlag.BOTTOM;
-            aCell2.Border = BordersEdgeFlag.BOTTOM;
-            aCell3.Border = BordersEdgeFlag.BOTTOM;
-            aCell4.Border = BordersEdgeFlag.BOTTOM;
-            aCell5.Border = BordersEdgeFlag.BOTTOM;
-            aCell6.Border = BordersEdgeFlag.BOTTOM;
+            aCell1.Border = BordersEdgeFlag.Bottom;
+            aCell2.Border = BordersEdgeFlag.Bottom;
+            aCell3.Border = BordersEdgeFlag.Bottom;
+            aCell4.Border = BordersEdgeFlag.Bottom;
+            aCell5.Border = BordersEdgeFlag.Bottom;
+            aCell6.Border = BordersEdgeFlag.Bottom;
 
             Footer.SetCell(0, 0, aCell1);
             Footer.SetCell(0, 1, aCell2);
@@ -309,10 +309,10 @@ namespace eTax3.Facade
                         continue;
                     grid.SetColumnBackColor(j, flxBackColor);
                 }
-                grid.SetColumnAlign(0, HAlignFlag.CENTER, VAlignFlag.MIDDLE);
-                grid.SetColumnAlign(1, HAlignFlag.CENTER, VAlignFlag.MIDDLE);
-                grid.SetColumnAlign(3, HAlignFlag.CENTER, VAlignFlag.MIDDLE);
-                grid.SetColumnAlign(5, HAlignFlag.CENTER, VAlignFlag.MIDDLE);
+                grid.SetColumnAlign(0, HAlignFlag.Center, VAlignFlag.Center);
+                grid.SetColumnAlign(1, HAlignFlag.Center, VAlignFlag.Center);
+                grid.SetColumnAlign(3, HAlignFlag.Center, VAlignFlag.Center);
+                grid.SetColumnAlign(5, HAlignFlag.Center, VAlignFlag.Center);
             }
             return grid;
         }

@@ -299,10 +299,10 @@ namespace eTax3.Facade
         private FlexGrid GetHeaderTitle(string qh)
         {
             FlexPrinter.FlexGrid FlexGrid1 = new FlexGrid(3, 3);
-            Cell c0r0 = new Cell(FlexGrid1, "代扣代收个人所得税报告表", new Font("宋体", 8F, FontStyle.Bold), 1, 3, HAlignFlag.HAlignCenter);
-            Cell c0r1 = new Cell(FlexGrid1, "填表日期" + DateTime.Now.ToLongDateString(), 1, 1, HAlignFlag.HAlignLeft);
-            Cell c1r1 = new Cell(FlexGrid1, "所属期：" + qh, 1, 1, HAlignFlag.HAlignCenter);
-            Cell c2r1 = new Cell(FlexGrid1, "金额单位：元（列至角分）", 1, 1, HAlignFlag.HAlignLeft);
+            Cell c0r0 = new Cell(FlexGrid1, "代扣代收个人所得税报告表", new Font("宋体", 8F, FontStyle.Bold), 1, 3, HAlignFlag.Center);
+            Cell c0r1 = new Cell(FlexGrid1, "填表日期" + DateTime.Now.ToLongDateString(), 1, 1, HAlignFlag.Left);
+            Cell c1r1 = new Cell(FlexGrid1, "所属期：" + qh, 1, 1, HAlignFlag.Center);
+            Cell c2r1 = new Cell(FlexGrid1, "金额单位：元（列至角分）", 1, 1, HAlignFlag.Left);
             string[] strValue = new string[] { "扣缴义务人(单位公章)：\r\n", "经办人：                         联系电话：\r\n", "经办人（代征人）：                     代扣代收专用章：\r\n\r\n", "受理日期：    年  月  日" };
             string strView = "";
             for (int i = 0; i < strValue.Length; i++)
@@ -311,8 +311,8 @@ namespace eTax3.Facade
             }
 
             strView += "此栏打印完税证\r\n上的纳税人名称";
-            Cell c2r0 = new Cell(FlexGrid1, strView, 1, 2, HAlignFlag.HAlignLeft);
-            Cell c2r2 = new Cell(FlexGrid1, "税务机关（章）", 1, 1, HAlignFlag.HAlignRight);
+            Cell c2r0 = new Cell(FlexGrid1, strView, 1, 2, HAlignFlag.Left);
+            Cell c2r2 = new Cell(FlexGrid1, "税务机关（章）", 1, 1, HAlignFlag.Right);
             c0r0.Border = BordersEdgeFlag.None;
             c0r1.Border = BordersEdgeFlag.None;
             c1r1.Border = BordersEdgeFlag.None;
@@ -341,26 +341,26 @@ namespace eTax3.Facade
         private FlexGrid GetFlexGrid(string nsrbm, string nsrmc, string nSRSBH, int xUGW, string sWJGZZMC, string sWDJZH, string sKSSQQ, string sKSSQZ)
         {
             FlexGrid FlexGrid1 = new FlexGrid(2, 12);
-            FlexGrid1.SetCell(0, 0, new Cell(FlexGrid1, "", 1, 1, HAlignFlag.HAlignCenter));
-            FlexGrid1.SetCell(0, 1, new Cell(FlexGrid1, nsrbm, 1, 1, HAlignFlag.HAlignLeft));
-            FlexGrid1.SetCell(0, 2, new Cell(FlexGrid1, "纳税人识别号", 1, 1, HAlignFlag.HAlignCenter));
-            FlexGrid1.SetCell(0, 3, new Cell(FlexGrid1, "", 1, 1, HAlignFlag.HAlignLeft));
-            FlexGrid1.SetCell(0, 4, new Cell(FlexGrid1, "登记注册类型", 1, 1, HAlignFlag.HAlignCenter));
-            FlexGrid1.SetCell(0, 5, new Cell(FlexGrid1, nsrmc, 1, 1, HAlignFlag.HAlignLeft));
-            FlexGrid1.SetCell(0, 6, new Cell(FlexGrid1, "主管所属分局", 1, 1, HAlignFlag.HAlignCenter));
-            FlexGrid1.SetCell(0, 7, new Cell(FlexGrid1, nSRSBH, 1, 1, HAlignFlag.HAlignLeft));
-            FlexGrid1.SetCell(0, 8, new Cell(FlexGrid1, "征收方式", 1, 1, HAlignFlag.HAlignCenter));
-            FlexGrid1.SetCell(0, 9, new Cell(FlexGrid1, xUGW.ToString(), 1, 1, HAlignFlag.HAlignLeft));
-            FlexGrid1.SetCell(0, 10, new Cell(FlexGrid1, "注册地址", 1, 1, HAlignFlag.HAlignCenter));
-            FlexGrid1.SetCell(0, 11, new Cell(FlexGrid1, sWJGZZMC, 1, 1, HAlignFlag.HAlignLeft));
-            FlexGrid1.SetCell(1, 0, new Cell(FlexGrid1, "经营地址", 1, 1, HAlignFlag.HAlignCenter));
+            FlexGrid1.SetCell(0, 0, new Cell(FlexGrid1, "", 1, 1, HAlignFlag.Center));
+            FlexGrid1.SetCell(0, 1, new Cell(FlexGrid1, nsrbm, 1, 1, HAlignFlag.Left));
+            FlexGrid1.SetCell(0, 2, new Cell(FlexGrid1, "纳税人识别号", 1, 1, HAlignFlag.Center));
+            FlexGrid1.SetCell(0, 3, new Cell(FlexGrid1, "", 1, 1, HAlignFlag.Left));
+            FlexGrid1.SetCell(0, 4, new Cell(FlexGrid1, "登记注册类型", 1, 1, HAlignFlag.Center));
+            FlexGrid1.SetCell(0, 5, new Cell(FlexGrid1, nsrmc, 1, 1, HAlignFlag.Left));
+            FlexGrid1.SetCell(0, 6, new Cell(FlexGrid1, "主管所属分局", 1, 1, HAlignFlag.Center));
+            FlexGrid1.SetCell(0, 7, new Cell(FlexGrid1, nSRSBH, 1, 1, HAlignFlag.Left));
+            FlexGrid1.SetCell(0, 8, new Cell(FlexGrid1, "征收方式", 1, 1, HAlignFlag.Center));
+            FlexGrid1.SetCell(0, 9, new Cell(FlexGrid1, xUGW.ToString(), 1, 1, HAlignFlag.Left));
+            FlexGrid1.SetCell(0, 10, new Cell(FlexGrid1, "注册地址", 1, 1, HAlignFlag.Center));
+            FlexGrid1.SetCell(0, 11, new Cell(FlexGrid1, sWJGZZMC, 1, 1, HAlignFlag.Left));
+            FlexGrid1.SetCell(1, 0, new Cell(FlexGrid1, "经营地址", 1, 1, HAlignFlag.Center));
             // This spans columns 1-3 of row 1, and the value at 1,7 spans columns 7-11. That is
             // why cells 1,2, 1,3 and 1,8 to 1,11 are never set.
-            FlexGrid1.SetCell(1, 1, new Cell(FlexGrid1, sWDJZH, 1, 3, HAlignFlag.HAlignLeft));
-            FlexGrid1.SetCell(1, 4, new Cell(FlexGrid1, "联系电话", 1, 1, HAlignFlag.HAlignCenter));
-            FlexGrid1.SetCell(1, 5, new Cell(FlexGrid1, sKSSQQ, 1, 1, HAlignFlag.HAlignLeft));
-            FlexGrid1.SetCell(1, 6, new Cell(FlexGrid1, "联系人", 1, 1, HAlignFlag.HAlignCenter));
-            FlexGrid1.SetCell(1, 7, new Cell(FlexGrid1, sKSSQZ, 1, 5, HAlignFlag.HAlignLeft));
+            FlexGrid1.SetCell(1, 1, new Cell(FlexGrid1, sWDJZH, 1, 3, HAlignFlag.Left));
+            FlexGrid1.SetCell(1, 4, new Cell(FlexGrid1, "联系电话", 1, 1, HAlignFlag.Center));
+            FlexGrid1.SetCell(1, 5, new Cell(FlexGrid1, sKSSQQ, 1, 1, HAlignFlag.Left));
+            FlexGrid1.SetCell(1, 6, new Cell(FlexGrid1, "联系人", 1, 1, HAlignFlag.Center));
+            FlexGrid1.SetCell(1, 7, new Cell(FlexGrid1, sKSSQZ, 1, 5, HAlignFlag.Left));
 
 
             Color backColor1 = Color.White;
@@ -436,22 +436,22 @@ namespace eTax3.Facade
             {
                 if (i != 11 && i != 12 && i != 13)
                 {
-                    Cell opFlexGrid = new Cell(FlexGrid1, strTitle[i], 2, 1, HAlignFlag.HAlignCenter);
-                    opFlexGrid.VAlign = VAlignFlag.VAlignCenter;
+                    Cell opFlexGrid = new Cell(FlexGrid1, strTitle[i], 2, 1, HAlignFlag.Center);
+                    opFlexGrid.VAlign = VAlignFlag.Center;
                     opFlexGrid.BackColor = Color.White;
                     FlexGrid1.SetCell(0, i, opFlexGrid);
 
                 }
                 else
                 {
-                    Cell opFlexGrid = new Cell(FlexGrid1, strTitle[i], 1, 1, HAlignFlag.HAlignCenter);
-                    opFlexGrid.VAlign = VAlignFlag.VAlignCenter;
+                    Cell opFlexGrid = new Cell(FlexGrid1, strTitle[i], 1, 1, HAlignFlag.Center);
+                    opFlexGrid.VAlign = VAlignFlag.Center;
                     opFlexGrid.BackColor = backColor1;
                     FlexGrid1.SetCell(1, i, opFlexGrid);
 
                 }
             }
-            Cell c03 = new Cell(FlexGrid1, "四. 被投资单位信息", 1, 3, HAlignFlag.HAlignCenter);
+            Cell c03 = new Cell(FlexGrid1, "四. 被投资单位信息", 1, 3, HAlignFlag.Center);
             c03.BackColor = backColor1;
             // This caption sits at row 0 of columns 11-13 and spans three columns. The loop above
             // left those cells empty for it.
@@ -475,48 +475,48 @@ namespace eTax3.Facade
 
             decimal sumed = sum.ToString() == "" ? 0 : (decimal)sum;
             FlexPrinter.FlexGrid FlexGrid1 = new FlexGrid(7, 7);
-            Cell c0r0 = new Cell(FlexGrid1, "个人所得税明细表", 1, 7, HAlignFlag.HAlignCenter);
+            Cell c0r0 = new Cell(FlexGrid1, "个人所得税明细表", 1, 7, HAlignFlag.Center);
             c0r0.CellType = CellType.FanWen;
 
-            Cell c1r0 = new Cell(FlexGrid1, "本次申报金额 " + sumed.ToString("n"), 1, 7, HAlignFlag.HAlignCenter);
+            Cell c1r0 = new Cell(FlexGrid1, "本次申报金额 " + sumed.ToString("n"), 1, 7, HAlignFlag.Center);
 
             c0r0.Font = new Font("宋体", 8F);
             c1r0.Font = new Font("宋体", 8F);
 
-            Cell c2r0 = new Cell(FlexGrid1, "纳税人姓名", 4, 1, HAlignFlag.HAlignCenter);
-            Cell c2r1 = new Cell(FlexGrid1, "所属月份", 1, 3, HAlignFlag.HAlignRight);
+            Cell c2r0 = new Cell(FlexGrid1, "纳税人姓名", 4, 1, HAlignFlag.Center);
+            Cell c2r1 = new Cell(FlexGrid1, "所属月份", 1, 3, HAlignFlag.Right);
 
-            Cell c2r4 = new Cell(FlexGrid1, "金额单位（列至角分）", 4, 1, HAlignFlag.HAlignCenter);
-            Cell c2r5 = new Cell(FlexGrid1, "所属月份", 1, 2, HAlignFlag.HAlignRight);
+            Cell c2r4 = new Cell(FlexGrid1, "金额单位（列至角分）", 4, 1, HAlignFlag.Center);
+            Cell c2r5 = new Cell(FlexGrid1, "所属月份", 1, 2, HAlignFlag.Right);
             c2r1.Border = BordersEdgeFlag.None;
             c2r5.Border = BordersEdgeFlag.Right;
 
-            Cell c3r1 = new Cell(FlexGrid1, "申报日期", 1, 3, HAlignFlag.HAlignCenter);
-            Cell c3r5 = new Cell(FlexGrid1, "申报日期", 1, 2, HAlignFlag.HAlignCenter);
+            Cell c3r1 = new Cell(FlexGrid1, "申报日期", 1, 3, HAlignFlag.Center);
+            Cell c3r5 = new Cell(FlexGrid1, "申报日期", 1, 2, HAlignFlag.Center);
             c3r1.Border = BordersEdgeFlag.None;
             c3r5.Border = BordersEdgeFlag.Right;
 
-            Cell c4r1 = new Cell(FlexGrid1, System.DateTime.Now.ToLongDateString(), 1, 3, HAlignFlag.HAlignRight);
-            Cell c4r5 = new Cell(FlexGrid1, System.DateTime.Now.ToLongDateString(), 1, 2, HAlignFlag.HAlignRight);
+            Cell c4r1 = new Cell(FlexGrid1, System.DateTime.Now.ToLongDateString(), 1, 3, HAlignFlag.Right);
+            Cell c4r5 = new Cell(FlexGrid1, System.DateTime.Now.ToLongDateString(), 1, 2, HAlignFlag.Right);
             c4r1.Border = BordersEdgeFlag.None;
             c4r5.Border = BordersEdgeFlag.Right;
 
-            Cell c5r1 = new Cell(FlexGrid1, "扣缴义务人复核签名：" + TBRQ, 1, 1, HAlignFlag.HAlignLeft);
-            Cell c5r2 = new Cell(FlexGrid1, "填  报", 1, 1, HAlignFlag.HAlignLeft);
-            Cell c5r3 = new Cell(FlexGrid1, "", 1, 1, HAlignFlag.HAlignLeft);
-            Cell c5r5 = new Cell(FlexGrid1, "女", 1, 2, HAlignFlag.HAlignLeft);
+            Cell c5r1 = new Cell(FlexGrid1, "扣缴义务人复核签名：" + TBRQ, 1, 1, HAlignFlag.Left);
+            Cell c5r2 = new Cell(FlexGrid1, "填  报", 1, 1, HAlignFlag.Left);
+            Cell c5r3 = new Cell(FlexGrid1, "", 1, 1, HAlignFlag.Left);
+            Cell c5r5 = new Cell(FlexGrid1, "女", 1, 2, HAlignFlag.Left);
             c5r1.Border = BordersEdgeFlag.Bottom;
             c5r2.Border = BordersEdgeFlag.Bottom;
             c5r3.Border = BordersEdgeFlag.Bottom;
             c5r5.Border = BordersEdgeFlag.Bottom | BordersEdgeFlag.Right;
-            Cell c6r0 = new Cell(FlexGrid1, "代扣代收税款专用章", 1, 2, HAlignFlag.HAlignLeft);
-            Cell c6r2 = new Cell(FlexGrid1, "接收人：", 1, 2, HAlignFlag.HAlignLeft);
-            Cell c6r4 = new Cell(FlexGrid1, "审核人：", 1, 1, HAlignFlag.HAlignLeft);
-            Cell c6r5 = new Cell(FlexGrid1, "经办人", 1, 1, HAlignFlag.HAlignCenter);
-            Cell c6r6 = new Cell(FlexGrid1, "", 1, 1, HAlignFlag.HAlignRight);
+            Cell c6r0 = new Cell(FlexGrid1, "代扣代收税款专用章", 1, 2, HAlignFlag.Left);
+            Cell c6r2 = new Cell(FlexGrid1, "接收人：", 1, 2, HAlignFlag.Left);
+            Cell c6r4 = new Cell(FlexGrid1, "审核人：", 1, 1, HAlignFlag.Left);
+            Cell c6r5 = new Cell(FlexGrid1, "经办人", 1, 1, HAlignFlag.Center);
+            Cell c6r6 = new Cell(FlexGrid1, "", 1, 1, HAlignFlag.Right);
             // A Special cell is rendered through the DrawSpecialCell event and not from static
             // text. This one gets the per-page running amount.
-            c6r6.CellType = CellType.Special;
+            c6r6.CellType = CellType.SpecialCell;
             c6r0.Border = BordersEdgeFlag.Bottom | BordersEdgeFlag.Left;
             c6r2.Border = BordersEdgeFlag.Bottom;
             c6r4.Border = BordersEdgeFlag.Bottom;
@@ -595,11 +595,11 @@ namespace eTax3.Facade
             FlexGrid1.SetColumnBackColor(22, backColor1);
             FlexGrid1.SetColumnBackColor(23, backColor1);
             FlexGrid1.SetColumnBackColor(24, backColor1);
-            FlexGrid1.SetColumnAlign(0, HAlignFlag.HAlignCenter, VAlignFlag.VAlignCenter);
-            FlexGrid1.SetColumnAlign(3, HAlignFlag.HAlignCenter, VAlignFlag.VAlignCenter);//证件号码	证件号码
-            FlexGrid1.SetColumnAlign(4, HAlignFlag.HAlignCenter, VAlignFlag.VAlignCenter);
-            FlexGrid1.SetColumnAlign(7, HAlignFlag.HAlignCenter, VAlignFlag.VAlignCenter);
-            FlexGrid1.SetColumnAlign(17, HAlignFlag.HAlignCenter, VAlignFlag.VAlignCenter);
+            FlexGrid1.SetColumnAlign(0, HAlignFlag.Center, VAlignFlag.Center);
+            FlexGrid1.SetColumnAlign(3, HAlignFlag.Center, VAlignFlag.Center);//证件号码	证件号码
+            FlexGrid1.SetColumnAlign(4, HAlignFlag.Center, VAlignFlag.Center);
+            FlexGrid1.SetColumnAlign(7, HAlignFlag.Center, VAlignFlag.Center);
+            FlexGrid1.SetColumnAlign(17, HAlignFlag.Center, VAlignFlag.Center);
 
             return FlexGrid1;
         }

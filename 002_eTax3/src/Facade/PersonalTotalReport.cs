@@ -363,7 +363,7 @@ namespace eTax3.Facade
             for (int i = 0; i < aryTitle.Length; i++)
             {
                 Cell _cell = new Cell(result, aryTitle[i], 1, 1, HAlignFlag.Center);
-                _cell.VAlign = VAlignFlag.Middle;
+                _cell.VAlign = VAlignFlag.Center;
                 _cell.BackColor = clr;
                 result.SetCell(0, i, _cell);
             }
@@ -389,7 +389,7 @@ namespace eTax3.Facade
             Cell srCell = new Cell(dateTimeGrid, /*填表人：*/EFilePortal.findCommonMeaningByFlag("flag_Prefix_填表人") + shrxm, new System.Drawing.Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 9f), 1, 1, HAlignFlag.Left);
             Cell jgCell = new Cell(dateTimeGrid, /*此表一式两份 当地税务机关、纳税人各一份*/EFilePortal.findCommonMeaningByFlag("flag_Message_此表一式两份"), new System.Drawing.Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 9f), 1, 1, HAlignFlag.Center);
             Cell otherCell = new Cell(dateTimeGrid, /*综合所得个人所得税全员全额扣缴申报表（明细）*/EFilePortal.findCommonMeaningByFlag("flag_Message_综合所得个人所得税全员全额扣缴申报表（明细）"), new System.Drawing.Font(/*字体颜色名*/EFilePortal.findCommonMeaningByFlag("flag_XSL_XINSONG_DEFAULT"), 9f), 1, 1, HAlignFlag.Right);
-            pageCell.CellType = CellType.PageNumber;
+            pageCell.CellType = CellType.PageNoCell;
 
             dyzCell.Border = BordersEdgeFlag.Bottom;
             nowDtCell.Border = BordersEdgeFlag.Bottom;
@@ -431,9 +431,9 @@ namespace eTax3.Facade
             //指定了Grid的列格式
             dsGrid.SetColumnFormat(1, /*XXXX-XX-XX*/EFilePortal.findCommonMeaningByFlag("flag_DateFormat"));
             dsGrid.SetColumnFormat(2, /*XXXX-XX-XX*/EFilePortal.findCommonMeaningByFlag("flag_DateFormat"));
-            dsGrid.SetColumnAlign(0, HAlignFlag.Center, VAlignFlag.Middle);
-            dsGrid.SetColumnAlign(1, HAlignFlag.Center, VAlignFlag.Middle);
-            dsGrid.SetColumnAlign(2, HAlignFlag.Center, VAlignFlag.Middle);
+            dsGrid.SetColumnAlign(0, HAlignFlag.Center, VAlignFlag.Center);
+            dsGrid.SetColumnAlign(1, HAlignFlag.Center, VAlignFlag.Center);
+            dsGrid.SetColumnAlign(2, HAlignFlag.Center, VAlignFlag.Center);
 			return dsGrid;
         }
         #endregion
