@@ -41,10 +41,6 @@ namespace eTax3.Facade
 				//读入指定文件的字节流
 				return br.ReadBytes((int)br.BaseStream.Length);
 			}
-			catch
-			{
-				throw;
-			}
 			finally
 			{
 				if ( stream != null )

@@ -61,14 +61,7 @@ namespace eTax3.Facade
             CurrentComponentName = string.Empty;
             //读出云盘信息
             StringReader reader = new StringReader(componentList);
-            try
-            {
-                dsComponentList.ReadXml(reader, XmlReadMode.InferSchema);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            dsComponentList.ReadXml(reader, XmlReadMode.InferSchema);
             URL = url;
             CurrentVersionNo = version;
         }
